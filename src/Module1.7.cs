@@ -1,0 +1,453 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Drawing;
+using SqlDatabase;
+using Utilities;
+
+static partial class Module1
+{
+    /// <summary>
+    /// Fills an already opened quotation template in place: placeholders are replaced across the
+    /// whole Word application and the parts table is written row by row. Returns false on any
+    /// failure; only the missing-table path quits Word here, so on other failures the caller still
+    /// owns wApp.
+    /// </summary>
+    internal static bool loadQuotationTemplate(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
+    {
+        int default_discount = 0;
+        Microsoft.Office.Interop.Word.Table table = null;
+        DataRow[] parts = null;
+        try
+        {
+            progress_dlg.set_major("Loading sale details...", 10);
+            DataRow[] card = data.databaseDataSet.Cards.Select("ID = " + sale["CardID"]);
+            if (card.Length != 1)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.LDSQ.010", "Card '" + sale["CardID"] + "' not found.");
+                MessageBox.Show("Error loading the sale data!", "Create Quotation Error");
+                return false;
+            }
+            progress_dlg.set_major("Loading sale details...", 15);
+            DataRow[] shipping = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
+            if (shipping.Length != 1)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.LDSQ.012", "Invalid shipping rows length (" + shipping.Length + ")");
+                MessageBox.Show("Error loading the sale data!", "Create Quotation Error");
+                return false;
+            }
+            progress_dlg.set_major("Loading sale details...", 20);
+            // tax_rate is held as a percentage, so 15 becomes 0.15 for the tax-inclusive split
+            // further down.
+            float gst = (float)(options.general.tax_rate / 100D);
+
+            string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+            string customer_name = data.GetCardName(card[0]);
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Invoice Number>", (object)invoice_number);
+            DateTime sale_datetime = Ddb.GetDateTimeValue(sale,
+                "Date");
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Date>", (object)sale_datetime.ToShortDateString());
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Customer Address>", (object)data.GetSaleCardAddress(sale,
+                ("" + '\u000B'), true));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Customer Phone>", (object)Ddb.GetStrValue(card[0], "Phone"));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Customer Cell>", (object)Ddb.GetStrValue(card[0], "CellPhone"));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Customer Email>", (object)Ddb.GetStrValue(card[0], "Email"));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Salesperson>", (object)data.Functions.GetUsername(options.general.current_user_id));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Shipping Method>", (object)Ddb.GetStrValue(shipping[0], "Label"));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Payment Method>", (object)"");
+            // Ship date is the moment the document is generated, not a stored sale date.
+            DateTime now = DateTime.Now;
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Ship Date>", (object)Time.ShortDateString(now));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Ship Via>", (object)Ddb.GetStrValue(shipping[0], "Label"));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Page Number>", (object)"1");
+            progress_dlg.set_major("Loading sale details...", 30);
+            table = null;
+            // Word collections are 1-based, hence i1 + 1. The parts table is the first one with
+            // more than two rows, at least three columns and a first cell starting with "QTY".
+            for (int i1 = 0; i1 < doc.Tables.Count; i1++)
+            {
+                if (((doc.Tables[(i1 + 1)].Rows.Count > 2) && (doc.Tables[(i1 + 1)].Columns.Count >= 3)) && doc.Tables[(i1 + 1)].Cell((1), (1)).Range.Text.ToUpper().StartsWith("QTY"))
+                {
+                    table = doc.Tables[(i1 + 1)];
+                    break;
+                }
+            }
+            if (table == null)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.LDSQ.026", "The parts table could not be found from " + doc.Tables.Count + " tables in the template document.");
+                MessageBox.Show("There was an error loading the template document! Please see the log for details.", "Quotation Template Error");
+                {
+                    object oFalse = false;
+                    // Word is quit without saving here because the caller never reaches its own
+                    // Quit once this returns false.
+                    wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                return false;
+            }
+            progress_dlg.set_major("Loading sale details...", 40);
+            table.Rows.HeightRule = Microsoft.Office.Interop.Word.WdRowHeightRule.wdRowHeightAtLeast;
+            // The discount column is filled only when at least one part of this sale has a
+            // discount above zero; otherwise its cells are left blank.
+            bool show_part_discount = (data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0);
+            // A six-column table is taken to include a discount column, which moves the subtotal
+            // from column 5 to column 6.
+            bool show_invoice_discounts = (table.Columns.Count == 6);
+            parts = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
+            for (int i2 = 0; i2 < parts.Length; i2++)
+            {
+                // Progress runs from 50 towards 70 across the parts. parts.Length is never zero
+                // inside the loop, so the division is defined.
+                progress_dlg.set_major("Loading sale details...", ((i2 * 20) / parts.Length) + 50);
+                DataRow[] part = data.databaseDataSet.Stock.Select("ID = " + parts[i2]["PartID"]);
+                // Sale parts whose stock row is missing are skipped, but i2 still advances, so
+                // their table row stays empty.
+                if (part.Length == 1)
+                {
+                    // Row 1 is the header, so part i2 goes in row 2 + i2.
+                    table.Cell((2 + i2), 1).Range.Text = "" + Ddb.GetIntValue(parts[i2], "Quantity");
+                    table.Cell((2 + i2), 2).Range.Text = Ddb.GetStrValue(part[0], "PartNumber");
+                    table.Cell((2 + i2), 3).Range.Text = Ddb.GetStrValue(parts[i2], "Description");
+                    if (table.Cell((2 + i2), 1).WordWrap)
+                    {
+                        // Points match Word's cell width and height units, so the measured text
+                        // height can be compared with the cell height.
+                        g.PageUnit = GraphicsUnit.Point;
+                        SizeF size = g.MeasureString(Ddb.GetStrValue(parts[i2], "Description"),
+                            new Font(table.Cell((2 + i2), 3).Range.Font.Name, table.Cell((2 + i2), 3).Range.Font.Size),
+                            (int)table.Cell((2 + i2), 3).Width);
+                        // rh is the whole number of template rows the description needs, for
+                        // example a 36 pt tall text in a 12 pt cell gives 3.
+                        int rh = (int)size.Height / (int)table.Cell((2 + i2), 3).Height;
+                        if ((2 + i2 + rh) > (table.Rows.Count - 2))
+                        {
+                            // When the description would run into the last two rows, 48 extra rows
+                            // are inserted below the current one.
+                            for (int rr = 0; rr < 48; rr++)
+                            {
+                                object before = table.Rows[(3 + i2)];
+                                table.Rows.Add(ref before);
+                            }
+                        }
+                        // The loop only ends through the delete branch; if i2 is not below
+                        // Rows.Count - 1 while rh is above 1, it never exits.
+                        while (rh > 1)
+                        {
+                            if (i2 < (table.Rows.Count - 1))
+                            {
+                                table.Rows[(3 + i2)].Delete();
+                                rh--;
+                            }
+                        }
+                    }
+                    decimal price = (decimal)Ddb.GetDecimalValue(parts[i2], "Price");
+                    table.Cell((2 + i2), 4).Range.Text = Strings.Decimal2DollarString(price);
+                    if (show_invoice_discounts)
+                    {
+                        decimal empty_discount = (decimal)default_discount;
+                        decimal discount = Ddb.GetDecimalValue(parts[i2],
+                            "Discount",
+                            empty_discount);
+                        string formatted_discount;
+                        if (show_part_discount)
+                            formatted_discount = string.Format("{0:f1}", (double)discount);
+                        else
+                            formatted_discount = "";
+                        table.Cell((2 + i2), 5).Range.Text = formatted_discount;
+                    }
+                    decimal sub = data.Functions.GetSalePartSubtotal(parts[i2]);
+                    int cell_idx;
+                    if (show_invoice_discounts)
+                        cell_idx = 6;
+                    else
+                        cell_idx = 5;
+                    table.Cell((2 + i2), cell_idx).Range.Text = Strings.Decimal2DollarString(sub);
+                }
+            }
+            progress_dlg.set_major("Loading sale details...", 80);
+            decimal s = Ddb.GetDecimalValue(sale,
+                "Subtotal");
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Subtotal>", (object)Strings.Decimal2DollarString(s));
+            decimal sc = Ddb.GetDecimalValue(sale,
+                "ShippingCost");
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Shipping>", (object)Strings.Decimal2DollarString(sc));
+            // The total includes tax, so the tax part is total * rate / (1 + rate). For example, a
+            // total of 115 at 15% gives 115 * 0.15 / 1.15 = 15. The value passes through float, so
+            // cents can drift on large totals.
+            decimal g2 = (decimal)(float)((float)Ddb.GetDecimalValue(sale,
+                "Total") * (gst / (1D + gst)));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<GST>", (object)Strings.Decimal2DollarString(g2));
+            decimal t = Ddb.GetDecimalValue(sale,
+                "Total");
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Total>", (object)Strings.Decimal2DollarString(t));
+            decimal fa = Ddb.GetDecimalValue(sale,
+                "FundsApplied");
+            // Balance is the total less the funds already applied, and can go negative when more
+            // has been applied than is owed.
+            decimal b = Ddb.GetDecimalValue(sale,
+                "Total") - fa;
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Balance>", (object)Strings.Decimal2DollarString(b));
+            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
+                (object)"<Comments>", (object)mustache(options.myob.comment_format,
+                sale,
+                card[0],
+                data,
+                options));
+            return true;
+        }
+        catch (Exception e)
+        {
+            if (!(log == null))
+                log.Error("#FUN.LDSQ.100", "Error loading the template document - " + e.ToString());
+            MessageBox.Show("Error loading the template document!\r\n" + "Error: " + e.ToString(), "Quotation Error");
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Builds the sale invoice PDF under user_path\temp and returns its path, or null on any
+    /// failure. The progress dialog is always closed.
+    /// </summary>
+    internal static string saveSaleInvoice(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
+    {
+        AuctionManager.ProgressDialog pd = null;
+        {
+            string sale_file_path;
+            pd = new AuctionManager.ProgressDialog();
+            pd.set_minor("", (-1));
+            pd.set_major("Checking template...", 0);
+            pd.Show();
+            try
+            {
+                if (!validateInvoiceTemplate(pd,
+                    options))
+                        return null;
+                pd.set_major("Loading template...", 5);
+                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                Microsoft.Office.Interop.Word.Document doc = Utilities.MSWord.OpenWordDocument(wApp,
+                    options.sales.invoice_template_filename);
+                // The true flag is the only difference from the commercial invoice path, which
+                // passes false. The return value is not checked, so a failed fill still goes on to
+                // save.
+                loadTemplateDocument(wApp,
+                    doc,
+                    pd,
+                    options,
+                    data,
+                    log,
+                    sale,
+                    true,
+                    g);
+                pd.set_major("Saving temporary file...", 100);
+                string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
+                    sale,
+                    options.general.current_user_id);
+                string customer_name = data.GetCardName(sale.CardID);
+                // The file name is "<invoice number> - <customer name>.pdf". '/' and '|' are
+                // replaced first so that ordinary names pass the invalid-character check.
+                sale_file_path = options.files.user_path + ("\\temp") + ("\\") + invoice_number + " - " + customer_name + ".pdf";
+                sale_file_path = sale_file_path.Replace('/', '-').Replace('|', ' ');
+                if (Utilities.Files.FilePathHasInvalidChars(sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVSI.019", "File path contains invalid characters '" + sale_file_path + "'.");
+                    MessageBox.Show("The file path contains invalid characters. Please remove invalid file system characters from the customer name and contact fields.", "File Error");
+                    // Early returns after Word has started skip the Quit below.
+                    return null;
+                }
+                if (!Utilities.MSWord.SaveAsPDF(doc,
+                    sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVSI.020", "Error saving the file '" + sale_file_path + "'.");
+                    MessageBox.Show("Error saving the file! Please make sure the file is not locked, and that you have Microsoft Word 2007 or later installed.\nNote: You may also require the SaveAsPDFandXPS add-in.", "File Error");
+                    return null;
+                }
+                {
+                    object oFalse = false;
+                    wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                return sale_file_path;
+            }
+            catch (Exception e)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.SVSI.100", "Error saving the template document - " + e.ToString());
+                MessageBox.Show("Error saving the template document!\r\n" + "Error: " + e.ToString(), "Invoice Error");
+            }
+            finally
+            {
+                pd.Close();
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Same flow as saveSaleInvoice, but with the commercial template and false passed to
+    /// loadTemplateDocument. Both write to the same file name, so one overwrites the other.
+    /// </summary>
+    internal static string saveCommercialInvoice(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
+    {
+        AuctionManager.ProgressDialog pd = null;
+        {
+            string sale_file_path;
+            pd = new AuctionManager.ProgressDialog();
+            pd.set_minor("", (-1));
+            pd.set_major("Checking template...", 0);
+            pd.Show();
+            try
+            {
+                if (!validateCommercialInvoiceTemplate(pd,
+                    options))
+                        return null;
+                pd.set_major("Loading template...", 5);
+                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                Microsoft.Office.Interop.Word.Document doc = Utilities.MSWord.OpenWordDocument(wApp,
+                    options.sales.commercial_invoice_template_filename);
+                loadTemplateDocument(wApp,
+                    doc,
+                    pd,
+                    options,
+                    data,
+                    log,
+                    sale,
+                    false,
+                    g);
+                pd.set_major("Saving temporary file...", 100);
+                string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
+                    sale,
+                    options.general.current_user_id);
+                string customer_name = data.GetCardName(sale.CardID);
+                sale_file_path = options.files.user_path + ("\\temp") + ("\\") + invoice_number + " - " + customer_name + ".pdf";
+                sale_file_path = sale_file_path.Replace('/', '-').Replace('|', ' ');
+                if (Utilities.Files.FilePathHasInvalidChars(sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVCI.019", "File path contains invalid characters '" + sale_file_path + "'.");
+                    MessageBox.Show("The file path contains invalid characters. Please remove invalid file system characters from the customer name and contact fields.", "File Error");
+                    return null;
+                }
+                if (!Utilities.MSWord.SaveAsPDF(doc,
+                    sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVCI.020", "Error saving the file '" + sale_file_path + "'.");
+                    MessageBox.Show("Error saving the file! Please make sure the file is not locked, and that you have Microsoft Word 2007 or later installed.\nNote: You may also require the SaveAsPDFandXPS add-in.", "File Error");
+                    return null;
+                }
+                {
+                    object oFalse = false;
+                    wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull,
+                        ref Utilities.MSWord.oNull);
+                }
+                return sale_file_path;
+            }
+            catch (Exception e)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.SVCI.100", "Error saving the template document - " + e.ToString());
+                MessageBox.Show("Error saving the template document!\r\n" + "Error: " + e.ToString(), "Invoice Error");
+            }
+            finally
+            {
+                pd.Close();
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Same flow as the invoice savers, using the quotation template and loader. Its output also
+    /// shares the invoice file name.
+    /// </summary>
+    internal static string saveSaleQuotation(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
+    {
+        AuctionManager.ProgressDialog pd = null;
+        {
+            string sale_file_path;
+            pd = new AuctionManager.ProgressDialog();
+            pd.set_minor("", (-1));
+            pd.set_major("Checking template...", 0);
+            pd.Show();
+            try
+            {
+                if (!validateQuotationTemplate(pd,
+                    options))
+                        return null;
+                pd.set_major("Loading template...", 5);
+                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                Microsoft.Office.Interop.Word.Document doc = MSWord.OpenWordDocument(wApp,
+                    options.sales.quotation_template_filename);
+                // A false result, for example when the parts table is missing, is ignored, and
+                // Word has already quit by then, so the save that follows fails into the catch.
+                loadQuotationTemplate(wApp,
+                    doc,
+                    pd,
+                    options,
+                    data,
+                    log,
+                    sale,
+                    g);
+                pd.set_major("Saving temporary file...", 100);
+                string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
+                    sale,
+                    options.general.current_user_id);
+                string customer_name = data.GetCardName(sale.CardID);
+                sale_file_path = options.files.user_path + ("\\temp") + ("\\") + invoice_number + " - " + customer_name + ".pdf";
+                sale_file_path = sale_file_path.Replace('/', '-').Replace('|', ' ');
+                if (Utilities.Files.FilePathHasInvalidChars(sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVSQ.19", "File path contains invalid characters '" + sale_file_path + "'.");
+                    MessageBox.Show("The file path contains invalid characters. Please remove invalid file system characters from the customer name and contact fields.", "File Error");
+                    return null;
+                }
+                if (!MSWord.SaveAsPDF(doc, sale_file_path))
+                {
+                    if (!(log == null))
+                        log.Error("#FUN.SVSQ.020", "Error saving the file '" + sale_file_path + "'.");
+                    MessageBox.Show("Error saving the file! Please make sure the file is not locked, and that you have Microsoft Word 2007 or later installed.\nNote: You may also require the SaveAsPDFandXPS add-in.", "File Error");
+                    return null;
+                }
+                {
+                    object oFalse = false;
+                    wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                return sale_file_path;
+            }
+            catch (Exception e)
+            {
+                if (!(log == null))
+                    log.Error("#FUN.SVSQ.100", "Error saving the template document - " + e.ToString());
+                // Unlike the invoice paths, the exception text goes only to the log, not to the
+                // dialog.
+                MessageBox.Show("Error saving the template document! Please see the log for details.", "Quotation Error");
+            }
+            finally
+            {
+                pd.Close();
+            }
+        }
+        return null;
+    }
+}
