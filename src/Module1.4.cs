@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.IO;
 using Microsoft.Office.Interop.Word;
 using Word = Microsoft.Office.Interop.Word;
-using Microsoft.Office.Core;
 using System.Data ;
 using SqlDatabase;
 using Utilities;
 using System.Drawing;
-using ICSharpCode.SharpZipLib.Zip;
-using SqlDatabase.databaseDataSetTableAdapters;
 using AuctionManager;
 
 static partial class Module1

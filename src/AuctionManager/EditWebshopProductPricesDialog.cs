@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Web.Services;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 
 using System.Drawing;

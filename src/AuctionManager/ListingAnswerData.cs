@@ -1,7 +1,6 @@
 using System.Data;
 
 using SqlDatabase;
-using SqlDatabase.databaseDataSetTableAdapters;
 
 using Utilities;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Web;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
 
 using Utilities;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Data;
-using ICSharpCode.SharpZipLib.Zip ;
 using SqlDatabase ;
 using Utilities ;
 

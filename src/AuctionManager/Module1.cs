@@ -701,7 +701,7 @@ namespace AuctionManager {
     /// Starting entry point for the application.
     /// </summary>
     [STAThread]
-    internal static int main(string[] args) {
+    internal static int Main(string[] args) {
       SingleInstance instance = null;
       int result = 0;
       int timeout = 1;

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using CustomControls;
-using ICSharpCode.SharpZipLib;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 
 using System.Management;
-using ApiWrapper;
 
 using AuctionManagerResources;
 

@@ -2,15 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
-using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
 using MySql.Data.MySqlClient;
 
 using System.Xml.Serialization;
 
 using Microsoft.Office.Interop;
-using Microsoft.Office.Core;
 
 
 namespace Garrator
