@@ -17,7 +17,7 @@ internal partial class Module1 {
     /// to 36 are written here, so the name list needs at least 37 entries.
     /// </summary>
     internal static string TranslateMacros(DataRow sale, DataRow card, SqlDatabase.Database data, Options options, string @in) {
-        string[] macroNames = Macros.Strings();
+        string[] macroNames = AuctionManagerResources.Macros.Strings();
         string[] strArray;
         strArray = new String[macroNames.Length];
         DataRow[] dRows;
@@ -199,7 +199,7 @@ internal partial class Module1 {
     /// macro name list.
     /// </summary>
     internal static string TranslateCommentMacros(DataRow sale, DataRow card, SqlDatabase.Database data, Options options, string @in) {
-        string[] macroNames = Macros.Strings();
+        string[] macroNames = AuctionManagerResources.Macros.Strings();
         string[] strArray;
         strArray = new String[macroNames.Length];
         DataRow[] dRows;

@@ -998,7 +998,7 @@ namespace AuctionManager
             }
             
             //Load macros
-            macro_labels = Macros.Strings();
+            macro_labels = AuctionManagerResources.Macros.Strings();
             for (i = 0; i < macro_labels.Length; i++) {
                 macroToolStripMenuItem.DropDownItems.Add(macro_labels[i]);
                 macroToolStripMenuItem.DropDownItems[i].Click += new System.EventHandler(AddMacro_Clicked);
