@@ -3,3 +3,4 @@ using System.Runtime.CompilerServices;
 
 [assembly: AssemblyTitle("Auction Manager")]
 [assembly: AssemblyVersion("1.0.0.1")]
+[assembly: InternalsVisibleTo("AuctionManager.Tests")]

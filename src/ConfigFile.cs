@@ -36,6 +36,7 @@ partial class ConfigFile : IDisposable
     /// setting used when the file was written.
     /// </summary>
     public bool encode;
+    private Section[] sections;
 
     public ConfigFile() {
         // clear it

@@ -1,7 +1,24 @@
 using System;
 
+namespace CustomControls.SmartGraph
+{
+	/// <summary>
+	/// One point of a SmartGraph: Value against Date (or its place in the array), shown with
+	/// Label under it and InfoText when the pointer rests on it.
+	/// </summary>
 	public class GraphValue : IDisposable
 	{
+		/// <summary>
+		/// Marks a point with no data, which the graph skips. A finite number, so that casts of
+		/// Value to decimal, float or int still succeed.
+		/// </summary>
+		public const double InvalidValue = -999999999.0;
+
+		public double Value { get { return value == null ? 0.0 : Convert.ToDouble(value); } set { this.value = value; type = typeof(double); } }
+		public string Label { get { return label; } set { label = value; } }
+		public DateTime Date { get { return date; } set { date = value; } }
+		public string InfoText;
+
 		public object value;
         public Type type;
 		public string label;
@@ -25,6 +42,11 @@ using System;
             value = (decimal)0.0;
             type = typeof(decimal);
             label = "";
+        }
+
+        public GraphValue(double v) : this(typeof(double))
+        {
+            value = v;
         }
 
         protected virtual void Dispose(bool disposing)
@@ -59,3 +81,4 @@ using System;
             GC.SuppressFinalize(this);
         }
     }
+}

@@ -34,7 +34,7 @@ internal partial class Module1
             ex = null;
             try
             {
-                progress_dlg.set_major(s: "Loading sale details...", i: 10);
+                progress_dlg.set_major(text: "Loading sale details...", val: 10);
                 // The sale must match exactly one card row. Zero or several matches stop the
                 // quotation before any placeholder is replaced.
                 loc_cards_rows_list = data.databaseDataSet.Cards.Select(filterExpression: "ID = " + sale["CardID"]);
@@ -51,7 +51,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 15);
+                progress_dlg.set_major(text: "Loading sale details...", val: 15);
                 // The sale must also match exactly one shipping method, whose Label fills both
                 // "<Shipping Method>" and "<Ship Via>".
                 loc_shippingmethods_rows_list = data.databaseDataSet.ShippingMethods.Select(filterExpression: "ID = " + sale["ShippingMethodID"]);
@@ -67,7 +67,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 20);
+                progress_dlg.set_major(text: "Loading sale details...", val: 20);
                 // The tax rate is stored in the options as a percentage and converted to a
                 // fraction here. For example, 15 becomes 0.15.
                 loc_tax_rate = (float)(options.general.tax_rate / 100d);
@@ -95,7 +95,7 @@ internal partial class Module1
                 // Only the first page number is written. Pages created by the inserted rows are
                 // not renumbered here.
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Page Number>", replaceText: "1");
-                progress_dlg.set_major(s: "Loading sale details...", i: 30);
+                progress_dlg.set_major(text: "Loading sale details...", val: 30);
                 loc_table = null;
 
                 // Find the table in the template doc to put the sale parts into
@@ -128,7 +128,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 40);
+                progress_dlg.set_major(text: "Loading sale details...", val: 40);
 
                 // Get sale parts
                 loc_table.Rows.HeightRule = Microsoft.Office.Interop.Word.WdRowHeightRule.wdRowHeightAtLeast;
@@ -145,7 +145,7 @@ internal partial class Module1
                     // Progress runs from 50 up to just under 70 across the parts. For example, the
                     // third of ten parts gives 2 × 20 / 10 + 50 = 54. The loop body only runs when
                     // the list is non-empty, so the divisor is never zero.
-                    progress_dlg.set_major(s: "Loading sale details...", i: loc_saleparts_rows_index * 20 / loc_saleparts_rows_list.Length + 50);
+                    progress_dlg.set_major(text: "Loading sale details...", val: loc_saleparts_rows_index * 20 / loc_saleparts_rows_list.Length + 50);
                     // A sale part whose PartID matches no stock row, or matches several, is
                     // skipped. Its table row stays blank, and later parts still go into rows based
                     // on their own list position.
@@ -236,7 +236,7 @@ internal partial class Module1
                 }
 
                 // Collect results / totals
-                progress_dlg.set_major(s: "Loading sale details...", i: 80);
+                progress_dlg.set_major(text: "Loading sale details...", val: 80);
                 tmp_sale_subtotal = Utilities.Ddb.GetDecimalValue(r: sale, name: "Subtotal");
                 tmp_shipping_cost = Utilities.Ddb.GetDecimalValue(r: sale, name: "ShippingCost");
                 // GST is taken out of a tax-inclusive Total as Total × rate / (1 + rate). For
@@ -254,8 +254,8 @@ internal partial class Module1
                 // sale.
                 loc_balance = Utilities.Ddb.GetDecimalValue(r: sale, name: "Total") - tmp_sale_amount_applied_to_invoice;
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Balance>", replaceText: Utilities.Strings.Decimal2DollarString(d: loc_balance));
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Comments>", replaceText: pl(cfmt: options.myob.comment_format, sale: sale,
-                                                                                                                c: loc_cards_rows_list[0], data: data, options: options));
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Comments>", replaceText: FormatSaleComment(comment_format: options.myob.comment_format, sale: sale,
+                                                                                                                card: loc_cards_rows_list[0], data: data, options: options));
                 _ret = true;
                 return _ret;
             }
@@ -303,7 +303,7 @@ internal partial class Module1
             ex = null;
             try
             {
-                progress_dlg.set_major(s: "Loading sale details...", i: 10);
+                progress_dlg.set_major(text: "Loading sale details...", val: 10);
                 loc_cards_rows_list = data.databaseDataSet.Cards.Select(filterExpression: "ID = " + sale["CardID"]);
                 if (loc_cards_rows_list.Length != 1)
                 {
@@ -317,7 +317,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 15);
+                progress_dlg.set_major(text: "Loading sale details...", val: 15);
                 loc_shippingmethods_rows_list = data.databaseDataSet.ShippingMethods.Select(filterExpression: "ID = " + sale["ShippingMethodID"]);
                 if (loc_shippingmethods_rows_list.Length != 1)
                 {
@@ -331,7 +331,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 20);
+                progress_dlg.set_major(text: "Loading sale details...", val: 20);
 
                 // Set static parts of invoice
                 loc_invoice_number = data.getInvoiceNumber(configstr: data.Configuration.SaleInvoiceNumberFormat, c: sale, user_id: options.general.current_user_id);
@@ -353,7 +353,7 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_date_time3));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(loc_shippingmethods_rows_list[0], name: "Label"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Page Number>", replaceText: "1");
-                progress_dlg.set_major(s: "Loading sale details...", i: 30);
+                progress_dlg.set_major(text: "Loading sale details...", val: 30);
                 loc_table = null;
 
                 // Find the table in the template doc to put the sale parts into
@@ -382,7 +382,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading sale details...", i: 40);
+                progress_dlg.set_major(text: "Loading sale details...", val: 40);
 
                 // Get sale parts
                 loc_table.Rows.HeightRule = Microsoft.Office.Interop.Word.WdRowHeightRule.wdRowHeightAtLeast;
@@ -390,7 +390,7 @@ internal partial class Module1
                 for (j = 0; j < loc_saleparts_rows_list.Length; j++)
                 {
                     // Invoice progress runs from 50 up to just under 80 across the parts.
-                    progress_dlg.set_major(s: "Loading sale details...", i: j * 30 / loc_saleparts_rows_list.Length + 50);
+                    progress_dlg.set_major(text: "Loading sale details...", val: j * 30 / loc_saleparts_rows_list.Length + 50);
                     loc_partrows = data.databaseDataSet.Stock.Select(filterExpression: "ID = " + loc_saleparts_rows_list[j]["PartID"]);
                     if (loc_partrows.Length == 1)
                     {
@@ -477,7 +477,7 @@ internal partial class Module1
             ex = null;
             try
             {
-                progress_dlg.set_major(s: "Loading service order details...", i: 10);
+                progress_dlg.set_major(text: "Loading service order details...", val: 10);
                 loc_cards_rows_list = data.databaseDataSet.Cards.Select(filterExpression: "ID = " + sale["CardID"]);
                 if (loc_cards_rows_list.Length != 1)
                 {
@@ -491,7 +491,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading service order details...", i: 15);
+                progress_dlg.set_major(text: "Loading service order details...", val: 15);
                 loc_shippingmethods_rows_list = data.databaseDataSet.ShippingMethods.Select(filterExpression: "ID = " + sale["ShippingMethodID"]);
                 if (loc_shippingmethods_rows_list.Length != 1)
                 {
@@ -505,7 +505,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading service order details...", i: 20);
+                progress_dlg.set_major(text: "Loading service order details...", val: 20);
 
                 // Set static parts of invoice
                 loc_invoice_number = data.getInvoiceNumber(configstr: data.Configuration.SaleInvoiceNumberFormat, c: sale, user_id: options.general.current_user_id);
@@ -529,7 +529,7 @@ internal partial class Module1
                 // may throw here and end in the catch block.
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Work Required>", replaceText: sale.Comments);
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Comments>", replaceText: sale.Note);
-                progress_dlg.set_major(s: "Loading service order details...", i: 30);
+                progress_dlg.set_major(text: "Loading service order details...", val: 30);
                 loc_table = null;
 
                 // Find the table in the template doc to put the sale parts into
@@ -558,7 +558,7 @@ internal partial class Module1
                     return _ret;
                 }
 
-                progress_dlg.set_major(s: "Loading service order details...", i: 40);
+                progress_dlg.set_major(text: "Loading service order details...", val: 40);
 
                 // Get sale parts
                 loc_table.Rows.HeightRule = Microsoft.Office.Interop.Word.WdRowHeightRule.wdRowHeightAtLeast;
@@ -566,7 +566,7 @@ internal partial class Module1
                 for (j = 0; j < loc_saleparts_rows_list.Length; j++)
                 {
                     // Progress for the service order parts runs from 50 up to just under 80.
-                    progress_dlg.set_major(s: "Loading service order details...", i: j * 30 / loc_saleparts_rows_list.Length + 50);
+                    progress_dlg.set_major(text: "Loading service order details...", val: j * 30 / loc_saleparts_rows_list.Length + 50);
                     loc_partrows = data.databaseDataSet.Stock.Select(filterExpression: "ID = " + loc_saleparts_rows_list[j]["PartID"]);
                     if (loc_partrows.Length == 1)
                     {

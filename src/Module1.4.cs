@@ -397,7 +397,7 @@ static partial class Module1
 
             // Comments come from the configured comment format rather than the sale's own Comments
             // field.
-            MSWord.FindAndReplace(wApp, "<Comments>", FormatMyobComment(options.myob.comment_format, sale, card_rows[0], data, options));
+            MSWord.FindAndReplace(wApp, "<Comments>", FormatSaleComment(options.myob.comment_format, sale, card_rows[0], data, options));
 
             return true;
         }
@@ -495,7 +495,7 @@ static partial class Module1
         try
         {
             string save_path = null;
-            if (!CheckCommInvoiceTemplate(progress_dlg, options))
+            if (!CheckCommercialInvoiceTemplate(progress_dlg, options))
             {
                 return null;
             }

@@ -240,7 +240,7 @@ static partial class Module1
                         Utilities.MSWord.FindAndReplace(wApp, "<Balance>", Strings.Decimal2DollarString(balance_due));
                         // The comment text is built from the macro format in the options, expanded
                         // for this sale and card.
-                        Utilities.MSWord.FindAndReplace(wApp, "<Comments>", qr(options.myob.comment_format, sale, card_rows[0], data, options));
+                        Utilities.MSWord.FindAndReplace(wApp, "<Comments>", rc(options.myob.comment_format, sale, card_rows[0], data, options));
 
                         CreateNewQuotationFile_Word = true;
                     }
@@ -285,7 +285,7 @@ static partial class Module1
         try
         {
             // Checks the template exists and is a valid docx file
-            if (qs(progress_dlg, options) == false)
+            if (CheckInvoiceTemplate(progress_dlg, options) == false)
             {
                 ret = null;
             }
@@ -298,7 +298,7 @@ static partial class Module1
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.invoice_template_filename);
                 // True here selects the invoice variant of the shared fill routine, and the
                 // commercial invoice passes false.
-                qv(wApp, doc, progress_dlg, options, data, log, sale, true, g);
+                LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, true, g);
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
@@ -388,7 +388,7 @@ static partial class Module1
         try
         {
             // Checks the template exists and is a valid docx file
-            if (qt(progress_dlg, options) == false)
+            if (CheckCommercialInvoiceTemplate(progress_dlg, options) == false)
             {
                 ret = null;
             }
@@ -399,7 +399,7 @@ static partial class Module1
                 // Opens the template
                 wApp = new ApplicationClass();
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.commercial_invoice_template_filename);
-                qv(wApp, doc, progress_dlg, options, data, log, sale, false, g);
+                LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, false, g);
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
@@ -480,7 +480,7 @@ static partial class Module1
         try
         {
             // Checks the template exists and is a valid docx file
-            if (qu(progress_dlg, options) == false)
+            if (CheckQuotationTemplate(progress_dlg, options) == false)
             {
                 ret = null;
             }

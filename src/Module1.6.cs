@@ -343,7 +343,7 @@ internal partial class Module1
     /// <summary>
     /// rm fills a quotation template. Prices, subtotals and shipping are always shown as stored,
     /// with no tax taken off. The parts table needs only three columns, and the comments come from
-    /// rh with the comment format option.
+    /// FormatSaleComment with the comment format option.
     /// </summary>
     internal static bool rm(ApplicationClass wApp,
         Document doc,
@@ -555,7 +555,7 @@ internal partial class Module1
             sale_balance = Ddb.GetDecimalValue(sale, "Total") - sale_funds_applied;
             MSWord.FindAndReplace(wApp, "<Balance>", Strings.Decimal2DollarString(sale_balance));
 
-            MSWord.FindAndReplace(wApp, "<Comments>", rh(options.myob.comment_format, sale, card_row[0], data, options));
+            MSWord.FindAndReplace(wApp, "<Comments>", FormatSaleComment(options.myob.comment_format, sale, card_row[0], data, options));
             return true;
         }
         catch (Exception e2)
@@ -594,7 +594,7 @@ internal partial class Module1
         progress_dlg.Show();
         try
         {
-            if (!ri(progress_dlg, options))
+            if (!CheckInvoiceTemplate(progress_dlg, options))
             {
                 return null;
             }
@@ -653,7 +653,7 @@ internal partial class Module1
         return null;
     }
     /// <summary>
-    /// ro builds the tax-exclusive commercial invoice from its own template, checked with rj, and
+    /// ro builds the tax-exclusive commercial invoice from its own template, checked with CheckCommercialInvoiceTemplate, and
     /// otherwise follows rn step for step.
     /// </summary>
     internal static string ro(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
@@ -676,7 +676,7 @@ internal partial class Module1
         progress_dlg.Show();
         try
         {
-            if (!rj(progress_dlg, options))
+            if (!CheckCommercialInvoiceTemplate(progress_dlg, options))
             {
                 return null;
             }

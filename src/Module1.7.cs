@@ -207,7 +207,7 @@ static partial class Module1
             Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
                 (object)"<Balance>", (object)Strings.Decimal2DollarString(b));
             Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Comments>", (object)mustache(options.myob.comment_format,
+                (object)"<Comments>", (object)FormatSaleComment(options.myob.comment_format,
                 sale,
                 card[0],
                 data,
@@ -238,7 +238,7 @@ static partial class Module1
             pd.Show();
             try
             {
-                if (!validateInvoiceTemplate(pd,
+                if (!CheckInvoiceTemplate(pd,
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);
@@ -248,7 +248,7 @@ static partial class Module1
                 // The true flag is the only difference from the commercial invoice path, which
                 // passes false. The return value is not checked, so a failed fill still goes on to
                 // save.
-                loadTemplateDocument(wApp,
+                LoadSaleInvoice(wApp,
                     doc,
                     pd,
                     options,
@@ -304,7 +304,7 @@ static partial class Module1
 
     /// <summary>
     /// Same flow as saveSaleInvoice, but with the commercial template and false passed to
-    /// loadTemplateDocument. Both write to the same file name, so one overwrites the other.
+    /// LoadSaleInvoice. Both write to the same file name, so one overwrites the other.
     /// </summary>
     internal static string saveCommercialInvoice(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
     {
@@ -317,14 +317,14 @@ static partial class Module1
             pd.Show();
             try
             {
-                if (!validateCommercialInvoiceTemplate(pd,
+                if (!CheckCommercialInvoiceTemplate(pd,
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);
                 Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Microsoft.Office.Interop.Word.Document doc = Utilities.MSWord.OpenWordDocument(wApp,
                     options.sales.commercial_invoice_template_filename);
-                loadTemplateDocument(wApp,
+                LoadSaleInvoice(wApp,
                     doc,
                     pd,
                     options,
@@ -391,7 +391,7 @@ static partial class Module1
             pd.Show();
             try
             {
-                if (!validateQuotationTemplate(pd,
+                if (!CheckQuotationTemplate(pd,
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);

@@ -52,7 +52,7 @@ public partial class ScheduledTime : IDisposable
 		this.frequency = ts;
 		this.recurring = new_recurring;
 		this.enabled = new_enabled;
-		this.text = totext(this.dt, this.frequency, this.recurring);
+		this.text = totext();
 		this.ddb_id = -1;
 	}
 
@@ -63,7 +63,7 @@ public partial class ScheduledTime : IDisposable
 		this.recurring = false;
 		this.enabled = true;
 		this.ddb_id = -1;
-		this.text = totext(this.dt, this.frequency, this.recurring);
+		this.text = totext();
 	}
 
 	public ScheduledTime(ScheduledTime sched)
@@ -73,7 +73,7 @@ public partial class ScheduledTime : IDisposable
 		this.recurring = sched.recurring;
 		this.enabled = sched.enabled;
 		this.ddb_id = sched.ddb_id;
-		this.text = totext(sched.dt, sched.frequency, sched.recurring);
+		this.text = totext();
 	}
 
 	public ScheduledTime()

@@ -573,19 +573,19 @@ namespace AuctionManager
 
             webBrowser.DocumentText="";
 
-            Module1.Sleep(15);
+            System.Threading.Thread.Sleep(15);
 
             if (ListBox_EmailTemplates.Items.Count>0)
             {
                 s=TextBox_MailBody.Text;
                 s=options.email.start+s+options.email.end;
-                s=Module1.pj(null, null, data, options, s);
+                s=Module1.TranslateMacros(null, null, data, options, s);
                 webBrowser.DocumentText=s.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
 
                 s=TextBox_MailToName.Text;
                 if (TextBox_MailTo.Text!=null) s+=" ("+TextBox_MailTo.Text+")";
-                TextBox_PreviewTo.Text=Module1.pj(null, null, data, options, s);
-                TextBox_PreviewSubject.Text=Module1.pj(null, null, data, options, TextBox_MailSubject.Text);
+                TextBox_PreviewTo.Text=Module1.TranslateMacros(null, null, data, options, s);
+                TextBox_PreviewSubject.Text=Module1.TranslateMacros(null, null, data, options, TextBox_MailSubject.Text);
             }
             else
             {

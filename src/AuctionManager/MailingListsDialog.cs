@@ -557,10 +557,10 @@ namespace AuctionManager
                                 // Each field of the template is filled in separately for this
                                 // card, so every recipient gets its own subject, name, address and
                                 // body.
-                                send_email_data.email.Subject = Module1.autocomplete(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.subject);
-                                send_email_data.email.ToName = Module1.autocomplete(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.to_name);
-                                send_email_data.email.ToEmail = Module1.autocomplete(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.to_email);
-                                send_email_data.email.Body = Module1.autocomplete(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.body);
+                                send_email_data.email.Subject = Module1.TranslateMacros(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.subject);
+                                send_email_data.email.ToName = Module1.TranslateMacros(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.to_name);
+                                send_email_data.email.ToEmail = Module1.TranslateMacros(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.to_email);
+                                send_email_data.email.Body = Module1.TranslateMacros(null, (SqlDatabase.databaseDataSet.CardsRow)cards[i], data, options, dialog.body);
                                 send_email_data.userID = options.general.current_user_id;
                                 
                                 args = new object[] { this.threadstart_send_email,

@@ -9,11 +9,8 @@ using Microsoft.Office.Interop.Word;
 
 using Utilities;
 
-using HistoryItem = SqlDatabase.databaseDataSet.HistoryRow;
-using QuotationItem = SqlDatabase.databaseDataSet.QuotationItemsRow;
 using SaleItem = SqlDatabase.databaseDataSet.SalePartsRow;
 using Stock = SqlDatabase.databaseDataSet.StockRow;
-using TransactionItem = SqlDatabase.databaseDataSet.TransactionItemRow;
 
 using AuctionManager;
 using SqlDatabase;
@@ -26,7 +23,7 @@ namespace AuctionManager
     {
 		// Functions ///////////////////////////////////////////////////////////////////////
 
-		internal static string SaveQuotationAsPdf(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
+		internal static string SaveQuotationAsPdf(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
 		{
 			string new_filename;
 
@@ -61,7 +58,7 @@ namespace AuctionManager
 			try
 			{
 				// A false result stops the quotation before Word is started.
-				if (qk(progress_dlg, options) == false)
+				if (CheckQuotationTemplate(progress_dlg, options) == false)
 					return (null);
 
 				// loading template02 (quotation)
@@ -71,7 +68,7 @@ namespace AuctionManager
 
 				doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
 
-				qm(wApp, doc, progress_dlg, options, data, log, sale, g);
+				global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g);
 
 				progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -490,7 +487,7 @@ namespace AuctionManager
 
 		// Load Sale into template
 
-		internal static bool LoadSaleIntoInvoiceTemplate(ApplicationClass wApp, Document doc, ProgressDialog progress_dlg, Options options, Database data, Logging log, SqlDatabase.databaseDataSet.SalesRow sale, bool gstInclusive, Graphics g)
+		internal static bool WriteWordDocument(ApplicationClass wApp, Document doc, ProgressDialog progress_dlg, Options options, Database data, Logging log, SqlDatabase.databaseDataSet.SalesRow sale, bool gstInclusive, Graphics g)
 		{
 			int i;
 

@@ -33,7 +33,7 @@ namespace AuctionManager
             try
             { 
                 // Ensure we have a quotation template to use.
-                if (!CheckQuotationTemplateFile(progress_dlg, options))
+                if (!check_quotation_template_file(progress_dlg, options))
                     return null;
 
                 // Open the template document.
@@ -45,7 +45,7 @@ namespace AuctionManager
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
 
                 // Build up the request.
-                UpdateQuotationDocument(wApp, doc, progress_dlg, options, data, log, sale, g);
+                global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g);
 
                 // Save the template as the temporary file.
                 progress_dlg.set_major("Saving temporary file...", 100);

@@ -18,7 +18,7 @@ namespace AuctionManager {
     /// <summary>
     /// Saves the quotation template to a temporary PDF file.
     /// </summary>
-    internal static string PrintQuotationTemplate(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static string PrintQuotationTemplate(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string result;
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
@@ -54,7 +54,7 @@ namespace AuctionManager {
 
         // Fields are filled before the file name is built, so the invoice number and card name are
         // read after writing and are not taken from the document.
-        WriteWordDocumentQuotation(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g);
         // Save the file
         pd.set_major("Saving temporary file...", 100);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -104,7 +104,7 @@ namespace AuctionManager {
     /// <summary>
     /// Saves the invoice template to a temporary PDF file.
     /// </summary>
-    internal static string PrintInvoiceTemplate(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static string PrintInvoiceTemplate(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string result;
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
@@ -176,7 +176,7 @@ namespace AuctionManager {
     /// <summary>
     /// Saves the commercial invoice template to a temporary PDF file.
     /// </summary>
-    internal static string PrintCommercialInvoiceTemplate(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static string PrintCommercialInvoiceTemplate(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string result;
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
@@ -246,7 +246,7 @@ namespace AuctionManager {
     /// <summary>
     /// Prints the invoice template data.
     /// </summary>
-    internal static bool PrintInvoiceTemplate2(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static bool PrintInvoiceTemplate2(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string filename;
       bool result;
@@ -337,7 +337,7 @@ namespace AuctionManager {
     /// <summary>
     /// Prints the invoice template data.
     /// </summary>
-    internal static bool PrintCommercialInvoiceTemplate2(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static bool PrintCommercialInvoiceTemplate2(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string filename;
       bool result;
@@ -419,7 +419,7 @@ namespace AuctionManager {
     /// <summary>
     /// Prints the packing list template data.
     /// </summary>
-    internal static bool PrintPackingListTemplate2(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static bool PrintPackingListTemplate2(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string filename;
       bool result;
@@ -441,7 +441,7 @@ namespace AuctionManager {
 
       try {
         // Check if the template exists
-        if (!(CheckPackingListTemplate(pd, options))) {
+        if (!(global::Module1.CheckPackingListTemplate(pd, options))) {
           return false;
         }
 
@@ -450,7 +450,7 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.packing_list_template_filename);
 
         // Write and print the Word document
-        WriteWordDocumentRequisition(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        global::Module1.pu(pWordApp, pWordDoc, pd, options, data, log, sale, g);
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -501,7 +501,7 @@ namespace AuctionManager {
     /// <summary>
     /// Prints the Quotation template data.
     /// </summary>
-    internal static bool PrintQuotationTemplate2(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static bool PrintQuotationTemplate2(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string filename;
       bool result;
@@ -532,7 +532,7 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.quotation_template_filename);
 
         // Write and print the Word document
-        WriteWordDocumentQuotation(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g);
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -583,7 +583,7 @@ namespace AuctionManager {
     /// <summary>
     /// Prints the Service Order template data.
     /// </summary>
-    internal static bool PrintServiceOrderTemplate(AuctionManager.Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
+    internal static bool PrintServiceOrderTemplate(Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g) {
       AuctionManager.ProgressDialog pd = null;
       string filename;
       bool result;
@@ -612,7 +612,7 @@ namespace AuctionManager {
 
       try {
         // Check if the template exists
-        if (!(CheckServiceTemplate(pd, options))) {
+        if (!(global::Module1.CheckServiceOrderTemplate(pd, options))) {
           return false;
         }
 
@@ -621,7 +621,7 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.service_order_template_filename);
 
         // Write and print the Word document
-        WriteWordDocumentServiceOrder(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        global::Module1.pv(pWordApp, pWordDoc, pd, options, data, log, sale, g);
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);

@@ -1662,6 +1662,18 @@ namespace AuctionManager
             }
         }
 
+        /// <summary>
+        /// A SelectButton cell holding DBNull is painted as a plain cell, so no button shows.
+        /// </summary>
+        private void PartsTable_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && PartsTable.Columns[e.ColumnIndex].Name == "SelectButton" && e.Value == DBNull.Value)
+            {
+                e.PaintBackground(e.ClipBounds, true);
+                e.Handled = true;
+            }
+        }
+
         private void CheckBox_IgnoreSale_CheckedChanged(object sender, EventArgs e)
         {
             if (editing)

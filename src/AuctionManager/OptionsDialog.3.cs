@@ -301,10 +301,10 @@ namespace AuctionManager
 			this.webBrowser_EmailStart.DocumentText = "";
 			System.Threading.Thread.Sleep(15);
 			text2 = TextBox_EmailStart.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
-			html_end = Module1.pj(null, null, data, this.options, text2);
+			html_end = Module1.TranslateMacros(null, null, data, this.options, text2);
 			html_end = html_end + "[Email Body Will Insert Here]";
 			text2 = TextBox_EmailEnd.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
-			html_end = html_end + Module1.pj(null, null, data, this.options, text2);
+			html_end = html_end + Module1.TranslateMacros(null, null, data, this.options, text2);
 			this.webBrowser_EmailStart.DocumentText = html_end;
 			if (editing)
 			{

@@ -86,7 +86,6 @@ namespace AuctionManager
 
 #region Members
 
-private ComboBox ComboBox_LabelLines;
 
 #endregion
 
@@ -930,36 +929,16 @@ private void TextBox_MYOBCommentFormat_TextChanged(Object sender, EventArgs e)
 {
     // With nulls passed for the two record arguments, the preview shows the format without real
     // data.
-    Label_MYOBCommentFormatExample.Text = "Example: " + Module1.FormatComment(TextBox_MYOBCommentFormat.Text, null, null, data, options);
+    Label_MYOBCommentFormatExample.Text = "Example: " + Module1.TranslateComment(TextBox_MYOBCommentFormat.Text, null, null, data, options);
 
     changed=true;
 }
 private void TextBox_MYOBCardIDFormat_TextChanged(Object sender, EventArgs e)
 {
-    Label_MYOBCardIDFormatExample.Text = "Example: " + Module1.FormatCardID(TextBox_MYOBCardIDFormat.Text, 32);
+    Label_MYOBCardIDFormatExample.Text = "Example: " + Module1.format_card_number(TextBox_MYOBCardIDFormat.Text, 32);
 
     changed=true;
 }
 #endregion
-protected override void Dispose(bool disposing)
-{
-    if (disposing)
-    {
-        // base.Dispose runs even if DisposeComponents throws, so the form's own handles are still
-        // released.
-        try
-        {
-            DisposeComponents();
-        }
-        finally
-        {
-            base.Dispose(true);
-        }
-    }
-    else
-    {
-        base.Dispose(false);
-    }
-}
 }
 }

@@ -150,10 +150,10 @@ namespace AuctionManager
                 if (sale != null || card != null)
                 {
                     //Add macros when loading fields
-                    TextBox_MailToName.Text = Macro.ReplaceMacros(sale, card, data, options, "" + email_template_rows[0]["ToName"]);
-                    TextBox_MailTo.Text = Macro.ReplaceMacros(sale, card, data, options, "" + email_template_rows[0]["ToEmail"]);
-                    TextBox_MailSubject.Text = Macro.ReplaceMacros(sale, card, data, options, "" + email_template_rows[0]["Subject"]);
-                    TextBox_MailBody.Text = Macro.ReplaceMacros(sale, card, data, options, "" + email_template_rows[0]["Body"]);
+                    TextBox_MailToName.Text = Module1.TranslateMacros(sale, card, data, options, "" + email_template_rows[0]["ToName"]);
+                    TextBox_MailTo.Text = Module1.TranslateMacros(sale, card, data, options, "" + email_template_rows[0]["ToEmail"]);
+                    TextBox_MailSubject.Text = Module1.TranslateMacros(sale, card, data, options, "" + email_template_rows[0]["Subject"]);
+                    TextBox_MailBody.Text = Module1.TranslateMacros(sale, card, data, options, "" + email_template_rows[0]["Body"]);
                 }
                 else
                 {
@@ -308,7 +308,7 @@ namespace AuctionManager
             Thread.Sleep(15);
 
             //Add in the 'start' and 'end' of the email from the options
-            email_body = Macro.ReplaceMacros(sale, card, data, options, options.email.start + TextBox_MailBody.Text + options.email.end);
+            email_body = Module1.TranslateMacros(sale, card, data, options, options.email.start + TextBox_MailBody.Text + options.email.end);
 
             webBrowser.DocumentText = email_body.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
 
@@ -320,8 +320,8 @@ namespace AuctionManager
                 email_to += " (" + TextBox_MailTo.Text + ")";
             }
 
-            TextBox_PreviewTo.Text = Macro.ReplaceMacros(sale, card, data, options, email_to);
-            TextBox_PreviewSubject.Text = Macro.ReplaceMacros(sale, card, data, options, TextBox_MailSubject.Text);
+            TextBox_PreviewTo.Text = Module1.TranslateMacros(sale, card, data, options, email_to);
+            TextBox_PreviewSubject.Text = Module1.TranslateMacros(sale, card, data, options, TextBox_MailSubject.Text);
         }
 
         private void dispose_components()
@@ -1075,8 +1075,8 @@ namespace AuctionManager
             if (sale != null || card != null)
             {
                 // Worked out once here and used at send; in reply mode emailEnd is replaced below.
-                emailStart = Macro.ReplaceMacros(sale, card, data, options, options.email.start);
-                emailEnd = Macro.ReplaceMacros(sale, card, data, options, options.email.end);
+                emailStart = Module1.TranslateMacros(sale, card, data, options, options.email.start);
+                emailEnd = Module1.TranslateMacros(sale, card, data, options, options.email.end);
             }
             else
             {
@@ -1099,7 +1099,7 @@ namespace AuctionManager
                 Button_AddAttachment.Enabled = true;
 
                 //Add email end and the sent email
-                emailEnd = Macro.ReplaceMacros(sale, card, data, options, options.email.end + "<br><hr><br>" + sentEmail["Body"]);
+                emailEnd = Module1.TranslateMacros(sale, card, data, options, options.email.end + "<br><hr><br>" + sentEmail["Body"]);
 
                 //Can't load template of card selection any more
                 ComboBox_EmailTemplates.Enabled = false;
@@ -1317,7 +1317,7 @@ namespace AuctionManager
             // in and replaced later.
             if (card != null) {
                 //Only replace certain macros - other macros are replaced when email is sent.
-                text = Macro.ReplaceMacros(sale, card, data, options, text);
+                text = Module1.TranslateMacros(sale, card, data, options, text);
             }
             
             // Inserted into whichever edit box has focus; if none has, the click does nothing.

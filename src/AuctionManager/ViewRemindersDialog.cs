@@ -45,6 +45,26 @@ namespace AuctionManager
 		private Panel panel3;
 
 		/// <summary>
+		/// Builds a display row of strings from a Reminders row; it is not added to the table here.
+		/// Frequency is stored in hours and shown in the largest unit that divides it evenly.
+		/// </summary>
+		private DataRow reminders_table_row(DataRow inrow)
+			{
+			DataRow outrow = tablesDataSet.Tables["Reminders"].NewRow();
+			int hours = Ddb.GetIntValue(inrow, "Frequency");
+
+			outrow["ColumnNextReminder"] = Time.ShortDateString(Ddb.GetDateTimeValue(inrow, "NextReminder"));
+			if (hours % (24 * 7) == 0) outrow["ColumnFrequency"] = "" + (hours / (24 * 7)) + " Weeks";
+			else if (hours % 24 == 0) outrow["ColumnFrequency"] = "" + (hours / 24) + " Days";
+			else outrow["ColumnFrequency"] = "" + hours + " Hours";
+			outrow["ColumnReschedule"] = Ddb.GetBoolValue(inrow, "Reschedule") ? "Yes" : "No";
+			outrow["ColumnHighPriority"] = Ddb.GetBoolValue(inrow, "HighPriority") ? "Yes" : "No";
+			outrow["ColumnText"] = Ddb.GetStrValue(inrow, "Text");
+			outrow["ColumnID"] = "" + inrow["ID"];
+			return outrow;
+			}
+
+		/// <summary>
 		/// Rebuilds the display table from the Reminders rows, skipping rows already marked
 		/// deleted.
 		/// </summary>

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using Microsoft.Office.Interop;
 
 
-namespace Garrator
+namespace AuctionManager
 {
     class UnsoldAuctionTableColumns : IDisposable
     {

@@ -144,6 +144,39 @@ namespace Macros
             return (start - 1);
         }
 
+        /// <summary>
+        /// Replaces each "[...]" block that holds an IF statement with the result of its first
+        /// branch whose condition holds, or else its ELSE text ("" without one); blocks inside it
+        /// are resolved first. A block without IF, and the text from an unclosed "[", stay as they
+        /// are. Example: [IF <Customer Business> THEN "Dear Sir" ELSE "Hi"].
+        /// </summary>
+        static string process_braces(string str)
+        {
+            string output = "";
+            int open, close;
+
+            while ((open = str.IndexOf("[")) >= 0 && (close = find_closing_brace(str, open + 1)) >= 0)
+            {
+                string else_str;
+                string inner = str.Substring(open + 1, close - open - 1);
+                IfThenParameters[] parameters = get_statement_parameters(inner, out else_str);
+                string result = (parameters.Length == 0) ? "[" + process_braces(inner) + "]" : else_str;
+
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    IfThenParameters p = parameters[i];
+                    // A Boolean operand is false when it is empty, "false" or "0".
+                    bool holds = (p.comparison == ComparisonType.Equals && p.compa == p.compb)
+                        || (p.comparison == ComparisonType.NotEquals && p.compa != p.compb)
+                        || (p.comparison == ComparisonType.Boolean && p.compa.Length > 0 && p.compa.ToLower() != "false" && p.compa != "0");
+                    if (holds) { result = p.result; break; }
+                }
+                output += str.Substring(0, open) + result;
+                str = str.Substring(close + 1);
+            }
+            return output + str;
+        }
+
         public static string replace(string input, Macro[] macros)
         {
             string str = null;

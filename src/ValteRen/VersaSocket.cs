@@ -637,7 +637,7 @@ namespace ValteRen
                     }
                 }
 
-                Module1.Sleep(100);
+                Thread.Sleep(100);
             }
 
             // Close all connections

@@ -6,14 +6,12 @@ namespace AuctionManager.Tests {
   public class StartTests {
     [Fact]
     public void MainWindowOpensWithMenuAndTabs() {
-      Form1 form = new Form1(new string[0]);
-      form.Show();
-      Application.DoEvents();
+      Form1 form = TestProgram.Start();
       Assert.True(form.Visible);
-      Assert.NotNull(form.MainMenuStrip);
+      Assert.NotNull(form.data);
       Assert.Equal("&File", form.MainMenuStrip.Items[0].Text);
-      Assert.Equal("&Help", form.MainMenuStrip.Items[1].Text);
-      Assert.True(form.Controls.Contains(form.TabControl_Main));
+      Assert.Equal("&Help", form.MainMenuStrip.Items[form.MainMenuStrip.Items.Count - 1].Text);
+      Assert.True(form.SplitContainer_Main.Panel2.Controls.Contains(form.TabControl_Main));
       form.Close();
       form.Dispose();
     }
