@@ -15,6 +15,23 @@ namespace AuctionManager {
         public System.Windows.Forms.SplitContainer SplitContainer_Main;
         private System.Windows.Forms.WebBrowser webBrowser_QuickInfo;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportCardsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportSalesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportStockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportSuppliersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportPurchaseOrdersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem emailTemplatesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem automatedSaleEmailsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mailingListsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem feedbackTextsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem remindersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem printLabelsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sendMessageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem recentCrashesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         public System.Windows.Forms.TabControl TabControl_Main;
         private System.Windows.Forms.StatusStrip statusStrip;
@@ -42,6 +59,23 @@ namespace AuctionManager {
             this.SplitContainer_Main = new System.Windows.Forms.SplitContainer();
             this.webBrowser_QuickInfo = new System.Windows.Forms.WebBrowser();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportCardsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportSalesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportStockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportSuppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportPurchaseOrdersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.emailTemplatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.automatedSaleEmailsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mailingListsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.feedbackTextsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.remindersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printLabelsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sendMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.recentCrashesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TabControl_Main = new System.Windows.Forms.TabControl();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -72,6 +106,8 @@ namespace AuctionManager {
             this.recentProfilesToolStripMenuItem,
             this.saveProfileToolStripMenuItem,
             this.toolStripSeparator1,
+            this.exportToolStripMenuItem,
+            this.toolStripSeparator2,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
@@ -119,7 +155,15 @@ namespace AuctionManager {
             // toolsToolStripMenuItem
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.optionsToolStripMenuItem});
+            this.optionsToolStripMenuItem,
+            this.toolStripSeparator3,
+            this.emailTemplatesToolStripMenuItem,
+            this.automatedSaleEmailsToolStripMenuItem,
+            this.mailingListsToolStripMenuItem,
+            this.feedbackTextsToolStripMenuItem,
+            this.remindersToolStripMenuItem,
+            this.printLabelsToolStripMenuItem,
+            this.sendMessageToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Text = "&Tools";
             // 
@@ -132,7 +176,9 @@ namespace AuctionManager {
             // helpToolStripMenuItem
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.aboutToolStripMenuItem});
+            this.aboutToolStripMenuItem,
+            this.checkForUpdatesToolStripMenuItem,
+            this.recentCrashesToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Text = "&Help";
             // 
@@ -141,6 +187,109 @@ namespace AuctionManager {
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Text = "&About";
             this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            // 
+            // exportToolStripMenuItem
+            // 
+            this.exportToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exportCardsToolStripMenuItem,
+            this.exportSalesToolStripMenuItem,
+            this.exportStockToolStripMenuItem,
+            this.exportSuppliersToolStripMenuItem,
+            this.exportPurchaseOrdersToolStripMenuItem});
+            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
+            this.exportToolStripMenuItem.Text = "&Export";
+            // 
+            // exportCardsToolStripMenuItem
+            // 
+            this.exportCardsToolStripMenuItem.Name = "exportCardsToolStripMenuItem";
+            this.exportCardsToolStripMenuItem.Text = "&Cards...";
+            this.exportCardsToolStripMenuItem.Click += new System.EventHandler(this.exportCardsToolStripMenuItem_Click);
+            // 
+            // exportSalesToolStripMenuItem
+            // 
+            this.exportSalesToolStripMenuItem.Name = "exportSalesToolStripMenuItem";
+            this.exportSalesToolStripMenuItem.Text = "&Sales...";
+            this.exportSalesToolStripMenuItem.Click += new System.EventHandler(this.exportSalesToolStripMenuItem_Click);
+            // 
+            // exportStockToolStripMenuItem
+            // 
+            this.exportStockToolStripMenuItem.Name = "exportStockToolStripMenuItem";
+            this.exportStockToolStripMenuItem.Text = "S&tock...";
+            this.exportStockToolStripMenuItem.Click += new System.EventHandler(this.exportStockToolStripMenuItem_Click);
+            // 
+            // exportSuppliersToolStripMenuItem
+            // 
+            this.exportSuppliersToolStripMenuItem.Name = "exportSuppliersToolStripMenuItem";
+            this.exportSuppliersToolStripMenuItem.Text = "Su&ppliers...";
+            this.exportSuppliersToolStripMenuItem.Click += new System.EventHandler(this.exportSuppliersToolStripMenuItem_Click);
+            // 
+            // exportPurchaseOrdersToolStripMenuItem
+            // 
+            this.exportPurchaseOrdersToolStripMenuItem.Name = "exportPurchaseOrdersToolStripMenuItem";
+            this.exportPurchaseOrdersToolStripMenuItem.Text = "P&urchase Orders...";
+            this.exportPurchaseOrdersToolStripMenuItem.Click += new System.EventHandler(this.exportPurchaseOrdersToolStripMenuItem_Click);
+            // 
+            // emailTemplatesToolStripMenuItem
+            // 
+            this.emailTemplatesToolStripMenuItem.Name = "emailTemplatesToolStripMenuItem";
+            this.emailTemplatesToolStripMenuItem.Text = "&E-mail Templates...";
+            this.emailTemplatesToolStripMenuItem.Click += new System.EventHandler(this.emailTemplatesToolStripMenuItem_Click);
+            // 
+            // automatedSaleEmailsToolStripMenuItem
+            // 
+            this.automatedSaleEmailsToolStripMenuItem.Name = "automatedSaleEmailsToolStripMenuItem";
+            this.automatedSaleEmailsToolStripMenuItem.Text = "&Automated Sale E-mails...";
+            this.automatedSaleEmailsToolStripMenuItem.Click += new System.EventHandler(this.automatedSaleEmailsToolStripMenuItem_Click);
+            // 
+            // mailingListsToolStripMenuItem
+            // 
+            this.mailingListsToolStripMenuItem.Name = "mailingListsToolStripMenuItem";
+            this.mailingListsToolStripMenuItem.Text = "&Mailing Lists...";
+            this.mailingListsToolStripMenuItem.Click += new System.EventHandler(this.mailingListsToolStripMenuItem_Click);
+            // 
+            // feedbackTextsToolStripMenuItem
+            // 
+            this.feedbackTextsToolStripMenuItem.Name = "feedbackTextsToolStripMenuItem";
+            this.feedbackTextsToolStripMenuItem.Text = "&Feedback Texts...";
+            this.feedbackTextsToolStripMenuItem.Click += new System.EventHandler(this.feedbackTextsToolStripMenuItem_Click);
+            // 
+            // remindersToolStripMenuItem
+            // 
+            this.remindersToolStripMenuItem.Name = "remindersToolStripMenuItem";
+            this.remindersToolStripMenuItem.Text = "&Reminders...";
+            this.remindersToolStripMenuItem.Click += new System.EventHandler(this.remindersToolStripMenuItem_Click);
+            // 
+            // printLabelsToolStripMenuItem
+            // 
+            this.printLabelsToolStripMenuItem.Name = "printLabelsToolStripMenuItem";
+            this.printLabelsToolStripMenuItem.Text = "&Print Labels...";
+            this.printLabelsToolStripMenuItem.Click += new System.EventHandler(this.printLabelsToolStripMenuItem_Click);
+            // 
+            // sendMessageToolStripMenuItem
+            // 
+            this.sendMessageToolStripMenuItem.Name = "sendMessageToolStripMenuItem";
+            this.sendMessageToolStripMenuItem.Text = "Send &Message...";
+            this.sendMessageToolStripMenuItem.Click += new System.EventHandler(this.sendMessageToolStripMenuItem_Click);
+            // 
+            // checkForUpdatesToolStripMenuItem
+            // 
+            this.checkForUpdatesToolStripMenuItem.Name = "checkForUpdatesToolStripMenuItem";
+            this.checkForUpdatesToolStripMenuItem.Text = "Check for &Updates...";
+            this.checkForUpdatesToolStripMenuItem.Click += new System.EventHandler(this.checkForUpdatesToolStripMenuItem_Click);
+            // 
+            // recentCrashesToolStripMenuItem
+            // 
+            this.recentCrashesToolStripMenuItem.Name = "recentCrashesToolStripMenuItem";
+            this.recentCrashesToolStripMenuItem.Text = "Recent &Crashes...";
+            this.recentCrashesToolStripMenuItem.Click += new System.EventHandler(this.recentCrashesToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
             // 
             // SplitContainer_Main
             // 

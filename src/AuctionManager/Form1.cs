@@ -57,8 +57,8 @@ namespace AuctionManager {
                 connect_database();
 
                 splash.status("Loading user...", 70);
-                if (data != null) {
-                    login_user();
+                if (data != null && login_user()) {
+                    database_opened();
                 }
                 restore_layout();
                 splash.status("Ready", 100);
@@ -71,9 +71,22 @@ namespace AuctionManager {
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e) {
+            closing_attention();
             save_layout();
             save_profile(options.general.profile_file);
             save_settings();
+        }
+
+        // Each part of the main window fills itself from the database once it is open and the user is set.
+        partial void load_pages();
+        partial void load_sales_views();
+        partial void load_attention();
+        partial void closing_attention();
+
+        private void database_opened() {
+            load_pages();
+            load_sales_views();
+            load_attention();
         }
 
         #region Settings and profile
@@ -203,8 +216,8 @@ namespace AuctionManager {
             dlg.enableDdbSettings = true;
             dlg.visible_node = OptionsDialog.Node.GeneralNode;
             dlg.ShowDialog(this);
-            if (dlg.databaseSettingsChanged && connect_database()) {
-                login_user();
+            if (dlg.databaseSettingsChanged && connect_database() && login_user()) {
+                database_opened();
             }
             dlg.Dispose();
         }
@@ -300,7 +313,8 @@ namespace AuctionManager {
                 return;
             }
             recent_files.Update(file_name);
-            if (connect_database()) login_user(); else database_settings();
+            if (!connect_database()) database_settings();
+            else if (login_user()) database_opened();
         }
 
         private void saveProfileToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -316,16 +330,6 @@ namespace AuctionManager {
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
             Close();
-        }
-
-        private void optionsToolStripMenuItem_Click(object sender, EventArgs e) {
-            OptionsDialog dlg = new OptionsDialog();
-            dlg.data = data;
-            dlg.options = options;
-            dlg.log = log;
-            dlg.ShowDialog(this);
-            if (dlg.databaseSettingsChanged && connect_database()) login_user();
-            dlg.Dispose();
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
