@@ -3,6 +3,9 @@ using System.IO;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
+// The tests drive one program's windows, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AuctionManager.Tests {
   /// <summary>
   /// Starts the program as a user does, but in a home folder and a database of the test run's own:
