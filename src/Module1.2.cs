@@ -346,9 +346,7 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Cell>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "CellPhone"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Email>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "Email"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Salesperson>", replaceText: data.Functions.GetUsername(user_id: options.general.current_user_id));
-                // Comes straight from the typed row property, so a null PurchaseOrderNumber may
-                // throw from the typed accessor and fall into the catch block.
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: sale.PurchaseOrderNumber);
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: "" + sale["PurchaseOrderNumber"]);
                 var loc_date_time3 = DateTime.Now;
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_date_time3));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(loc_shippingmethods_rows_list[0], name: "Label"));
@@ -520,15 +518,13 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Cell>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "CellPhone"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Email>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "Email"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Salesperson>", replaceText: data.Functions.GetUsername(user_id: options.general.current_user_id));
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: sale.PurchaseOrderNumber);
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: "" + sale["PurchaseOrderNumber"]);
                 var loc_date_time3 = DateTime.Now;
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_date_time3));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(loc_shippingmethods_rows_list[0], name: "Label"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Page Number>", replaceText: "1");
-                // Sale.Comments and Sale.Note are read through typed properties, so null values
-                // may throw here and end in the catch block.
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Work Required>", replaceText: sale.Comments);
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Comments>", replaceText: sale.Note);
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Work Required>", replaceText: "" + sale["Comments"]);
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Comments>", replaceText: "" + sale["Note"]);
                 progress_dlg.set_major(text: "Loading service order details...", val: 30);
                 loc_table = null;
 

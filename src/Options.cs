@@ -330,7 +330,8 @@ public class AppFiles : IDisposable
                 try
                 {
                     // The Documents folder. The PDF temp files go in its temp subfolder.
-                    _user_path = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Auction Manager";
+                    // Backslashes throughout, as in the program's other paths (Mono gives the folder with '/').
+                    _user_path = (System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Auction Manager").Replace('/', '\\');
                 }
                 catch (Exception) { }
 

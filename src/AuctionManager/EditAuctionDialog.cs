@@ -1648,7 +1648,6 @@ namespace AuctionManager {
 			this.Button_EditGroups.TabIndex = 15;
 			this.Button_EditGroups.Text = "Edit Groups**";
 			this.Button_EditGroups.UseVisualStyleBackColor = true;
-			this.Button_EditGroups.Visible = false;
 			this.Button_EditGroups.Click += new System.EventHandler(this.Button_EditGroups_Click);
 			// 
 			// ComboBox_ProductGroup
@@ -3328,6 +3327,7 @@ namespace AuctionManager {
 			EditProductGroups dialog = null;
 			dialog = new EditProductGroups();
 			dialog.product_groups = data.databaseDataSet.ProductGroups;
+			dialog.data = data; dialog.options = options; dialog.log = log;
 			dialog.ShowDialog();
 			load_product_groups();
 		}

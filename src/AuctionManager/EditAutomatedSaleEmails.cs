@@ -197,8 +197,8 @@ namespace AuctionManager
 
             // Binding the grid after the columns exist lets it use these columns instead of
             // generating its own.
-            Table.DataMember = "AutomatedEmails";
             Table.DataSource = tablesDataSet;
+            Table.DataMember = "AutomatedEmails";
             Table.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
             Table.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
 

@@ -1504,9 +1504,7 @@ namespace AuctionManager
                             totalQuantity += Ddb.GetIntValue(newLine, "Quantity");
                             totalReceived += received;
 
-                            // Price is copied as the grid's dollar string, not parsed. Conversion
-                            // is left to the table column.
-                            newLine["Price"] = matches[i]["Price"];
+                            newLine["Price"] = Strings.DollarString2Decimal(Ddb.GetStrValue(matches[i], "Price"));
                             newLine["PurchaseOrderID"] = Ddb.GetIntValue(purchase_order, "ID");
 
                             data.databaseDataSet.PurchaseOrderParts.Rows.Add(newLine);

@@ -5,7 +5,8 @@ namespace AuctionManager
 {
     /// <summary>
     /// Edits one scheduled time of a listing template. The caller sets reminder before showing
-    /// the dialog and, after OK, reads the same object back; Cancel leaves it untouched.
+    /// the dialog and, after OK, reads the same object back; Cancel leaves it untouched. Enabled
+    /// is left as it is: the template dialog's tick list sets it.
     /// </summary>
     public class EditScheduleDialog : Form
     {
@@ -21,7 +22,6 @@ namespace AuctionManager
         private System.Windows.Forms.CheckBox CheckBox_Repeat;
         private System.Windows.Forms.NumericUpDown NumericUpDown_RepeatDays;
         private System.Windows.Forms.Label Label_Days;
-        private System.Windows.Forms.CheckBox CheckBox_Enabled;
         private System.ComponentModel.Container components = null;
 
         public EditScheduleDialog()
@@ -48,7 +48,6 @@ namespace AuctionManager
             this.CheckBox_Repeat = new System.Windows.Forms.CheckBox();
             this.NumericUpDown_RepeatDays = new System.Windows.Forms.NumericUpDown();
             this.Label_Days = new System.Windows.Forms.Label();
-            this.CheckBox_Enabled = new System.Windows.Forms.CheckBox();
             this.Panel_Bottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_RepeatDays)).BeginInit();
             this.SuspendLayout();
@@ -58,10 +57,10 @@ namespace AuctionManager
             this.Panel_Bottom.Controls.Add(this.Button_OK);
             this.Panel_Bottom.Controls.Add(this.Button_Cancel);
             this.Panel_Bottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.Panel_Bottom.Location = new System.Drawing.Point(0, 104);
+            this.Panel_Bottom.Location = new System.Drawing.Point(0, 74);
             this.Panel_Bottom.Name = "Panel_Bottom";
             this.Panel_Bottom.Size = new System.Drawing.Size(284, 32);
-            this.Panel_Bottom.TabIndex = 6;
+            this.Panel_Bottom.TabIndex = 5;
             // 
             // Button_OK
             // 
@@ -129,23 +128,13 @@ namespace AuctionManager
             this.Label_Days.TabIndex = 4;
             this.Label_Days.Text = "day(s)";
             // 
-            // CheckBox_Enabled
-            // 
-            this.CheckBox_Enabled.Location = new System.Drawing.Point(12, 72);
-            this.CheckBox_Enabled.Name = "CheckBox_Enabled";
-            this.CheckBox_Enabled.Size = new System.Drawing.Size(120, 20);
-            this.CheckBox_Enabled.TabIndex = 5;
-            this.CheckBox_Enabled.Text = "Enabled";
-            this.CheckBox_Enabled.UseVisualStyleBackColor = true;
-            // 
             // EditScheduleDialog
             // 
             this.AcceptButton = this.Button_OK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.Button_Cancel;
-            this.ClientSize = new System.Drawing.Size(284, 136);
-            this.Controls.Add(this.CheckBox_Enabled);
+            this.ClientSize = new System.Drawing.Size(284, 106);
             this.Controls.Add(this.Label_Days);
             this.Controls.Add(this.NumericUpDown_RepeatDays);
             this.Controls.Add(this.CheckBox_Repeat);
@@ -182,7 +171,6 @@ namespace AuctionManager
             }
             CheckBox_Repeat.Checked = reminder.recurring;
             NumericUpDown_RepeatDays.Enabled = reminder.recurring;
-            CheckBox_Enabled.Checked = reminder.enabled;
         }
 
         private void EditScheduleDialog_FormClosing(object sender, FormClosingEventArgs e)
@@ -203,7 +191,6 @@ namespace AuctionManager
                 {
                     reminder.frequency = new TimeSpan(0, 0, 0);
                 }
-                reminder.enabled = CheckBox_Enabled.Checked;
                 reminder.text = reminder.totext();
             }
         }

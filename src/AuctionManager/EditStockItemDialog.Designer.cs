@@ -438,7 +438,6 @@ namespace AuctionManager
 			this.Button_EditGroups.TabIndex = 70;
 			this.Button_EditGroups.Text = "Edit Groups**";
 			this.Button_EditGroups.UseVisualStyleBackColor = true;
-			this.Button_EditGroups.Visible = false;
 			this.Button_EditGroups.Click += new System.EventHandler(this.Button_EditGroups_Click);
 			// 
 			// Panel_Counts

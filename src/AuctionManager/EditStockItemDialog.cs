@@ -1126,6 +1126,7 @@ namespace AuctionManager
             EditProductGroups groups = new EditProductGroups();
             
             groups.product_groups   = data.databaseDataSet.ProductGroups;
+            groups.data = data; groups.options = options; groups.log = log;
 
             groups.ShowDialog();
 

@@ -14,6 +14,7 @@ namespace AuctionManager {
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         public System.Windows.Forms.SplitContainer SplitContainer_Main;
         private System.Windows.Forms.WebBrowser webBrowser_QuickInfo;
+        public System.Windows.Forms.ListBox ListBox_Attention;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportCardsToolStripMenuItem;
@@ -58,6 +59,7 @@ namespace AuctionManager {
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SplitContainer_Main = new System.Windows.Forms.SplitContainer();
             this.webBrowser_QuickInfo = new System.Windows.Forms.WebBrowser();
+            this.ListBox_Attention = new System.Windows.Forms.ListBox();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportCardsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -301,6 +303,7 @@ namespace AuctionManager {
             // SplitContainer_Main.Panel1
             // 
             this.SplitContainer_Main.Panel1.Controls.Add(this.webBrowser_QuickInfo);
+            this.SplitContainer_Main.Panel1.Controls.Add(this.ListBox_Attention);
             // 
             // SplitContainer_Main.Panel2
             // 
@@ -316,6 +319,16 @@ namespace AuctionManager {
             this.webBrowser_QuickInfo.Name = "webBrowser_QuickInfo";
             this.webBrowser_QuickInfo.Size = new System.Drawing.Size(200, 722);
             this.webBrowser_QuickInfo.TabIndex = 0;
+            // 
+            // ListBox_Attention
+            // 
+            this.ListBox_Attention.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ListBox_Attention.IntegralHeight = false;
+            this.ListBox_Attention.Location = new System.Drawing.Point(0, 562);
+            this.ListBox_Attention.Name = "ListBox_Attention";
+            this.ListBox_Attention.Size = new System.Drawing.Size(200, 160);
+            this.ListBox_Attention.TabIndex = 1;
+            this.ListBox_Attention.DoubleClick += new System.EventHandler(this.ListBox_Attention_DoubleClick);
             // 
             // TabControl_Main
             // 

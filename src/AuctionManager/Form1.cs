@@ -30,6 +30,8 @@ namespace AuctionManager {
             left_panel = new CollapsiblePanel(SplitContainer_Main, 200, 10);
             left_panel.on_opened = new EventHandler(left_panel_on_opened);
             left_panel.on_closed = new EventHandler(left_panel_on_closed);
+            Application.ThreadException += (sender, e) => log_crash(e.Exception);
+            AppDomain.CurrentDomain.UnhandledException += (sender, e) => log_crash(e.ExceptionObject);
         }
 
         /// <summary>
@@ -57,7 +59,7 @@ namespace AuctionManager {
                 connect_database();
 
                 splash.status("Loading user...", 70);
-                if (data != null && login_user()) {
+                if (options.general.database_loaded && login_user()) {
                     database_opened();
                 }
                 restore_layout();
@@ -65,7 +67,7 @@ namespace AuctionManager {
             } finally {
                 splash.quit();
             }
-            if (data == null) {
+            if (!options.general.database_loaded) {
                 database_settings();
             }
         }
@@ -84,6 +86,7 @@ namespace AuctionManager {
         partial void closing_attention();
 
         private void database_opened() {
+            load_quick_info();
             load_pages();
             load_sales_views();
             load_attention();
@@ -177,16 +180,12 @@ namespace AuctionManager {
         #region Database and user
 
         /// <summary>
-        /// Connects with the profile's server settings. On failure data stays null.
+        /// Connects with the profile's server settings. On failure data is an empty Database (it logs
+        /// why) and options.general.database_loaded is false.
         /// </summary>
         public bool connect_database() {
-            try {
-                data = new Database(options, log);
-            } catch (Exception ex) {
-                log.Error("#FRM.CDB.001", ex.Message);
-                data = null;
-                return false;
-            }
+            data = new Database(options, log);
+            if (!options.general.database_loaded) return false;
             lock (data.databaseDataSet) {
                 if (data.databaseDataSet.Users.Select("Username = 'Admin'").Length == 0) {
                     DataRow user = data.databaseDataSet.Users.NewRow();
@@ -211,12 +210,15 @@ namespace AuctionManager {
         private void database_settings() {
             MessageBox.Show("The database could not be opened. Check the database settings.", "Database Error");
             OptionsDialog dlg = new OptionsDialog();
+            dlg.data = data;
             dlg.options = options;
             dlg.log = log;
             dlg.enableDdbSettings = true;
             dlg.visible_node = OptionsDialog.Node.GeneralNode;
             dlg.ShowDialog(this);
-            if (dlg.databaseSettingsChanged && connect_database() && login_user()) {
+            if (dlg.databaseSettingsChanged && !connect_database()) {
+                database_settings();
+            } else if (dlg.databaseSettingsChanged && login_user()) {
                 database_opened();
             }
             dlg.Dispose();
@@ -226,6 +228,7 @@ namespace AuctionManager {
         /// The profile's last user becomes the current user; a user with a password is asked for it.
         /// </summary>
         public bool login_user() {
+            options.general.current_user_id = -1;
             DataRow[] users = data.databaseDataSet.Users.Select("Username = '" + Expression.EscapeChars(options.general.last_username) + "'");
             if (users.Length == 0) users = data.databaseDataSet.Users.Select("Username = 'Admin'");
             if (users.Length == 0) return false;
@@ -275,8 +278,22 @@ namespace AuctionManager {
             options.general.window_top = r.Top;
             options.general.window_width = r.Width;
             options.general.window_height = r.Height;
-            options.general.left_panel_collapsed = SplitContainer_Main.Panel1Collapsed;
-            if (!SplitContainer_Main.Panel1Collapsed) options.general.window_splitter_main = SplitContainer_Main.SplitterDistance;
+            // Closing leaves the panel collapsed_width wide; the width it had open is kept in left_panel.width.
+            options.general.left_panel_collapsed = !left_panel.is_open;
+            options.general.window_splitter_main = left_panel.is_open ? SplitContainer_Main.SplitterDistance : left_panel.width;
+        }
+
+        /// <summary>
+        /// The quick-info panel, drawn into the left panel's browser (which shows no page under Mono).
+        /// </summary>
+        private void load_quick_info() {
+            quick_info = new QuickInfo();
+            quick_info.document = webBrowser_QuickInfo.Document;
+            if (quick_info.document == null) return;
+            quick_info.build();
+            quick_info.set_auctions_closing(data.databaseDataSet.TMCurrentListings, false);
+            quick_info.set_auctions_scheduled(data.databaseDataSet.AuctionScheduledTimes, false, options.automation.enable_auction_scheduling);
+            quick_info.set_weely_summary(data.databaseDataSet.Sales, true, false);
         }
 
         private void Button_LeftPanel_Click(object sender, EventArgs e) {

@@ -335,10 +335,10 @@ namespace AuctionManager
 			this.TextBox_Message.Text = this.message;
 
 			// Set window size properties
-			if (this.options.general.internal_message_window_width != int.MinValue) this.Width = this.options.general.internal_message_window_width;
-			if (this.options.general.internal_message_window_height != int.MinValue) this.Height = this.options.general.internal_message_window_height;
-			if (this.options.general.internal_message_window_top != int.MinValue) this.Top = this.options.general.internal_message_window_top;
-			if (this.options.general.internal_message_window_left != int.MinValue) this.Left = this.options.general.internal_message_window_left;
+			if (this.options.general.internal_message_window_width != -1) this.Width = this.options.general.internal_message_window_width;
+			if (this.options.general.internal_message_window_height != -1) this.Height = this.options.general.internal_message_window_height;
+			if (this.options.general.internal_message_window_top != -1) this.Top = this.options.general.internal_message_window_top;
+			if (this.options.general.internal_message_window_left != -1) this.Left = this.options.general.internal_message_window_left;
 		}
 
 		private void InternalMessageDialog_FormClosing(object sender, FormClosingEventArgs e)

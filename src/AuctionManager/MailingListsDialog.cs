@@ -320,11 +320,11 @@ namespace AuctionManager
             newcol.Visible = false;
             dataGridView_Lists.Columns.Add(newcol);
 
-            // DataMember is set before DataSource so the grid binds straight to the MailingLists
-            // table. The grid columns are defined by hand above, each tied to a table column
-            // through DataPropertyName.
-            dataGridView_Lists.DataMember = "MailingLists";
+            // DataMember is set after DataSource (Mono clears a DataMember set first) so the grid
+            // binds straight to the MailingLists table. The grid columns are defined by hand above,
+            // each tied to a table column through DataPropertyName.
             dataGridView_Lists.DataSource = tablesDataSet;
+            dataGridView_Lists.DataMember = "MailingLists";
 
             dataGridView_Lists.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
             dataGridView_Lists.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;

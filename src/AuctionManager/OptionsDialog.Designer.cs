@@ -131,7 +131,7 @@ namespace AuctionManager
 
                         options.automation.send_shipping_email = CheckBox_AutoSendShippingEmails.Checked;
                         options.automation.auto_sale_emails_enabled = CheckBox_EnableAutomatedSaleEmails.Checked;
-                        DateTimePicker_AutoSaleEmailsTime.Value = options.automation.auto_sale_email_time;
+                        options.automation.auto_sale_email_time = DateTimePicker_AutoSaleEmailsTime.Value;
                     }
 
                     // save the contents in the auctions tab 
@@ -279,7 +279,7 @@ namespace AuctionManager
                     {
                         options.enabled_columns.sales = 0;
                         for (int c = 0; c < CheckedListBox_SalesTable.CheckedIndices.Count; c++)                  
-                            options.enabled_columns.sales = options.enabled_columns.sales | (1 << CheckedListBox_SalesTable.CheckedIndices[c]);
+                            options.enabled_columns.sales = options.enabled_columns.sales | (1 << (CheckedListBox_SalesTable.CheckedIndices[c] + (CheckedListBox_SalesTable.CheckedIndices[c] >= SaleTableColumns.i_low_stock ? 1 : 0)));
 
                         options.enabled_columns.cards = 0;
                         for (int c = 0; c < CheckedListBox_CardsTable.CheckedIndices.Count; c++)                        

@@ -415,10 +415,10 @@ namespace AuctionManager
 			dataGridView_Auctions.Columns.Add(text_column);
 			text_column.Dispose();
 			
-			//** bind colum data to datatable
+			//** bind colum data to datatable (DataSource first: Mono drops a DataMember set before it)
 
-			dataGridView_Auctions.DataMember = "Auctions";
 			dataGridView_Auctions.DataSource = dataSet;
+			dataGridView_Auctions.DataMember = "Auctions";
 			dataGridView_Auctions.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 
 			//** populate datatable

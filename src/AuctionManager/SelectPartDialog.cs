@@ -451,8 +451,8 @@ namespace AuctionManager
             column.Visible = false;
             PartsTable.Columns.Add(column);
             
-            PartsTable.DataMember = "Parts";
             PartsTable.DataSource = tablesDataSet;
+            PartsTable.DataMember = "Parts";
 
             PartsTable.RowsDefaultCellStyle.SelectionBackColor = AuctionManagerResources.Colour.DarkBlue;
             PartsTable.AlternatingRowsDefaultCellStyle.BackColor = AuctionManagerResources.Colour.AlternatingBack;

@@ -635,6 +635,7 @@ namespace AuctionManager
 				auction_dialog.data = this.data;
 			
 				auction_dialog.ShowDialog();
+				if (auction_dialog.changed) data.UpdateTable(data.databaseDataSet.TMSoldListings, options.general.current_user_id, true);
 			}
 		
 		}	

@@ -411,8 +411,8 @@ namespace AuctionManager
 		dataGridViewColumn.Dispose();
 
 // bind the datagrid to the datatable
-		RemindersTable.DataMember = "Reminders";
 		RemindersTable.DataSource = tablesDataSet;
+		RemindersTable.DataMember = "Reminders";
 		RemindersTable.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 		RemindersTable.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
 

@@ -12,6 +12,8 @@ namespace SqlDatabase
     /// databaseDataSet, where the rest of the program reads and changes it. Pending changes reach the
     /// server through UpdateTable and AddRow. Callers lock databaseDataSet while they use it; the
     /// methods here take the same lock, so they may be called while it is held.
+    /// When the server can't be reached it logs why and stays empty, with
+    /// options.general.database_loaded false, as the dialogs that guard on that flag expect.
     /// </summary>
     public class Database
     {
@@ -29,6 +31,7 @@ namespace SqlDatabase
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
 
             this.log = log;
+            general.database_loaded = false;
             Configuration = new Configuration(this);
             Functions = new Functions(this);
 
@@ -73,7 +76,6 @@ namespace SqlDatabase
             {
                 if (log != null)
                     log.Error("#DDB.CON.100", "Error opening database '" + general.sql_database_name + "' on '" + builder.Server + "'. Error: " + ex.ToString());
-                throw;
             }
         }
 

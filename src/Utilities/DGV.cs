@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Utilities
@@ -12,7 +13,8 @@ namespace Utilities
         {
             if (index < 0 || index >= grid.Rows.Count)
                 return;
-            DataGridViewColumn column = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            // Mono's GetFirstColumn finds no column, so the first visible one is looked for here.
+            DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
             if (column == null)
                 return;
             grid.CurrentCell = grid.Rows[index].Cells[column.Index];

@@ -454,8 +454,8 @@ namespace ValteRen
                 IPAddress    ipaddr = null;
                 IPHostEntry  ipHostInfo = null;
 
-                // Binds to the first IPv4 address of the host name, not to every interface.
-                ipHostInfo = Dns.GetHostEntry(Dns.GetHostName());
+                // Binds to the first IPv4 address of localhost, so only this machine can connect.
+                ipHostInfo = Dns.GetHostEntry("localhost");
                 for(n = 0; n < ipHostInfo.AddressList.Length; n++)
                 {
                     if(ipHostInfo.AddressList[n].AddressFamily == AddressFamily.InterNetwork)

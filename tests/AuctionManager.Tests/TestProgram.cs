@@ -8,25 +8,31 @@ using MySql.Data.MySqlClient;
 
 namespace AuctionManager.Tests {
   /// <summary>
-  /// Starts the program as a user does, but in a home folder and a database of the test run's own:
-  /// the settings name a profile whose database is made for the run and dropped when it ends.
+  /// Starts the program as a user does, but with settings and a database of the test run's own (the
+  /// home folder is the tests', test.runsettings): the settings name a profile whose database is made
+  /// for the run; a later run drops it once this one has ended.
   /// </summary>
   public static class TestProgram {
     public static readonly string home = Path.Combine(Path.GetTempPath(), "am_test_" + Guid.NewGuid().ToString("N"));
-    public static readonly string database_name = "AuctionManagerRun_" + Guid.NewGuid().ToString("N");
+    public static readonly string database_name = "AuctionManagerRun_" + System.Diagnostics.Process.GetCurrentProcess().Id + "_" + Guid.NewGuid().ToString("N");
 
     static TestProgram() {
       Directory.CreateDirectory(home);
-      Environment.SetEnvironmentVariable("HOME", home);
       Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
-      // Databases left by earlier runs that ended before they could drop theirs.
+      // Databases of earlier runs whose process has ended.
       using (var connection = new MySqlConnection("Server=127.0.0.1;Port=49172;User Id=")) {
         connection.Open();
         var reader = new MySqlCommand("SHOW DATABASES LIKE 'AuctionManagerRun\\_%'", connection).ExecuteReader();
         var names = new System.Collections.Generic.List<string>();
         while (reader.Read()) names.Add(reader.GetString(0));
         reader.Close();
-        foreach (string name in names) DropDatabase(name);
+        foreach (string name in names) {
+          try {
+            System.Diagnostics.Process.GetProcessById(int.Parse(name.Split('_')[1]));
+          } catch (Exception) {
+            DropDatabase(name);
+          }
+        }
       }
     }
 

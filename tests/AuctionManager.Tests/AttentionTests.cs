@@ -1,0 +1,263 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SqlDatabase;
+using Xunit;
+
+namespace AuctionManager.Tests {
+  public class AttentionTests {
+    const string mail_profile = "[email]\nhost=127.0.0.1\nport=2525\naddress=shop@example.com\nname=Shop";
+    static Exception failure;
+
+    /// <summary>Once a T shows, runs act on it (a modal dialog act opens is answered by a further When).</summary>
+    static void When<T>(Action<T> act) where T : Form {
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += (s, e) => {
+        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+        if (f == null) return;
+        timer.Dispose();
+        Application.DoEvents();
+        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+      };
+      timer.Start();
+    }
+
+    static Control Find(Control f, string name) => f.Controls.Find(name, true)[0];
+    static void Click(Form f, string name) => ((Button)Find(f, name)).PerformClick();
+
+    /// <summary>Pumps the window's messages until the condition holds (at most 20 seconds).</summary>
+    static bool Wait(Func<bool> condition) {
+      for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(50)) {
+        Application.DoEvents();
+        if (condition()) return true;
+      }
+      return false;
+    }
+
+    /// <summary>The run's database, for rows that must be there before the program starts.</summary>
+    static Database Db() {
+      Options o = new Options();
+      o.general.sql_database_name = TestProgram.database_name;
+      return new Database(o, null);
+    }
+
+    static DataRow Add(Database db, DataTable table, params object[] values) {
+      DataRow row = table.NewRow();
+      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
+      Assert.True(db.AddRow(table, row, -1, true));
+      return row;
+    }
+
+    static void Open(Form1 form, string label_part) {
+      form.ListBox_Attention.SelectedIndex = form.ListBox_Attention.Items.Cast<string>().ToList().FindIndex(l => l.Contains(label_part));
+      Assert.True(form.ListBox_Attention.SelectedIndex >= 0, "no '" + label_part + "' in the attention list");
+      typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.ListBox_Attention, new object[] { EventArgs.Empty });
+    }
+
+    static void Menu(Form1 form, string name) =>
+      form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
+
+    /// <summary>The messages the SMTP stand-in (stubs/smtp, started by the test command) kept that hold text.</summary>
+    static string[] Mail(string text) {
+      string dir = AppDomain.CurrentDomain.BaseDirectory;
+      while (!Directory.Exists(Path.Combine(dir, "stubs", "smtp"))) dir = Path.GetDirectoryName(dir);
+      string folder = Path.Combine(dir, "stubs", "smtp", "mail", "new");
+      return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(File.ReadAllText).Where(m => m.Contains(text)).ToArray() : new string[0];
+    }
+
+    static void Close(Form1 form) {
+      form.Close();
+      form.Dispose();
+    }
+
+    [Fact]
+    public void SoldListingBecomesAnItemAndConfirmingItMakesTheSale() {
+      string number = "L" + Guid.NewGuid().ToString("N").Substring(0, 10), buyer = "buyer" + number;
+      Database db = Db();
+      var ds = db.databaseDataSet;
+      DataRow part = Add(db, ds.Stock, "PartNumber", "P" + number, "Description", "Lamp", "Count", 5);
+      DataRow auction = Add(db, ds.Auctions, "Title", "Lamp " + number);
+      Add(db, ds.AuctionParts, "AuctionID", auction["ID"], "PartID", part["ID"], "GroupIndex", 0, "Quantity", 2, "Price", 10m, "Description", "Lamp");
+      DataRow listing = Add(db, ds.TMSoldListings, "Number", number, "Title", "Lamp " + number, "BuyerName", buyer, "BuyerEmail", buyer + "@example.com",
+        "BuyerAddressName", "Ann Lee", "BuyerAddress", "1 Main St", "BuyerAddressCity", "Town", "Price", 25m, "Date", DateTime.Today, "FundsReceived", true, "FBPlaced", false);
+      Form1 form = TestProgram.Start();
+      Assert.True(Wait(() => form.ListBox_Attention.Items.Cast<string>().Any(l => l.Contains("New Trademe Sale"))));
+      failure = null;
+      When<NewSalesDialog>(d => {
+        // Sold listings other tests left are ignored; the dialog then asks whether to go on.
+        for (bool last = false; !last; ) {
+          if (!Find(d, "TextBox_Title").Text.Contains(number)) ((CheckBox)Find(d, "CheckBox_IgnoreSale")).Checked = true;
+          last = Find(d, "Button_Next").Text == "  Done  ";
+          if (!last) Click(d, "Button_Next");
+        }
+        Timer yes = new Timer { Interval = 100 };
+        yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.DialogResult = DialogResult.Yes; };
+        yes.Start();
+        Click(d, "Button_Next");
+        yes.Dispose();
+      });
+      Open(form, "New Trademe Sale");
+      Assert.Null(failure);
+      var saved = Db().databaseDataSet;
+      DataRow sale = saved.Sales.Select("Number = '" + number + "'").Single();
+      Assert.Equal(buyer, saved.Cards.Select("ID = " + sale["CardID"]).Single()["Alias"]);
+      Assert.Equal(Sale.Status.FundsReceived, (int)sale["Status"]);
+      Assert.Equal(25m, (decimal)sale["Total"]);
+      DataRow line = saved.SaleParts.Select("SaleID = " + sale["ID"]).Single();
+      Assert.Equal((int)part["ID"], (int)line["PartID"]);
+      Assert.Equal(2, (int)line["Quantity"]);
+      Assert.Equal(12.5m, (decimal)line["Price"]);
+      Assert.Empty(saved.AttentionQueData.Select("TargetID = " + listing["ID"] + " AND Text = '" + number + "'"));
+      Close(form);
+    }
+
+    [Fact]
+    public void DueReminderPopsUpAndPostponingMovesIt() {
+      Database db = Db();
+      DateTime next = DateTime.Today.AddHours(-1);
+      DataRow reminder = Add(db, db.databaseDataSet.Reminders, "Text", "Call " + Guid.NewGuid().ToString("N"), "NextReminder", next, "Frequency", 24 * 7,
+        "Reschedule", true, "HighPriority", false, "UserIDs", "-1", "CardID", -1, "PartID", -1, "AuctionID", -1, "SaleID", -1);
+      bool shown = false;
+      failure = null;
+      When<ReminderDialog>(d => { shown = true; Click(d, "Button_Postpone"); });
+      Form1 form = TestProgram.Start();
+      Assert.True(Wait(() => shown && Application.OpenForms.OfType<ReminderDialog>().Count() == 0));
+      Assert.Null(failure);
+      Assert.Equal(next.AddDays(7), (DateTime)Db().databaseDataSet.Reminders.Select("ID = " + reminder["ID"]).Single()["NextReminder"]);
+      Assert.DoesNotContain((string)reminder["Text"], form.ListBox_Attention.Items.Cast<string>());
+      Close(form);
+    }
+
+    [Fact]
+    public void MessageToAnotherUserLandsInTheirList() {
+      string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 10), title = "Stocktake " + user;
+      Form1 form = TestProgram.Start();
+      var users = form.data.databaseDataSet.Users;
+      Add(form.data, users, "Username", user, "Password", "", "FirstName", "Sam", "LastName", "", "Administrator", false);
+      failure = null;
+      When<InternalMessageDialog>(d => {
+        ComboBox to = (ComboBox)Find(d, "ComboBox_User");
+        to.SelectedIndex = to.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(user + " "));
+        Find(d, "TextBox_Title").Text = title;
+        Find(d, "TextBox_Message").Text = "Count the lamps";
+        Click(d, "Button_OK");
+      });
+      Menu(form, "sendMessageToolStripMenuItem");
+      Assert.Null(failure);
+      Assert.DoesNotContain("Message: " + title, form.ListBox_Attention.Items.Cast<string>());
+      Close(form);
+      form = TestProgram.Start("[general]\nlast_username=" + user);
+      Assert.True(Wait(() => form.ListBox_Attention.Items.Contains("Message: " + title)));
+      // Read there, the reply goes back to the sender and the message leaves the list.
+      When<InternalMessageDialog>(d => {
+        Find(d, "TextBox_Reply").Text = "Done: 12 lamps";
+        Click(d, "Button_Reply");
+      });
+      Open(form, "Message: " + title);
+      Assert.Null(failure);
+      Assert.DoesNotContain("Message: " + title, form.ListBox_Attention.Items.Cast<string>());
+      var saved = Db().databaseDataSet;
+      DataRow reply = saved.AttentionQueData.Select("Text = '" + title + "'").Single();
+      Assert.Contains("Count the lamps", (string)reply["Text2"]);
+      Assert.Contains("Done: 12 lamps", (string)reply["Text2"]);
+      Assert.Equal(form.data.databaseDataSet.Users.Select("Username = 'Admin'").Single()["ID"], saved.AttentionQueItems.Select("ID = " + reply["QueItemID"]).Single()["UserID"]);
+      Close(form);
+    }
+
+    [Fact]
+    public void PlacedFeedbackIsRecordedOnTheListing() {
+      Database db = Db();
+      DataRow listing = Add(db, db.databaseDataSet.TMSoldListings, "Number", "F" + Guid.NewGuid().ToString("N").Substring(0, 10), "Title", "Chair",
+        "BuyerName", "sitter", "Price", 5m, "Date", DateTime.Today, "FBPlaced", false);
+      Form1 form = TestProgram.Start();
+      TrademePage page = form.TabControl_Main.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<TrademePage>()).Single();
+      form.TabControl_Main.SelectedTab = (TabPage)page.Parent;
+      page.TabControl_TMAuctions.SelectedTab = page.tabPageSold;
+      Application.DoEvents();
+      DataGridView grid = page.SoldTMAuctionsTable;
+      string id = new SoldAuctionTableColumns().label(SoldAuctionTableColumns.i_id);
+      grid.ClearSelection();
+      grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[id].Value.Equals(listing["ID"])).Selected = true;
+      failure = null;
+      When<CustomFeedbackDialog>(d => {
+        Find(d, "TextBox_FeedbackText").Text = "Quick payment";
+        ((RadioButton)Find(d, "RadioButton_FBNeutral")).Checked = true;
+        Click(d, "Button_OK");
+      });
+      grid.ContextMenuStrip.Items["placeFeedbackToolStripMenuItem"].PerformClick();
+      Assert.Null(failure);
+      DataRow saved = Db().databaseDataSet.TMSoldListings.Select("ID = " + listing["ID"]).Single();
+      Assert.True((bool)saved["FBPlaced"]);
+      Assert.Equal("Quick payment", saved["FBText"]);
+      Assert.Equal(Trademe.Feedback.Neutral, (int)saved["FBType"]);
+      Close(form);
+    }
+
+    [Fact]
+    public void MailSentFromSendMailDialogReachesTheServerAndEmailsSent() {
+      string subject = "Invoice " + Guid.NewGuid().ToString("N");
+      Form1 form = TestProgram.Start(mail_profile);
+      Add(form.data, form.data.databaseDataSet.EmailTemplates, "Label", subject, "ToName", "Ann Lee", "ToEmail", "ann@example.com", "Subject", subject, "Body", "Thanks");
+      failure = null;
+      When<SendMailDialog>(d => {
+        ComboBox templates = (ComboBox)Find(d, "ComboBox_EmailTemplates");
+        templates.SelectedIndex = templates.Items.IndexOf(subject);
+        Click(d, "Button_OK");
+      });
+      Assert.True(form.send_mail(null, null, null));
+      Assert.Null(failure);
+      Assert.True(Wait(() => Mail(subject).Length == 1 && form.data.databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Length == 1));
+      Assert.Contains("ann@example.com", Mail(subject)[0]);
+      Assert.Equal("ann@example.com", Db().databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Single()["ToEmail"]);
+      Close(form);
+    }
+
+    [Fact]
+    public void MailingListSendDeliversOneMessagePerCard() {
+      string subject = "News " + Guid.NewGuid().ToString("N");
+      Form1 form = TestProgram.Start(mail_profile);
+      var ds = form.data.databaseDataSet;
+      DataRow ann = Add(form.data, ds.Cards, "FirstName", "Ann", "LastName", "Lee", "Email", "ann@example.com", "Business", false);
+      DataRow bob = Add(form.data, ds.Cards, "FirstName", "Bob", "LastName", "Ray", "Email", "bob@example.com", "Business", false);
+      Add(form.data, ds.MailingLists, "Label", subject, "Cards", ann["ID"] + "," + bob["ID"], "LastTemplate", -1);
+      Add(form.data, ds.EmailTemplates, "Label", subject, "ToName", "<Customer Name>", "ToEmail", "<Customer Email>", "Subject", subject, "Body", "Hello <Customer First Name>");
+      failure = null;
+      When<MailingListsDialog>(d => {
+        DataGridView lists = (DataGridView)Find(d, "dataGridView_Lists");
+        lists.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Label"].Value == subject).Selected = true;
+        When<SendMailDialog>(s => {
+          ComboBox templates = (ComboBox)Find(s, "ComboBox_EmailTemplates");
+          templates.SelectedIndex = templates.Items.IndexOf(subject);
+          Click(s, "Button_OK");
+        });
+        Click(d, "Button_SendMail");
+        Click(d, "Button_OK");
+      });
+      Menu(form, "mailingListsToolStripMenuItem");
+      Assert.Null(failure);
+      Assert.True(Wait(() => Mail(subject).Length == 2));
+      Assert.Single(Mail(subject), m => m.Contains("ann@example.com") && m.Contains("Hello Ann"));
+      Assert.Single(Mail(subject), m => m.Contains("bob@example.com") && m.Contains("Hello Bob"));
+      Close(form);
+    }
+
+    [Fact]
+    public void ClientConnectingToTheMobileServerIsLogged() {
+      Form1 form = TestProgram.Start("[server]\nauto_start=true");
+      string log = Path.Combine(form.options.files.user_path, "log.txt");
+      int before = File.ReadAllLines(log).Length;
+      var client = new System.Net.Sockets.TcpClient();
+      try {
+        Assert.True(Wait(() => { try { client.Connect("127.0.0.1", 5200); return true; } catch (System.Net.Sockets.SocketException) { return false; } }));
+        Assert.True(Wait(() => File.ReadAllLines(log).Skip(before).Any(l => l.Contains("Mobile client connected from 127.0.0.1"))));
+      } finally {
+        // The server's thread would keep the test run from ending.
+        client.Close();
+        Close(form);
+      }
+    }
+  }
+}

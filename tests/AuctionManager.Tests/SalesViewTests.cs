@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AuctionManager.Tests {
+  /// <summary>The sales and the suppliers/purchase orders tabs of the main window, driven as a user does.</summary>
+  public class SalesViewTests : IDisposable {
+    Form1 form;
+    Exception failure;
+
+    /// <summary>Once a modal T shows, runs act on it (a dialog that follows is answered by a further When).</summary>
+    Timer When<T>(Action<T> act) where T : Form {
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += (s, e) => {
+        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+        if (f == null) return;
+        timer.Dispose();
+        Application.DoEvents();
+        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+      };
+      timer.Start();
+      return timer;
+    }
+
+    static void Click(Form f, string name) => ((Button)f.Controls.Find(name, true)[0]).PerformClick();
+
+    DataRow Add(DataTable table, params object[] values) {
+      DataRow row = table.NewRow();
+      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
+      Assert.True(form.data.AddRow(table, row, form.options.general.current_user_id, true));
+      return row;
+    }
+
+    /// <summary>A pending sale of today to Ned Flanders, sent by courier.</summary>
+    DataRow AddSale() {
+      var set = form.data.databaseDataSet;
+      DataRow card = Add(set.Cards, "FirstName", "Ned", "LastName", "Flanders", "Business", false);
+      DataRow courier = Add(set.ShippingMethods, "Label", "Courier");
+      return Add(set.Sales, "CardID", card["ID"], "Date", DateTime.Now, "Status", Sale.Status.Pending, "Source", 0,
+        "ShippingMethodID", courier["ID"], "Subtotal", 10m, "ShippingCost", 0m, "Total", 10m, "FundsApplied", 0m, "IsServiceOrder", false);
+    }
+
+    /// <summary>Opens the tab of the view T, from another tab as a user does, so that it shows what is in the database.</summary>
+    T View<T>() where T : Control {
+      TabPage tab = form.TabControl_Main.TabPages.Cast<TabPage>().Single(t => t.Controls[0] is T);
+      form.TabControl_Main.SelectedTab = form.TabControl_Main.TabPages.Cast<TabPage>().First(t => t != tab);
+      form.TabControl_Main.SelectedTab = tab;
+      Application.DoEvents();
+      return (T)tab.Controls[0];
+    }
+
+    static void Select(DataGridView grid, string id_column, object id) =>
+      Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[id_column].Value.Equals(id)).Index);
+
+    SqlDatabase.databaseDataSet Reread() => new SqlDatabase.Database(form.options, form.log).databaseDataSet;
+
+    public void Dispose() {
+      form.Close();
+      form.Dispose();
+    }
+
+    [Fact]
+    public void NewSaleOfACardAndTwoPartsIsSavedWithItsTotals() {
+      form = TestProgram.Start();
+      var set = form.data.databaseDataSet;
+      DataRow card = Add(set.Cards, "FirstName", "Marge", "LastName", "Bouvier", "Business", false);
+      int[] parts = new[] { ("WIG-1", 12.5m), ("WIG-2", 7.25m) }.Select(p => {
+        Add(set.WebshopProducts, "PartNumber", p.Item1, "Price", p.Item2);
+        return (int)Add(set.Stock, "PartNumber", p.Item1, "Description", "Blue wig", "Inactive", false, "IsBuilt", false)["ID"];
+      }).ToArray();
+      SalesPage page = View<SalesPage>();
+      When<SelectCardDialog>(d => {
+        When<SelectPartDialog>(p => {
+          foreach (DataGridViewRow row in ((DataGridView)p.Controls.Find("PartsTable", true)[0]).Rows)
+            row.Selected = parts.Contains((int)row.Cells["ColumnID"].Value);
+          Click(p, "Button_OK");
+        });
+        Select((DataGridView)d.Controls.Find("CardsTable", true)[0], "ID", card["ID"]);
+        Click(d, "Button_OK");
+      });
+      page.Button_NewSale.PerformClick();
+      Assert.Null(failure);
+      var saved = Reread();
+      DataRow sale = saved.Sales.Select("CardID = " + card["ID"]).Single();
+      Assert.Equal(new object[] { 19.75m, 19.75m, Sale.Status.Pending }, new[] { sale["Subtotal"], sale["Total"], sale["Status"] });
+      Assert.Equal(new[] { 7.25m, 12.5m }, saved.SaleParts.Select("SaleID = " + sale["ID"]).Select(line => (decimal)line["Price"]).OrderBy(price => price));
+      Assert.Equal(sale["ID"], page.SalesTable.CurrentRow.Cells["SaleID"].Value);
+      Assert.Equal(19.75m, page.SalesTable.CurrentRow.Cells["SaleSale Total"].Value);
+      Assert.Equal(2, page.SalePartsTable.Rows.Count);
+    }
+
+    [Fact]
+    public void CtrlSSavesTheChangedStatus() {
+      form = TestProgram.Start();
+      DataRow sale = AddSale();
+      SalesPage page = View<SalesPage>();
+      Select(page.SalesTable, "SaleID", sale["ID"]);
+      page.ComboBox_SaleStatus.SelectedIndex = Sale.Status.Shipped;
+      // The key as it reaches the grid that has the focus.
+      MethodInfo key = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+      Assert.True((bool)key.Invoke(page.SalesTable, new object[] { new Message(), Keys.Control | Keys.S }));
+      Assert.Equal(Sale.Status.Shipped, Reread().Sales.Select("ID = " + sale["ID"]).Single()["Status"]);
+      Assert.Equal("Shipped", page.SalesTable.CurrentRow.Cells["SaleStatus"].Value);
+    }
+
+    [Fact]
+    public void InvoiceOfTheSelectedSaleIsWritten() {
+      string template = Path.Combine(TestProgram.home, "view invoice.doc");
+      File.WriteAllText(template, "Invoice <Invoice Number>\nQTY\tPart\tDescription\tPrice\tTotal\n" + string.Concat(Enumerable.Repeat("\t\t\t\t\n", 6)));
+      form = TestProgram.Start("[sales]\ninvoice_template_filename=" + template);
+      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
+      DataRow sale = AddSale();
+      SalesPage page = View<SalesPage>();
+      Select(page.SalesTable, "SaleID", sale["ID"]);
+      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown")))
+        page.Button_Invoice.PerformClick();
+      Assert.Null(failure);
+      string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
+      Assert.Contains("Invoice INV-" + sale["ID"], File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void PurchaseOrderReceivedInFullRaisesTheStockCount() {
+      form = TestProgram.Start();
+      var set = form.data.databaseDataSet;
+      DataRow supplier = Add(set.Suppliers, "Name", "Acme", "CurrencyID", -1);
+      DataRow part = Add(set.Stock, "PartNumber", "ANVIL", "Description", "Anvil", "Count", 2, "MOQ", 5, "IsBuilt", false);
+      SuppliersPage page = View<SuppliersPage>();
+      Select(page.SuppliersTable, "SupplierID", supplier["ID"]);
+      When<EditPurchaseOrderDialog>(d => {
+        d.add_part(part);
+        ((ComboBox)d.Controls.Find("ComboBox_Status", true)[0]).SelectedIndex = PurchaseOrder.Status.Complete;
+        Click(d, "Button_OK");
+      });
+      page.Button_NewPurchaseOrder.PerformClick();
+      Assert.Null(failure);
+      var saved = Reread();
+      Assert.Equal(7, saved.Stock.Select("ID = " + part["ID"]).Single()["Count"]);
+      DataRow order = saved.PurchaseOrders.Select("SupplierID = " + supplier["ID"]).Single();
+      Assert.Contains(order["ID"], page.PurchaseOrdersTable.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PurchaseOrderID"].Value));
+    }
+
+    [Fact]
+    public void SupplierAddedShowsInItsGrid() {
+      form = TestProgram.Start();
+      SuppliersPage page = View<SuppliersPage>();
+      string name = "Supplier " + Guid.NewGuid().ToString("N");
+      When<EditSupplierDialog>(d => {
+        d.Controls.Find("TextBox_Name", true)[0].Text = name;
+        Click(d, "Button_OK");
+      });
+      page.Button_NewSupplier.PerformClick();
+      Assert.Null(failure);
+      Assert.Single(Reread().Suppliers.Select("Name = '" + name + "'"));
+      Assert.Equal(name, page.SuppliersTable.CurrentRow.Cells["SupplierName"].Value);
+    }
+  }
+}
