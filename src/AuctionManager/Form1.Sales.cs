@@ -271,6 +271,7 @@ namespace AuctionManager {
             sales_page.ComboBox_SaleSource.SelectedIndex = -1;
             sales_page.ComboBox_SaleShippingMethod.SelectedIndex = -1;
             sales_page.TextBox_SaleTrackingNumber.Text = "";
+            sales_page.CheckBox_SaleServiceOrder.Checked = false;
             sales_page.TextBox_SaleNote.Text = "";
             if (sale == null) return;
             lock (data.databaseDataSet) {
@@ -296,6 +297,7 @@ namespace AuctionManager {
                 sales_page.ComboBox_SaleSource.SelectedItem = (source == null) ? null : Ddb.GetStrValue(source, "Label");
                 sales_page.ComboBox_SaleShippingMethod.SelectedItem = (shipping == null) ? null : Ddb.GetStrValue(shipping, "Label");
                 sales_page.TextBox_SaleTrackingNumber.Text = Ddb.GetStrValue(sale, "TrackingNumber");
+                sales_page.CheckBox_SaleServiceOrder.Checked = Ddb.GetBoolValue(sale, "IsServiceOrder");
                 sales_page.TextBox_SaleNote.Text = Ddb.GetStrValue(sale, "Note");
             }
         }
@@ -448,8 +450,8 @@ namespace AuctionManager {
         }
 
         /// <summary>
-        /// Ctrl+S: the pane's status, source, shipping method, tracking number and note go into the
-        /// selected sale, which is saved.
+        /// Ctrl+S: the pane's status, source, shipping method, tracking number, service order tick and
+        /// note go into the selected sale, which is saved.
         /// </summary>
         private void Button_SaveSale_Click(object sender, EventArgs e) {
             databaseDataSet.SalesRow sale = selected_sale();
@@ -463,6 +465,7 @@ namespace AuctionManager {
                 if (sources.Length > 0) sale.Source = (int)sources[0]["ID"];
                 if (methods.Length > 0) sale.ShippingMethodID = (int)methods[0]["ID"];
                 sale.TrackingNumber = sales_page.TextBox_SaleTrackingNumber.Text;
+                sale.IsServiceOrder = sales_page.CheckBox_SaleServiceOrder.Checked;
                 sale.Note = sales_page.TextBox_SaleNote.Text;
                 if (!data.UpdateTable(data.databaseDataSet.Sales, options.general.current_user_id, true)) {
                     log.Error("#FRM.SAL.004", "Error saving sale " + sale.ID + ".");
@@ -490,17 +493,8 @@ namespace AuctionManager {
 
         private void Button_EmailSale_Click(object sender, EventArgs e) {
             databaseDataSet.SalesRow sale = selected_sale();
-            SendMailDialog dlg;
 
-            if (sale == null) return;
-            dlg = new SendMailDialog();
-            dlg.sale = sale;
-            dlg.card = (databaseDataSet.CardsRow)SqlDatabase.Database.Row(data.databaseDataSet.Cards, sale["CardID"]);
-            dlg.data = data;
-            dlg.options = options;
-            dlg.log = log;
-            dlg.ShowDialog(this);
-            dlg.Dispose();
+            if (sale != null) send_mail(sale, (databaseDataSet.CardsRow)SqlDatabase.Database.Row(data.databaseDataSet.Cards, sale["CardID"]), null);
         }
 
         #endregion

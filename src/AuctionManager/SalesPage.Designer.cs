@@ -64,6 +64,7 @@ namespace AuctionManager
             this.ComboBox_SaleSource = new System.Windows.Forms.ComboBox();
             this.ComboBox_SaleShippingMethod = new System.Windows.Forms.ComboBox();
             this.TextBox_SaleTrackingNumber = new System.Windows.Forms.TextBox();
+            this.CheckBox_SaleServiceOrder = new System.Windows.Forms.CheckBox();
             this.TextBox_SaleNote = new System.Windows.Forms.TextBox();
             this.Button_SaveSale = new System.Windows.Forms.Button();
             this.Label_SaleHint = new System.Windows.Forms.Label();
@@ -156,6 +157,7 @@ namespace AuctionManager
             this.SplitContainer_Sale.Panel2.Controls.Add(this.ComboBox_SaleShippingMethod);
             this.SplitContainer_Sale.Panel2.Controls.Add(this.label6);
             this.SplitContainer_Sale.Panel2.Controls.Add(this.TextBox_SaleTrackingNumber);
+            this.SplitContainer_Sale.Panel2.Controls.Add(this.CheckBox_SaleServiceOrder);
             this.SplitContainer_Sale.Panel2.Controls.Add(this.label7);
             this.SplitContainer_Sale.Panel2.Controls.Add(this.TextBox_SaleNote);
             this.SplitContainer_Sale.Panel2.Controls.Add(this.Button_SaveSale);
@@ -292,10 +294,10 @@ namespace AuctionManager
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(6, 184);
+            this.label7.Location = new System.Drawing.Point(6, 208);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(33, 13);
-            this.label7.TabIndex = 8;
+            this.label7.TabIndex = 9;
             this.label7.Text = "Note:";
             // 
             // TextBox_SaleFilter
@@ -454,15 +456,25 @@ namespace AuctionManager
             this.TextBox_SaleTrackingNumber.Size = new System.Drawing.Size(214, 20);
             this.TextBox_SaleTrackingNumber.TabIndex = 7;
             // 
+            // CheckBox_SaleServiceOrder
+            // 
+            this.CheckBox_SaleServiceOrder.AutoSize = true;
+            this.CheckBox_SaleServiceOrder.Location = new System.Drawing.Point(6, 184);
+            this.CheckBox_SaleServiceOrder.Name = "CheckBox_SaleServiceOrder";
+            this.CheckBox_SaleServiceOrder.Size = new System.Drawing.Size(92, 17);
+            this.CheckBox_SaleServiceOrder.TabIndex = 8;
+            this.CheckBox_SaleServiceOrder.Text = "Service Order";
+            this.CheckBox_SaleServiceOrder.UseVisualStyleBackColor = true;
+            // 
             // TextBox_SaleNote
             // 
             this.TextBox_SaleNote.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.TextBox_SaleNote.Location = new System.Drawing.Point(6, 200);
+            this.TextBox_SaleNote.Location = new System.Drawing.Point(6, 224);
             this.TextBox_SaleNote.Multiline = true;
             this.TextBox_SaleNote.Name = "TextBox_SaleNote";
             this.TextBox_SaleNote.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.TextBox_SaleNote.Size = new System.Drawing.Size(214, 290);
-            this.TextBox_SaleNote.TabIndex = 9;
+            this.TextBox_SaleNote.Size = new System.Drawing.Size(214, 266);
+            this.TextBox_SaleNote.TabIndex = 10;
             // 
             // Button_SaveSale
             // 
@@ -470,7 +482,7 @@ namespace AuctionManager
             this.Button_SaveSale.Location = new System.Drawing.Point(6, 498);
             this.Button_SaveSale.Name = "Button_SaveSale";
             this.Button_SaveSale.Size = new System.Drawing.Size(80, 24);
-            this.Button_SaveSale.TabIndex = 10;
+            this.Button_SaveSale.TabIndex = 11;
             this.Button_SaveSale.Text = "Save";
             this.Button_SaveSale.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.Button_SaveSale.UseVisualStyleBackColor = true;
@@ -482,7 +494,7 @@ namespace AuctionManager
             this.Label_SaleHint.Location = new System.Drawing.Point(6, 528);
             this.Label_SaleHint.Name = "Label_SaleHint";
             this.Label_SaleHint.Size = new System.Drawing.Size(214, 58);
-            this.Label_SaleHint.TabIndex = 11;
+            this.Label_SaleHint.TabIndex = 12;
             // 
             // SalesPage
             // 

@@ -36,6 +36,7 @@ namespace AuctionManager
         public System.Windows.Forms.ComboBox ComboBox_SaleSource;
         public System.Windows.Forms.ComboBox ComboBox_SaleShippingMethod;
         public System.Windows.Forms.TextBox TextBox_SaleTrackingNumber;
+        public System.Windows.Forms.CheckBox CheckBox_SaleServiceOrder;
         public System.Windows.Forms.TextBox TextBox_SaleNote;
         public System.Windows.Forms.Button Button_SaveSale;
         private System.Windows.Forms.Label Label_SaleHint;

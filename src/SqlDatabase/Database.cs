@@ -8,7 +8,8 @@ namespace SqlDatabase
 {
     /// <summary>
     /// The program's data. On creation it connects to the server that the profile names, creates the
-    /// database and each missing table from databaseDataSet's own schema, and loads every table into
+    /// database (with the fixed sale sources, Trade Me 0 and Webshop 1) and each missing table from
+    /// databaseDataSet's own schema, and loads every table into
     /// databaseDataSet, where the rest of the program reads and changes it. Pending changes reach the
     /// server through UpdateTable and AddRow. Callers lock databaseDataSet while they use it; the
     /// methods here take the same lock, so they may be called while it is held.
@@ -29,6 +30,7 @@ namespace SqlDatabase
         {
             GeneralOptions general = options.general;
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
+            bool created;
 
             this.log = log;
             general.database_loaded = false;
@@ -48,7 +50,7 @@ namespace SqlDatabase
                 builder.ConvertZeroDateTime = true;
 
                 using (MySqlConnection connection = Open(builder.ConnectionString))
-                    Execute(connection, "CREATE DATABASE IF NOT EXISTS " + Name(general.sql_database_name));
+                    created = Execute(connection, "CREATE DATABASE IF NOT EXISTS " + Name(general.sql_database_name)) == 1;
                 builder.Database = general.sql_database_name;
                 connection_string = builder.ConnectionString;
 
@@ -62,6 +64,21 @@ namespace SqlDatabase
                         {
                             Execute(connection, CreateTableSql(table));
                             Fill(connection, table, "SELECT * FROM " + Name(table.TableName));
+                        }
+
+                        // A new database gets the sale sources that always exist (Sale.Source); the ones
+                        // the user adds follow them.
+                        if (created)
+                        {
+                            foreach (string label in new string[] { "Trade Me", "Webshop" })
+                            {
+                                databaseDataSet.SaleSourceRow source = databaseDataSet.SaleSource.NewSaleSourceRow();
+
+                                source.ID = databaseDataSet.SaleSource.Rows.Count;
+                                source.Label = label;
+                                databaseDataSet.SaleSource.Rows.Add(source);
+                                SaveRow(connection, source);
+                            }
                         }
 
                         // The shared configuration is one row per setting, so every user sees the same values.
@@ -434,13 +451,13 @@ namespace SqlDatabase
             return connection;
         }
 
-        private static void Execute(MySqlConnection connection, string sql, params object[] values)
+        private static int Execute(MySqlConnection connection, string sql, params object[] values)
         {
             using (MySqlCommand command = new MySqlCommand(sql, connection))
             {
                 for (int i = 0; i < values.Length; i++)
                     command.Parameters.AddWithValue("@p" + i, values[i]);
-                command.ExecuteNonQuery();
+                return command.ExecuteNonQuery();
             }
         }
 

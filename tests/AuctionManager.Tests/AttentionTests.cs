@@ -9,7 +9,7 @@ using Xunit;
 
 namespace AuctionManager.Tests {
   public class AttentionTests {
-    const string mail_profile = "[email]\nhost=127.0.0.1\nport=2525\naddress=shop@example.com\nname=Shop";
+    internal const string mail_profile = "[email]\nhost=127.0.0.1\nport=2525\naddress=shop@example.com\nname=Shop";
     static Exception failure;
 
     /// <summary>Once a T shows, runs act on it (a modal dialog act opens is answered by a further When).</summary>
@@ -29,7 +29,7 @@ namespace AuctionManager.Tests {
     static void Click(Form f, string name) => ((Button)Find(f, name)).PerformClick();
 
     /// <summary>Pumps the window's messages until the condition holds (at most 20 seconds).</summary>
-    static bool Wait(Func<bool> condition) {
+    internal static bool Wait(Func<bool> condition) {
       for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(50)) {
         Application.DoEvents();
         if (condition()) return true;
@@ -61,7 +61,7 @@ namespace AuctionManager.Tests {
       form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
 
     /// <summary>The messages the SMTP stand-in (stubs/smtp, started by the test command) kept that hold text.</summary>
-    static string[] Mail(string text) {
+    internal static string[] Mail(string text) {
       string dir = AppDomain.CurrentDomain.BaseDirectory;
       while (!Directory.Exists(Path.Combine(dir, "stubs", "smtp"))) dir = Path.GetDirectoryName(dir);
       string folder = Path.Combine(dir, "stubs", "smtp", "mail", "new");

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using MySql.Data.MySqlClient;
 using SqlDatabase;
 using Xunit;
@@ -47,6 +48,12 @@ namespace AuctionManager.Tests {
       Assert.Equal("Simpson", stored.LastName);
       Assert.Equal("Springfield", stored.City);
       Assert.False(stored.Business);
+    }
+
+    [Fact]
+    public void NewDatabaseListsTheTradeMeAndWebshopSources() {
+      var sources = new Database(fixture.options, null).databaseDataSet.SaleSource.Select("", "ID ASC");
+      Assert.Equal(new[] { "0 Trade Me", "1 Webshop" }, sources.Select(r => r["ID"] + " " + r["Label"]));
     }
 
     [Fact]

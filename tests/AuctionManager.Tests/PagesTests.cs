@@ -288,7 +288,6 @@ namespace AuctionManager.Tests {
     /// </summary>
     static DateTime AddSales(Database db) {
       DateTime first = new DateTime(DateTime.Today.Year - 2, DateTime.Today.Month, 1);
-      if (db.databaseDataSet.SaleSource.Rows.Find(0) == null) Add(db, db.databaseDataSet.SaleSource, "ID", 0, "Label", "Trade Me");
       for (int month = 0; month < 3; month++) {
         for (int n = 0; n <= month; n++) Add(db, db.databaseDataSet.Sales, "Date", first.AddMonths(month).AddDays(10), "Status", Sale.Status.Complete, "Source", 0);
       }

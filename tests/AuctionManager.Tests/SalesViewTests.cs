@@ -56,6 +56,13 @@ namespace AuctionManager.Tests {
     static void Select(DataGridView grid, string id_column, object id) =>
       Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[id_column].Value.Equals(id)).Index);
 
+    /// <summary>A sale document template, "title &lt;Invoice Number&gt;" above a table of six empty rows.</summary>
+    static string Template(string title) {
+      string template = Path.Combine(TestProgram.home, "view " + title + ".doc");
+      File.WriteAllText(template, title + " <Invoice Number>\nQTY\tPart\tDescription\tPrice\tTotal\n" + string.Concat(Enumerable.Repeat("\t\t\t\t\n", 6)));
+      return template;
+    }
+
     SqlDatabase.databaseDataSet Reread() => new SqlDatabase.Database(form.options, form.log).databaseDataSet;
 
     public void Dispose() {
@@ -109,9 +116,7 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void InvoiceOfTheSelectedSaleIsWritten() {
-      string template = Path.Combine(TestProgram.home, "view invoice.doc");
-      File.WriteAllText(template, "Invoice <Invoice Number>\nQTY\tPart\tDescription\tPrice\tTotal\n" + string.Concat(Enumerable.Repeat("\t\t\t\t\n", 6)));
-      form = TestProgram.Start("[sales]\ninvoice_template_filename=" + template);
+      form = TestProgram.Start("[sales]\ninvoice_template_filename=" + Template("Invoice"));
       form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
       DataRow sale = AddSale();
       SalesPage page = View<SalesPage>();
@@ -121,6 +126,45 @@ namespace AuctionManager.Tests {
       Assert.Null(failure);
       string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
       Assert.Contains("Invoice INV-" + sale["ID"], File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void EmailOfTheSelectedSaleIsSentWithItsInvoiceAndRecorded() {
+      string subject = "Sale " + Guid.NewGuid().ToString("N");
+      form = TestProgram.Start(AttentionTests.mail_profile + "\n[sales]\ninvoice_template_filename=" + Template("Invoice"));
+      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
+      DataRow sale = AddSale();
+      SalesPage page = View<SalesPage>();
+      Select(page.SalesTable, "SaleID", sale["ID"]);
+      When<SendMailDialog>(d => {
+        d.Controls.Find("TextBox_MailTo", true)[0].Text = "ned@example.com";
+        d.Controls.Find("TextBox_MailSubject", true)[0].Text = subject;
+        ((CheckBox)d.Controls.Find("CheckBox_AttachInvoice", true)[0]).Checked = true;
+        Click(d, "Button_OK");
+      });
+      page.Button_EmailSale.PerformClick();
+      Assert.Null(failure);
+      Assert.True(AttentionTests.Wait(() => AttentionTests.Mail(subject).Length == 1 && form.data.databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Length == 1));
+      Assert.Contains("filename=\"INV-" + sale["ID"] + " - Ned Flanders.pdf\"", AttentionTests.Mail(subject)[0]);
+      Assert.Equal("ned@example.com", Reread().EmailsSent.Select("Subject = '" + subject + "'").Single()["ToEmail"]);
+    }
+
+    [Fact]
+    public void SaleMarkedAsAServiceOrderIsSavedSoAndItsServiceOrderWritten() {
+      form = TestProgram.Start("[sales]\nservice_order_template_filename=" + Template("Service Order"));
+      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
+      DataRow sale = AddSale();
+      SalesPage page = View<SalesPage>();
+      Select(page.SalesTable, "SaleID", sale["ID"]);
+      page.CheckBox_SaleServiceOrder.Checked = true;
+      page.Button_SaveSale.PerformClick();
+      Assert.True((bool)Reread().Sales.Select("ID = " + sale["ID"]).Single()["IsServiceOrder"]);
+      Assert.True(page.CheckBox_SaleServiceOrder.Checked);
+      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown")))
+        page.Button_ServiceOrder.PerformClick();
+      Assert.Null(failure);
+      string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
+      Assert.Contains("Service Order INV-" + sale["ID"], File.ReadAllText(file));
     }
 
     [Fact]
