@@ -320,11 +320,15 @@ namespace AuctionManager {
             }
         }
 
+        /// <summary>
+        /// Lists the product groups as they are now, keeping the chosen one while it is still there.
+        /// </summary>
         private void fill_groups(ComboBox box) {
+            string chosen = box.Text;
             box.Items.Clear();
             box.Items.Add("All Product Groups");
             foreach (DataRow group in data.databaseDataSet.ProductGroups.Select("", "Order ASC")) box.Items.Add("" + group["Label"]);
-            box.SelectedIndex = 0;
+            box.SelectedIndex = Math.Max(box.Items.IndexOf(chosen), 0);
         }
 
         private string group_filter(ComboBox box) {
@@ -453,6 +457,9 @@ namespace AuctionManager {
                 }
             }
             dlg.Dispose();
+            // The dialog's Edit Groups button may have changed the groups.
+            fill_groups(stock_page.ComboBox_ProductGroup);
+            fill_groups(auctions_page.ComboBox_ProductGroup);
         }
 
         private void Button_Analyse_Click(object sender, EventArgs e) {
@@ -544,6 +551,8 @@ namespace AuctionManager {
                 }
             }
             dlg.Dispose();
+            fill_groups(stock_page.ComboBox_ProductGroup);
+            fill_groups(auctions_page.ComboBox_ProductGroup);
         }
 
         #endregion

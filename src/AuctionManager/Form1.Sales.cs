@@ -659,15 +659,30 @@ namespace AuctionManager {
         }
 
         /// <summary>
-        /// EditPurchaseOrderDialog's delegate_adjust_stock_count: changes the part's stock count;
-        /// write_through saves it at once (the dialog saves the Stock table itself afterwards).
+        /// EditPurchaseOrderDialog's delegate_adjust_stock_count: changes the part's stock count and
+        /// works out its average purchase price again from the received orders, as the part's
+        /// analysis does (null with no purchases); write_through saves it at once (the dialog saves
+        /// the Stock table itself afterwards).
         /// </summary>
         private void adjust_stock_count(int partID, int countChange, bool writeThrough) {
             lock (data.databaseDataSet) {
                 DataRow part = SqlDatabase.Database.Row(data.databaseDataSet.Stock, partID);
+                int bought = 0;
+                decimal cost = 0;
 
                 if (part == null) return;
                 part["Count"] = Ddb.GetIntValue(part, "Count") + countChange;
+                foreach (DataRow line in Ddb.JoinTables(data.databaseDataSet.PurchaseOrders, data.databaseDataSet.PurchaseOrderParts, "ID", "PurchaseOrderID", "PartID = " + partID)
+                    .Select("(PurchaseOrders.Status >= " + PurchaseOrder.Status.ItemsReceived + ") AND (PurchaseOrders.Subtotal > 0)")) {
+                    int received = Ddb.GetIntValue(line, "PurchaseOrderParts.ReceivedQuantity");
+                    decimal line_cost = Ddb.GetDecimalValue(line, "PurchaseOrderParts.Price") * received;
+
+                    if (Ddb.GetBoolValue(line, "PurchaseOrders.GST")) line_cost /= 1 + (decimal)options.general.tax_rate / 100;
+                    if (data.Configuration.DivideShippingCosts) line_cost *= 1 + Ddb.GetDecimalValue(line, "PurchaseOrders.Shipping") / Ddb.GetDecimalValue(line, "PurchaseOrders.Subtotal");
+                    bought += received;
+                    cost += line_cost / Ddb.GetDecimalValue(line, "PurchaseOrders.ExchangeRate");
+                }
+                part["AveragePurchasePrice"] = bought > 0 ? (object)(cost / bought) : DBNull.Value;
                 if (writeThrough && !data.UpdateTable(data.databaseDataSet.Stock, options.general.current_user_id, true))
                     log.Error("#FRM.SUP.003", "Error saving the stock count of part " + partID + ".");
             }

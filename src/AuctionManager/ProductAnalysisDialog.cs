@@ -813,11 +813,11 @@ namespace AuctionManager
 			column.MinimumWidth = 50;
 			this.dataGridView_AssociatedProducts.Columns.Add(column);
 			
-			this.dataGridView_PartDetails.DataMember = "Details";
 			this.dataGridView_PartDetails.DataSource = this.tablesDataSet;
+			this.dataGridView_PartDetails.DataMember = "Details";
 			
-			this.dataGridView_AssociatedProducts.DataMember = "AssociatedParts";
 			this.dataGridView_AssociatedProducts.DataSource = this.tablesDataSet;
+			this.dataGridView_AssociatedProducts.DataMember = "AssociatedParts";
 
 			// Start the progress
 			ProgressDialog progress_dialog = new ProgressDialog();

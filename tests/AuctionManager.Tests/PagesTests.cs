@@ -143,6 +143,58 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void GroupAddedFromTheStockItemDialogIsOfferedByTheStockFilter() {
+      Form1 form = TestProgram.Start();
+      failure = null;
+      StockPage page = Show<StockPage>(form);
+      When<EditStockItemDialog>(d => {
+        When<EditProductGroups>(g => { Find(g, "TextBox_Label").Text = tag; Click(g, "Button_Add"); Click(g, "Button_OK"); });
+        Click(d, "Button_EditGroups");
+        Click(d, "Button_Cancel");
+      });
+      page.Button_NewStock.PerformClick();
+      Assert.Contains(tag, page.ComboBox_ProductGroup.Items.Cast<string>());
+      Close(form);
+    }
+
+    [Fact]
+    public void ProductAnalysisShowsTheDetailsRows() {
+      Database db = Db();
+      Add(db, db.databaseDataSet.Stock, "PartNumber", tag + "-A", "Description", "Desk lamp");
+      Form1 form = TestProgram.Start();
+      failure = null;
+      StockPage page = Show<StockPage>(form);
+      Select(page.StockTable, "PartNumber", tag + "-A");
+      string[] labels = null;
+      When<ProductAnalysisDialog>(d => { labels = ((DataGridView)Find(d, "dataGridView_PartDetails")).Rows.Cast<DataGridViewRow>().Select(r => "" + r.Cells["Label"].Value).ToArray(); d.Close(); });
+      page.Button_Analyse.PerformClick();
+      Assert.Contains("Average Purchase Price", labels);
+      Close(form);
+    }
+
+    [Fact]
+    public void ReceivedPurchaseOrderSetsThePartsAveragePurchasePrice() {
+      Database db = Db();
+      DataRow supplier = Add(db, db.databaseDataSet.Suppliers, "Name", tag, "CurrencyID", -1);
+      DataRow part = Add(db, db.databaseDataSet.Stock, "PartNumber", tag + "-A", "Description", "Desk lamp", "MOQ", 6, "SupplierPrice", 15m);
+      DataRow order = Add(db, db.databaseDataSet.PurchaseOrders, "SupplierID", supplier["ID"], "Status", PurchaseOrder.Status.Complete, "Subtotal", 40m, "ExchangeRate", 1m);
+      Add(db, db.databaseDataSet.PurchaseOrderParts, "PurchaseOrderID", order["ID"], "PartID", part["ID"], "Quantity", 4, "ReceivedQuantity", 4, "Price", 10m);
+      Form1 form = TestProgram.Start();
+      failure = null;
+      SuppliersPage page = Show<SuppliersPage>(form);
+      Utilities.DGV.SelectRow(page.SuppliersTable, page.SuppliersTable.Rows.Cast<DataGridViewRow>().Single(r => supplier["ID"].Equals(r.Cells["SupplierID"].Value)).Index);
+      When<EditPurchaseOrderDialog>(d => {
+        d.add_part(part);
+        ((ComboBox)Find(d, "ComboBox_Status")).SelectedIndex = PurchaseOrder.Status.Complete;
+        Click(d, "Button_OK");
+      });
+      page.Button_NewPurchaseOrder.PerformClick();
+      // 4 at $10 and 6 at $15
+      Assert.Equal(13m, Db().databaseDataSet.Stock.Rows.Find(part["ID"])["AveragePurchasePrice"]);
+      Close(form);
+    }
+
+    [Fact]
     public void ListingTemplatesPageAddsATemplateWithItsScheduleEditsAndDeletes() {
       Database db = Db();
       Add(db, db.databaseDataSet.Auctions, "Title", tag + " desk lamp", "StartPrice", 5m, "ReservePrice", 5m, "PaymentOptions", 1);
