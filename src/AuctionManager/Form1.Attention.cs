@@ -781,6 +781,10 @@ namespace AuctionManager {
                     sent.ToEmail = mail.email.ToEmail;
                     sent.Subject = mail.email.Subject;
                     sent.Body = mail.email.Body;
+                    sent.Time = DateTime.Now;
+                    // The files' paths, which the E-mails page shows by name and its preview opens.
+                    sent.Attachments = string.Join("; ", mail.attachments);
+                    sent.UserID = mail.userID;
                     db.AddRow(db.databaseDataSet.EmailsSent, sent, mail.userID, true);
                 }
             }));

@@ -28,7 +28,7 @@ namespace AuctionManager {
         private static readonly string[] stock_fields = { "PartNumber", "Description", null, "IsBuilt", "Count", "MinOperating", "Min", "MOQ", null, "LeadTime", null, "SellQuantity", null, null, null, null, "AveragePurchasePrice", null, null, null, null, null, "ID" };
         private static readonly string[] auction_fields = { null, null, null, "Title", "StartPrice", "ReservePrice", "BuyNowPrice", "FixedPrice", null, "Duration", "NextSchedule", null, null, null, null, "ID" };
         private static readonly string[] card_fields = { "FirstName", "LastName", "Contact", "Alias", "Email", "Phone", "CellPhone", "Fax", "Address", "City", "Country", "Rural", "Note", "Account", "Wholesale", "Flag", "ID" };
-        private static readonly string[] email_fields = { "Time", "ToName", "ToEmail", "Subject", "Attachments", null, "ID" };
+        private static readonly string[] email_fields = { "Time", "ToName", "ToEmail", "Subject", null, null, "ID" };
         private static readonly string[] current_fields = { null, "Number", "Title", "Bid", "Start", "Reserve", "Buynow", null, null, null, null, "Date", null, "ID" };
         private static readonly string[] sold_fields = { "PartNumber", "Number", "Title", "Price", "Date", "SoldBy", null, "Shipping", "FBPlaced", null, "FBText", "FBType", "BuyerName", "BuyerEmail", "BuyerAddress", "BuyerMessage", null, "BuyerID", null, null, "ID" };
         private static readonly string[] answer_fields = { "ListingNumber", "Date", "MemberName", null, "Question", "Answer", "ID" };
@@ -70,7 +70,7 @@ namespace AuctionManager {
             set_filter(dashboard_page.StockAlertTable, "Count < Min", "ISNULL(Inactive, false) = false");
             bind_grid(auctions_page.AuctionsTable, new AuctionTableColumns(), options.enabled_columns.auctions, ds.Auctions, auction_fields, auction_value, AuctionTableColumns.i_image);
             bind_grid(cards_page.CardsTable, new CardTableColumns(), options.enabled_columns.cards, ds.Cards, card_fields, null, CardTableColumns.i_rural, CardTableColumns.i_account, CardTableColumns.i_wholesale, CardTableColumns.i_flag);
-            bind_grid(emails_page.EmailsTable, new EmailTableColumns(), options.enabled_columns.emails, ds.EmailsSent, email_fields, null);
+            bind_grid(emails_page.EmailsTable, new EmailTableColumns(), options.enabled_columns.emails, ds.EmailsSent, email_fields, email_value);
             bind_grid(trademe_page.CurrentTMAuctionsTable, new CurrentAuctionTableColumns(), options.enabled_columns.tm_current, ds.TMCurrentListings, current_fields, (row, i) => i == CurrentAuctionTableColumns.i_questions ? (object)data.GetListingAnswers("" + row["Number"]).Length : null);
             bind_grid(trademe_page.SoldTMAuctionsTable, new SoldAuctionTableColumns(), options.enabled_columns.tm_sold, ds.TMSoldListings, sold_fields, null, SoldAuctionTableColumns.i_fb_placed, SoldAuctionTableColumns.i_fb_received, SoldAuctionTableColumns.i_fb_type, SoldAuctionTableColumns.i_on_website);
             // The database keeps no unsold listings: that grid gets its columns only.
@@ -608,9 +608,24 @@ namespace AuctionManager {
 
         #region E-mails
 
+        /// <summary>
+        /// Sent e-mail columns that are not its fields: its attachments' file names and the sender's name.
+        /// </summary>
+        private object email_value(DataRow email, int i) {
+            if (i == EmailTableColumns.i_attachments) return string.Join("; ", sent_files(email).Select(System.IO.Path.GetFileName));
+            if (i == EmailTableColumns.i_sent_by) return data.Functions.GetUsername(Ddb.GetIntValue(email, "UserID"));
+            return null;
+        }
+
+        /// <summary>
+        /// The paths of the files the e-mail was sent with.
+        /// </summary>
+        private static string[] sent_files(DataRow email) {
+            return Ddb.GetStrValue(email, "Attachments").Split(new[] { "; " }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         private void filter_emails() {
-            set_filter(emails_page.EmailsTable, text_filter(emails_page.TextBox_Filter.Text, "ToName", "ToEmail", "Subject"),
-                data.databaseDataSet.EmailsSent.Columns.Contains("Time") ? date_filter("Time", options.email.filter_date_from, options.email.filter_date_to) : "");
+            set_filter(emails_page.EmailsTable, text_filter(emails_page.TextBox_Filter.Text, "ToName", "ToEmail", "Subject"), date_filter("Time", options.email.filter_date_from, options.email.filter_date_to));
             emails_page.Label_FilterOptionsStatus.Text = dates_text(options.email.filter_date_from, options.email.filter_date_to);
         }
 
@@ -632,9 +647,15 @@ namespace AuctionManager {
         private void EmailsTable_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             DataRow[] rows = selected_rows(emails_page.EmailsTable);
             if (e.RowIndex < 0 || rows.Length != 1) return;
+            DataTable files = new DataTable();
+            files.Columns.Add("ID", typeof(int));
+            files.Columns.Add("FileName", typeof(string));
+            files.Columns.Add("FileData", typeof(byte[]));
+            foreach (string file in sent_files(rows[0])) files.Rows.Add(files.Rows.Count, file, DBNull.Value);
             PreviewDialog dlg = new PreviewDialog();
             dlg.content = "" + rows[0]["Body"];
             dlg.title = "" + rows[0]["Subject"];
+            dlg.attachments = files.Select();
             dlg.options = options;
             dlg.ShowDialog(this);
             dlg.Dispose();

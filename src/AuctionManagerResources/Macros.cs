@@ -10,17 +10,17 @@ namespace AuctionManagerResources
         public static string[] Strings()
         {
             return new string[] {
-                "<Customer Business>", "<Customer Name>", "<Customer First Name>", "<Customer Last Name>",
-                "<Customer Alias>", "<Customer Contact>", "<Customer Address>", "<Customer City>",
-                "<Customer Email>", "<Customer Accounts Contact>", "<Customer Accounts Email>",
-                "<Customer Phone>", "<Customer Cell>", "<Customer Fax>",
-                "<Sale Date>", "<Sale Status>", "<Sale Label>", "<Sale Comments>", "<Sale Age>",
-                "<Sale Number>", "<Sale Customer Order Number>", "<Sale Invoice Number>", "<Sale Source>",
-                "<Sale Tracking Number>", "<Sale Shipping Method>", "<Sale Shipping>", "<Sale Discount>",
-                "<Sale Total>", "<Sale GST>",
-                "<Webshop Name>", "<Company Bank Account>", "<Company Phone>", "<Company Address>",
-                "<Salesperson First Name>", "<Salesperson Last Name>", "<Salesperson Title>",
-                "<Salesperson Phone>"
+                "[CardIsBusiness]", "[CardName]", "[CardFirstName]", "[CardLastName]",
+                "[CardAlias]", "[CardContact]", "[CardAddress]", "[CardCity]",
+                "[CardEmail]", "[CardContactAccounts]", "[CardEmailAccounts]",
+                "[CardPhone]", "[CardCellPhone]", "[CardFax]",
+                "[SaleDate]", "[SaleStatus]", "[SaleLabel]", "[SaleComments]", "[SaleAge]",
+                "[SaleNumber]", "[SalePurchaseOrderNumber]", "[SaleInvoiceNumber]", "[SaleSource]",
+                "[SaleTrackingNumber]", "[SaleShippingMethod]", "[SaleShipping]", "[SaleDiscount]",
+                "[SaleTotal]", "[SaleGST]",
+                "[WebshopName]", "[CompanyBankAccount]", "[CompanyPhone]", "[CompanyAddress]",
+                "[UserFirstName]", "[UserLastName]", "[UserTitle]",
+                "[UserPhone]"
             };
         }
     }

@@ -148,7 +148,7 @@ namespace Macros
         /// Replaces each "[...]" block that holds an IF statement with the result of its first
         /// branch whose condition holds, or else its ELSE text ("" without one); blocks inside it
         /// are resolved first. A block without IF, and the text from an unclosed "[", stay as they
-        /// are. Example: [IF <Customer Business> THEN "Dear Sir" ELSE "Hi"].
+        /// are. Example: [IF [CardIsBusiness] THEN "Dear Sir" ELSE "Hi"].
         /// </summary>
         static string process_braces(string str)
         {

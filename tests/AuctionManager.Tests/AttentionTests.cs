@@ -216,6 +216,31 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void TemplateWithTheDefaultToFieldsReachesTheCard() {
+      string subject = "Hello " + Guid.NewGuid().ToString("N");
+      Form1 form = TestProgram.Start(mail_profile);
+      DataRow card = Add(form.data, form.data.databaseDataSet.Cards, "FirstName", "Ann", "LastName", "Lee", "Email", "ann@example.com", "Business", false);
+      failure = null;
+      When<EditEmailTemplatesDialog>(d => {
+        Click(d, "Button_AddEmailTemplate");
+        Find(d, "TextBox_TemplateLabel").Text = subject;
+        Find(d, "TextBox_MailSubject").Text = subject;
+        Click(d, "Button_OK");
+      });
+      Menu(form, "emailTemplatesToolStripMenuItem");
+      When<SendMailDialog>(d => {
+        ComboBox templates = (ComboBox)Find(d, "ComboBox_EmailTemplates");
+        templates.SelectedIndex = templates.Items.IndexOf(subject);
+        Click(d, "Button_OK");
+      });
+      Assert.True(form.send_mail(null, (databaseDataSet.CardsRow)card, null));
+      Assert.Null(failure);
+      Assert.True(Wait(() => Mail(subject).Length == 1));
+      Assert.Contains("To: \"Ann Lee\" <ann@example.com>", Mail(subject)[0]);
+      Close(form);
+    }
+
+    [Fact]
     public void MailingListSendDeliversOneMessagePerCard() {
       string subject = "News " + Guid.NewGuid().ToString("N");
       Form1 form = TestProgram.Start(mail_profile);
@@ -223,7 +248,7 @@ namespace AuctionManager.Tests {
       DataRow ann = Add(form.data, ds.Cards, "FirstName", "Ann", "LastName", "Lee", "Email", "ann@example.com", "Business", false);
       DataRow bob = Add(form.data, ds.Cards, "FirstName", "Bob", "LastName", "Ray", "Email", "bob@example.com", "Business", false);
       Add(form.data, ds.MailingLists, "Label", subject, "Cards", ann["ID"] + "," + bob["ID"], "LastTemplate", -1);
-      Add(form.data, ds.EmailTemplates, "Label", subject, "ToName", "<Customer Name>", "ToEmail", "<Customer Email>", "Subject", subject, "Body", "Hello <Customer First Name>");
+      Add(form.data, ds.EmailTemplates, "Label", subject, "ToName", "[CardName]", "ToEmail", "[CardEmail]", "Subject", subject, "Body", "Hello [CardFirstName]");
       failure = null;
       When<MailingListsDialog>(d => {
         DataGridView lists = (DataGridView)Find(d, "dataGridView_Lists");

@@ -288,6 +288,47 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void EmailsPageListsSentMailsNewestFirstWithTimeAttachmentsAndSenderWithinTheDates() {
+      Database db = Db();
+      Add(db, db.databaseDataSet.Users, "Username", tag, "FirstName", "Cleo", "LastName", tag);
+      string file = System.IO.Path.Combine(TestProgram.home, tag + ".txt");
+      System.IO.File.WriteAllText(file, "Price list");
+      DateTime start = DateTime.Now;
+      Form1 form = TestProgram.Start("last_username=" + tag + "\n[email]\nhost=127.0.0.1\nport=2525\naddress=shop@example.com\nname=Shop");
+      failure = null;
+      EmailsPage page = Show<EmailsPage>(form);
+      foreach (string subject in new[] { tag + " first", tag + " second" }) {
+        When<SendMailDialog>(d => {
+          Find(d, "TextBox_MailToName").Text = "Ann";
+          Find(d, "TextBox_MailTo").Text = "ann@example.com";
+          Find(d, "TextBox_MailSubject").Text = subject;
+          // The file dropped on the dialog, as from a file manager.
+          typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+          Click(d, "Button_OK");
+        });
+        page.Button_NewEmail.PerformClick();
+        Assert.True(Wait(() => Shown(page.EmailsTable, "Subject").Contains(subject)));
+      }
+      // As if the first had gone three days ago.
+      form.data.databaseDataSet.EmailsSent.Select("Subject = '" + tag + " first'").Single()["Time"] = DateTime.Now.AddDays(-3);
+      Assert.Equal(new[] { tag + " second", tag + " first" }, Shown(page.EmailsTable, "Subject"));
+      EmailTableColumns columns = new EmailTableColumns();
+      DataGridViewRow second = page.EmailsTable.Rows.Cast<DataGridViewRow>().Single(r => "" + r.Cells[columns.label(EmailTableColumns.i_subject)].Value == tag + " second");
+      Assert.InRange((DateTime)second.Cells[columns.label(EmailTableColumns.i_time)].Value, start, DateTime.Now);
+      Assert.Equal(tag + ".txt", second.Cells[columns.label(EmailTableColumns.i_attachments)].Value);
+      Assert.Equal("Cleo " + tag, second.Cells[columns.label(EmailTableColumns.i_sent_by)].Value);
+
+      When<ChooseDateRange>(d => { ((DateTimePicker)Find(d, "dateTimePicker_From")).Value = DateTime.Today.AddDays(-1); ((DateTimePicker)Find(d, "dateTimePicker_To")).Value = DateTime.Today; Click(d, "Button_OK"); });
+      page.Button_MoreFilterOptions.PerformClick();
+      Assert.Equal(new[] { tag + " second" }, Shown(page.EmailsTable, "Subject"));
+      string attached = null;
+      When<PreviewDialog>(d => { attached = "" + ((DataGridView)Find(d, "AttachmentsTable")).Rows[0].Cells["Filename"].Value; Click(d, "Button_OK"); });
+      DoubleClick(page.EmailsTable, "Subject", tag + " second");
+      Assert.Equal(file, attached);
+      Close(form);
+    }
+
+    [Fact]
     public void TrademePageShowsFiltersAndSavesTheSoldListingsDetails() {
       Database db = Db();
       Add(db, db.databaseDataSet.TMCurrentListings, "Number", tag + "1", "Title", "Desk lamp", "Date", DateTime.Today.AddDays(3));
