@@ -559,6 +559,16 @@ namespace AuctionManager {
             int position = o.track_position_locally ? o.position : data.Configuration.ShippingLabelsPosition;
             int columns = (o.num_labels >= 24) ? 3 : ((o.num_labels > 1) ? 2 : 1);
             int next = 0;
+            // A label of more lines than the setting opens in EditLabelDialog: OK prints it as edited, Cancel as it was.
+            string[] texts = Array.ConvertAll(labels, l => l.name + "\r\n" + l.address);
+            for (int i = 0; i < texts.Length; i++) {
+                if (texts[i].Replace("\r", "").Split('\n').Length <= o.num_lines) continue;
+                EditLabelDialog edit = new EditLabelDialog();
+                edit.options = options;
+                edit.label = texts[i];
+                if (edit.ShowDialog(this) == DialogResult.OK) texts[i] = edit.label;
+                edit.Dispose();
+            }
             PrintDocument document = new PrintDocument();
             if (o.printer_name.Length > 0) document.PrinterSettings.PrinterName = o.printer_name;
             document.PrintPage += delegate (object sender, PrintPageEventArgs e) {
@@ -571,7 +581,7 @@ namespace AuctionManager {
                     for (; next < labels.Length && position < o.num_labels; next++, position++) {
                         int cell = o.reverse_printing ? o.num_labels - 1 - position : position;
                         RectangleF r = new RectangleF(o.margin_left + (cell % columns) * width, o.margin_top + (cell / columns) * height, width, height);
-                        e.Graphics.DrawString(labels[next].name + "\r\n" + labels[next].address, font, Brushes.Black, r, format);
+                        e.Graphics.DrawString(texts[next], font, Brushes.Black, r, format);
                     }
                 }
                 if (position >= o.num_labels) position = 0;

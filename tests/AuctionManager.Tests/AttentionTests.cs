@@ -284,5 +284,39 @@ namespace AuctionManager.Tests {
         Close(form);
       }
     }
+
+    /// <summary>The jobs the printer stand-in (stubs/printer: CUPS, queue Labels, started by the test command) has completed.</summary>
+    static int PrintedJobs() {
+      var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o Labels") { UseShellExecute = false, RedirectStandardOutput = true });
+      int jobs = lpstat.StandardOutput.ReadToEnd().Split('\n').Count(l => l.StartsWith("Labels-"));
+      lpstat.WaitForExit();
+      return jobs;
+    }
+
+    [Fact]
+    public void QueuedLabelsPrintOnTheLabelPrinterAndALongOneIsEditedFirst() {
+      string id = Guid.NewGuid().ToString("N").Substring(0, 10), edited = null;
+      Database db = Db();
+      var ds = db.databaseDataSet;
+      DataRow item = ds.AttentionQueItems.Select("QueID = " + Constants.AttentionQueShippingLabelPrintTradesafe).FirstOrDefault()
+        ?? Add(db, ds.AttentionQueItems, "QueID", Constants.AttentionQueShippingLabelPrintTradesafe, "UserID", -1, "TargetID", -1);
+      Add(db, ds.AttentionQueData, "QueItemID", item["ID"], "TargetID", -1, "Text", "Ann " + id, "Text2", "1 Main St\r\nTown");
+      Add(db, ds.AttentionQueData, "QueItemID", item["ID"], "TargetID", -1, "Text", "Bob " + id, "Text2", "Flat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234");
+      int queued = ds.AttentionQueData.Select("QueItemID = " + item["ID"]).Length, jobs = PrintedJobs();
+      Form1 form = TestProgram.Start();
+      failure = null;
+      // Bob's label has 6 lines, more than the default 5: it is opened for editing before it prints.
+      When<PrintLabelsDialog>(d => {
+        When<EditLabelDialog>(e => { edited = Find(e, "TextBox_Label").Text; Find(e, "TextBox_Label").Text = "Bob " + id + "\r\n5 Long Rd, Hill\r\nTown 1234"; Click(e, "Button_OK"); });
+        Click(d, "Button_OK");
+      });
+      Open(form, "Shipping Label");
+      Assert.Null(failure);
+      Assert.Equal("Bob " + id + "\r\nFlat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234", edited);
+      Assert.Equal(queued % form.options.labels.num_labels, form.options.labels.position);
+      Assert.Empty(form.data.databaseDataSet.AttentionQueData.Select("QueItemID = " + item["ID"]));
+      Assert.True(Wait(() => PrintedJobs() == jobs + 1));
+      Close(form);
+    }
   }
 }
