@@ -576,11 +576,13 @@ namespace AuctionManager {
                 float height = (e.PageBounds.Height * 0.254f - o.margin_top - o.margin_bottom) / Math.Max(1, o.num_labels / columns);
                 StringFormat format = new StringFormat();
                 format.Alignment = (StringAlignment)o.alignment;
-                e.Graphics.PageUnit = GraphicsUnit.Millimeter;
-                using (Font font = new Font(o.font_name, o.font_size, (FontStyle)o.font_style)) {
+                // Drawn in points, the font sized in them too: Mono prints text in points whatever the page unit.
+                float pt = 72 / 25.4f;
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                using (Font font = new Font(o.font_name, o.font_size, (FontStyle)o.font_style, GraphicsUnit.World)) {
                     for (; next < labels.Length && position < o.num_labels; next++, position++) {
                         int cell = o.reverse_printing ? o.num_labels - 1 - position : position;
-                        RectangleF r = new RectangleF(o.margin_left + (cell % columns) * width, o.margin_top + (cell / columns) * height, width, height);
+                        RectangleF r = new RectangleF((o.margin_left + (cell % columns) * width) * pt, (o.margin_top + (cell / columns) * height) * pt, width * pt, height * pt);
                         e.Graphics.DrawString(texts[next], font, Brushes.Black, r, format);
                     }
                 }
