@@ -69,11 +69,15 @@ namespace AuctionManager.Tests {
         EditAll(dlg, "Saved by OK", mail_time);
         Page(dlg, "Shipping Methods");
         Get<Button>(dlg, "Button_AddShippingMethod").PerformClick();
+        Page(dlg, "Visible Columns");
+        CheckedListBox sales_columns = Get<CheckedListBox>(dlg, "CheckedListBox_SalesTable");
+        for (int i = 0; i < sales_columns.Items.Count; i++) sales_columns.SetItemChecked(i, (string)sales_columns.Items[i] == "Date" || (string)sales_columns.Items[i] == "Service Order");
       }, "Button_OK");
 
       Options profile = LoadProfile(form.options.general.profile_file);
       Assert.Equal("Saved by OK", profile.general.profile_name);
       Assert.Equal(mail_time.TimeOfDay, profile.automation.auto_sale_email_time.TimeOfDay);
+      Assert.Equal(1 << SaleTableColumns.i_date | 1 << SaleTableColumns.i_service_order, profile.enabled_columns.sales);
       var data = new SqlDatabase.Database(form.options, form.log);
       Assert.Equal("Saved by OK", data.Configuration.CompanyPhone);
       Assert.Single(data.databaseDataSet.Users.Select("Username = 'Saved by OK'"));
