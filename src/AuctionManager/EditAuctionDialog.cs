@@ -316,6 +316,7 @@ namespace AuctionManager {
 					row[3] = priceOverride;
 				} else {
 					row[3] = data.Functions.GetWebshopPrice("" + part["PartNumber"], quantity_multiplyer);
+					if ((decimal)row[3] == decimal.MinValue) row[3] = 0m;
 				}
 				// Subtotal is price × SellQuantity, shown to 4 decimal places. For example, 2.5 ×
 				// 3 gives 7.5000.

@@ -436,6 +436,7 @@ namespace AuctionManager {
                 for (int i = 0; i < answers.Count; i++) {
                     if (answers[i].answer.Trim().Length == 0) continue;
                     questions[i]["Answer"] = answers[i].answer;
+                    questions[i]["UserID"] = options.general.current_user_id;
                     done.Add(question_rows[i]);
                 }
                 data.UpdateTable(data.databaseDataSet.ListingQuestions, options.general.current_user_id, true);

@@ -197,6 +197,33 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void AnsweredQuestionShowsTheUserWhoAnsweredIt() {
+      string user = "q" + Guid.NewGuid().ToString("N").Substring(0, 10);
+      Database db = Db();
+      Add(db, db.databaseDataSet.Users, "Username", user, "Password", "", "FirstName", "Kim", "LastName", "Ngata", "Administrator", false);
+      Add(db, db.databaseDataSet.TMCurrentListings, "Number", user, "Title", "Kettle", "Date", DateTime.Today);
+      DataRow question = Add(db, db.databaseDataSet.ListingQuestions, "ListingNumber", user, "Question", "Does it whistle?", "MemberName", "tea4two", "Answer", "", "Date", DateTime.Today);
+      Form1 form = TestProgram.Start("[general]\nlast_username=" + user);
+      Assert.True(Wait(() => form.ListBox_Attention.Items.Cast<string>().Any(l => l.Contains("Unanswered Question"))));
+      failure = null;
+      When<ProcessQuestionsDialog>(d => {
+        Find(d, "TextBox_Answer").Text = "Yes, loudly";
+        Click(d, "Button_OK");
+      });
+      Open(form, "Unanswered Question");
+      Assert.Null(failure);
+      TrademePage page = form.TabControl_Main.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<TrademePage>()).Single();
+      form.TabControl_Main.SelectedTab = (TabPage)page.Parent;
+      page.TabControl_TMAuctions.SelectedTab = page.tabPageAnswers;
+      Application.DoEvents();
+      var columns = new ListingQuestionsTableColumns();
+      DataGridViewRow row = page.ListingAnswersTable.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[columns.label(ListingQuestionsTableColumns.i_id)].Value.Equals(question["ID"]));
+      Assert.Equal("Kim Ngata", row.Cells[columns.label(ListingQuestionsTableColumns.i_answered_by)].Value);
+      Assert.Equal(form.options.general.current_user_id, (int)Db().databaseDataSet.ListingQuestions.Select("ID = " + question["ID"]).Single()["UserID"]);
+      Close(form);
+    }
+
+    [Fact]
     public void MailSentFromSendMailDialogReachesTheServerAndEmailsSent() {
       string subject = "Invoice " + Guid.NewGuid().ToString("N");
       Form1 form = TestProgram.Start(mail_profile);
