@@ -47,7 +47,9 @@ namespace AuctionManager.Tests {
       AuctionsPage page = form.TabControl_Main.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<AuctionsPage>()).Single();
       form.TabControl_Main.SelectedTab = (TabPage)page.Parent;
       DateTime[] times = { DateTime.Today.AddDays(1).AddHours(12), DateTime.Today.AddDays(2).AddHours(12) };
+      bool paused = true;
       When<EditAuctionDialog>(d => {
+        paused = ((CheckBox)Find(d, "CheckBox_PauseScheduledTimes")).Checked;
         Find(d, "TextBox_Title").Text = title;
         Find(d, "TextBox_StartPrice").Text = "3";
         Find(d, "TextBox_ReservePrice").Text = "3";
@@ -66,6 +68,7 @@ namespace AuctionManager.Tests {
       });
       page.Button_NewAuction.PerformClick();
       Assert.Null(failure);
+      Assert.False(paused);
       var saved = new SqlDatabase.Database(form.options, form.log).databaseDataSet;
       object id = saved.Auctions.Select("Title = '" + title + "'").Single()["ID"];
       Assert.Equal(times, saved.AuctionScheduledTimes.Select("AuctionID = " + id, "Time ASC").Select(r => (DateTime)r["Time"]));
