@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -31,45 +32,6 @@ namespace AuctionManager.Tests {
     }
 
     static SqlDatabase.databaseDataSet Reread(Form1 form) => new SqlDatabase.Database(form.options, form.log).databaseDataSet;
-
-    [Fact]
-    public void ScheduleAddedToTemplateIsSaved() {
-      failure = null;
-      Form1 form = TestProgram.Start();
-      var auctions = form.data.databaseDataSet.Auctions;
-      var template = auctions.NewAuctionsRow();
-      template.Title = "Desk lamp";
-      template.Description = "A desk lamp";
-      template.Subtitle = "";
-      template.StartPrice = 5;
-      template.ReservePrice = 5;
-      template.FixedPriceEnabled = false;
-      template.PauseOnMinimum = false;
-      form.data.AddRow(auctions, template, form.options.general.current_user_id, true);
-      DateTime noon = DateTime.Today.AddDays(1).AddHours(12);
-      var dialog = new EditAuctionDialog { auction = template, data = form.data, options = form.options, log = form.log };
-      When<EditAuctionDialog>(d => {
-        When<EditScheduleDialog>(s => {
-          ((DateTimePicker)Find(s, "DateTimePicker_Time")).Value = noon;
-          ((CheckBox)Find(s, "CheckBox_Repeat")).Checked = true;
-          Click(s, "Button_OK");
-        });
-        Click(d, "Button_AddSchedule");
-        Click(d, "Button_OK");
-      });
-      Assert.Equal(DialogResult.OK, dialog.ShowDialog());
-      Assert.Null(failure);
-      // The template's opener saves what the dialog changed.
-      Assert.True(form.data.UpdateTable(auctions, form.options.general.current_user_id, true));
-      Assert.True(form.data.UpdateTable(form.data.databaseDataSet.AuctionScheduledTimes, form.options.general.current_user_id, true));
-      var time = Reread(form).AuctionScheduledTimes.Select("AuctionID = " + template.ID).Single();
-      Assert.Equal(noon, (DateTime)time["Time"]);
-      Assert.Equal(7 * 24 * 60, (int)time["Frequency"]);
-      Assert.True((bool)time["Enabled"]);
-      dialog.Dispose();
-      form.Close();
-      form.Dispose();
-    }
 
     [Fact]
     public void ProductGroupAddedAndRenamedIsSaved() {
@@ -145,6 +107,71 @@ namespace AuctionManager.Tests {
       var list = Reread(form).MailingLists.Select("Label = 'Customers'").Single();
       Assert.Equal(ids.OrderBy(i => i), ((string)list["Cards"]).Split(',').Select(int.Parse).OrderBy(i => i));
       dialog.Dispose();
+      form.Close();
+      form.Dispose();
+    }
+
+    [Fact]
+    public void TemplateWithTwoNewSchedulesAndAPartWithoutWebshopPriceOpensAgain() {
+      failure = null;
+      Form1 form = TestProgram.Start();
+      string title = "T" + Guid.NewGuid().ToString("N").Substring(0, 8) + " lamp";
+      DataRow part = form.data.databaseDataSet.Stock.NewRow();
+      part["PartNumber"] = title.Substring(0, 9) + "-NOPRICE";
+      part["Description"] = "Lamp";
+      part["SellQuantity"] = 1;
+      part["IsBuilt"] = false;
+      part["Inactive"] = false;
+      Assert.True(form.data.AddRow(form.data.databaseDataSet.Stock, part, form.options.general.current_user_id, true));
+      AuctionsPage page = form.TabControl_Main.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<AuctionsPage>()).Single();
+      form.TabControl_Main.SelectedTab = (TabPage)page.Parent;
+      DateTime[] times = { DateTime.Today.AddDays(1).AddHours(12), DateTime.Today.AddDays(2).AddHours(12) };
+      bool paused = true;
+      When<EditAuctionDialog>(d => {
+        paused = ((CheckBox)Find(d, "CheckBox_PauseScheduledTimes")).Checked;
+        Find(d, "TextBox_Title").Text = title;
+        Find(d, "TextBox_StartPrice").Text = "3";
+        Find(d, "TextBox_ReservePrice").Text = "3";
+        ((CheckBox)Find(d, "CheckBox_Payment1")).Checked = true;
+        foreach (DateTime time in times) {
+          When<EditScheduleDialog>(s => {
+            ((DateTimePicker)Find(s, "DateTimePicker_Time")).Value = time;
+            ((CheckBox)Find(s, "CheckBox_Repeat")).Checked = time == times[0];
+            Click(s, "Button_OK");
+          });
+          Click(d, "Button_AddSchedule");
+        }
+        When<SelectPartDialog>(p => {
+          DataGridView grid = (DataGridView)Find(p, "PartsTable");
+          Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ColumnID"].Value.Equals(part["ID"])).Index);
+          Click(p, "Button_OK");
+        });
+        Click(d, "Button_AddPart");
+        Click(d, "Button_OK");
+      });
+      page.Button_NewAuction.PerformClick();
+      Assert.Null(failure);
+      Assert.False(paused);
+      var saved = Reread(form);
+      object id = saved.Auctions.Select("Title = '" + title + "'").Single()["ID"];
+      DataRow[] saved_times = saved.AuctionScheduledTimes.Select("AuctionID = " + id, "Time ASC");
+      Assert.Equal(times, saved_times.Select(r => (DateTime)r["Time"]));
+      // The first repeats weekly.
+      Assert.Equal(7 * 24 * 60, (int)saved_times[0]["Frequency"]);
+      Assert.True((bool)saved_times[0]["Enabled"]);
+
+      Utilities.DGV.SelectRow(page.AuctionsTable, page.AuctionsTable.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["ID"].Equals(id)).Index);
+      int schedules = 0;
+      object price = null;
+      When<EditAuctionDialog>(d => {
+        schedules = ((CheckedListBox)Find(d, "CheckedListBox_ScheduledTimes")).Items.Count;
+        price = ((DataGridView)Find(d, "PartsTable")).Rows[0].Cells["Price"].Value;
+        Click(d, "Button_Cancel");
+      });
+      page.Button_EditAuction.PerformClick();
+      Assert.Null(failure);
+      Assert.Equal(2, schedules);
+      Assert.Equal(0m, price);
       form.Close();
       form.Dispose();
     }
