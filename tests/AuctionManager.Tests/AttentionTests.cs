@@ -61,11 +61,22 @@ namespace AuctionManager.Tests {
       form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
 
     /// <summary>The messages the SMTP stand-in (stubs/smtp, started by the test command) kept that hold text.</summary>
-    internal static string[] Mail(string text) {
+    internal static string[] Mail(string text) => Kept(Path.Combine("smtp", "mail", "new"), File.ReadAllText, text);
+
+    /// <summary>The text of the pages the printer stand-in (stubs/printer, started by the test command) wrote as PDF files that hold text.</summary>
+    static string[] Printed(string text) => Kept(Path.Combine("printer", "pdf"), file => {
+      var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+      string pages = pdftotext.StandardOutput.ReadToEnd();
+      pdftotext.WaitForExit();
+      return pages;
+    }, text);
+
+    /// <summary>What read gives of each file a stand-in keeps in its folder below stubs/ that holds text.</summary>
+    static string[] Kept(string folder, Func<string, string> read, string text) {
       string dir = AppDomain.CurrentDomain.BaseDirectory;
       while (!Directory.Exists(Path.Combine(dir, "stubs", "smtp"))) dir = Path.GetDirectoryName(dir);
-      string folder = Path.Combine(dir, "stubs", "smtp", "mail", "new");
-      return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(File.ReadAllText).Where(m => m.Contains(text)).ToArray() : new string[0];
+      folder = Path.Combine(dir, "stubs", folder);
+      return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(read).Where(m => m.Contains(text)).ToArray() : new string[0];
     }
 
     static void Close(Form1 form) {
@@ -312,14 +323,6 @@ namespace AuctionManager.Tests {
       }
     }
 
-    /// <summary>The jobs the printer stand-in (stubs/printer: CUPS, queue Labels, started by the test command) has completed.</summary>
-    static int PrintedJobs() {
-      var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o Labels") { UseShellExecute = false, RedirectStandardOutput = true });
-      int jobs = lpstat.StandardOutput.ReadToEnd().Split('\n').Count(l => l.StartsWith("Labels-"));
-      lpstat.WaitForExit();
-      return jobs;
-    }
-
     [Fact]
     public void QueuedLabelsPrintOnTheLabelPrinterAndALongOneIsEditedFirst() {
       string id = Guid.NewGuid().ToString("N").Substring(0, 10), edited = null;
@@ -329,7 +332,7 @@ namespace AuctionManager.Tests {
         ?? Add(db, ds.AttentionQueItems, "QueID", Constants.AttentionQueShippingLabelPrintTradesafe, "UserID", -1, "TargetID", -1);
       Add(db, ds.AttentionQueData, "QueItemID", item["ID"], "TargetID", -1, "Text", "Ann " + id, "Text2", "1 Main St\r\nTown");
       Add(db, ds.AttentionQueData, "QueItemID", item["ID"], "TargetID", -1, "Text", "Bob " + id, "Text2", "Flat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234");
-      int queued = ds.AttentionQueData.Select("QueItemID = " + item["ID"]).Length, jobs = PrintedJobs();
+      int queued = ds.AttentionQueData.Select("QueItemID = " + item["ID"]).Length;
       Form1 form = TestProgram.Start();
       failure = null;
       // Bob's label has 6 lines, more than the default 5: it is opened for editing before it prints.
@@ -342,7 +345,9 @@ namespace AuctionManager.Tests {
       Assert.Equal("Bob " + id + "\r\nFlat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234", edited);
       Assert.Equal(queued % form.options.labels.num_labels, form.options.labels.position);
       Assert.Empty(form.data.databaseDataSet.AttentionQueData.Select("QueItemID = " + item["ID"]));
-      Assert.True(Wait(() => PrintedJobs() == jobs + 1));
+      Assert.True(Wait(() => Printed("Bob " + id).Length == 1));
+      Assert.Contains("Ann " + id + "\n1 Main St\nTown", Printed("Bob " + id)[0]);
+      Assert.Contains("Bob " + id + "\n5 Long Rd, Hill\nTown 1234", Printed("Bob " + id)[0]);
       Close(form);
     }
   }
