@@ -115,8 +115,8 @@ namespace AuctionManager
 
             // This must match the table name given to the local DataTable, or the grid shows no
             // rows.
-            dataGridView_Sales.DataMember = "Sales";
             dataGridView_Sales.DataSource = tablesDataSet;
+            dataGridView_Sales.DataMember = "Sales";
 
             // Initialise the DataGridView style
             dataGridView_Sales.RowsDefaultCellStyle.SelectionBackColor = AuctionManagerResources.Colour.DarkBlue;
