@@ -205,6 +205,7 @@ namespace AuctionManager {
 
         private void TabControl_Main_SelectedIndexChanged(object sender, EventArgs e) {
             if (data != null && TabControl_Main.SelectedTab == dashboard_page.Parent) dashboard_page.update();
+            if (data != null && TabControl_Main.SelectedTab == reports_page.Parent) reports_page.update_graph(true);
         }
 
         #region Grids

@@ -399,6 +399,8 @@ namespace AuctionManager.Tests {
       DateTime first = AddSales(Db());
       Form1 form = TestProgram.Start();
       failure = null;
+      // The graph is drawn as the page first shows, before any choice on it.
+      Assert.NotEmpty(Show<ReportsPage>(form).graph_data);
       ReportsPage page = ShowMonthlySales(form);
       When<ChooseDateRange>(d => {
         ((DateTimePicker)Find(d, "dateTimePicker_From")).Value = first;
