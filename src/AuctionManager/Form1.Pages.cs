@@ -218,33 +218,47 @@ namespace AuctionManager {
         /// </summary>
         private void bind_grid(DataGridView grid, object columns, int enabled, DataTable table, string[] fields, Func<DataRow, int, object> value, params int[] images) {
             Type type = columns.GetType();
-            string[] title = (string[])type.GetField("title").GetValue(columns);
-            int[] width = (int[])type.GetField("default_width").GetValue(columns);
             string sort = fields[(int)type.GetField("sort_column").GetValue(null)];
             DataView view = new DataView(table);
 
             if (!grid_values.ContainsKey(grid)) grid.CellValueNeeded += new DataGridViewCellValueEventHandler(grid_CellValueNeeded);
             grid_values[grid] = value;
-            grid.AutoGenerateColumns = false;
             grid.VirtualMode = true;
             grid.DataSource = null;
-            grid.Columns.Clear();
-            for (int i = 0; i < title.Length; i++) {
-                DataGridViewColumn column = images.Contains(i) ? (DataGridViewColumn)new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
-                column.Name = (string)type.GetMethod("label").Invoke(columns, new object[] { i });
-                column.HeaderText = title[i];
-                column.ValueType = (Type)type.GetMethod("get_data_type").Invoke(columns, new object[] { i });
-                column.Width = width[i];
-                if (column.ValueType == typeof(decimal)) column.DefaultCellStyle.Format = "N2";
-                column.Visible = (enabled & 1 << i) != 0;
-                if (fields[i] != null && table.Columns.Contains(fields[i])) column.DataPropertyName = fields[i];
+            add_columns(grid, columns, i => (enabled & 1 << i) != 0, (i, value_type) => images.Contains(i), "");
+            foreach (DataGridViewColumn column in grid.Columns) {
+                if (fields[column.Index] != null && table.Columns.Contains(fields[column.Index])) column.DataPropertyName = fields[column.Index];
                 else column.SortMode = DataGridViewColumnSortMode.NotSortable;
-                grid.Columns.Add(column);
             }
             if (sort != null && table.Columns.Contains(sort)) {
                 view.Sort = sort + ((ListSortDirection)type.GetField("sort_direction").GetValue(null) == ListSortDirection.Ascending ? " ASC" : " DESC");
             }
             grid.DataSource = view;
+        }
+
+        /// <summary>
+        /// Gives the grid one column for each of a *TableColumns object's columns: named by its label, with
+        /// its title, type and width, shown where visible says and a picture where image says (given the
+        /// column and its type). Decimals show as N2, dates in date_format.
+        /// </summary>
+        private static void add_columns(DataGridView grid, object columns, Func<int, bool> visible, Func<int, Type, bool> image, string date_format) {
+            Type type = columns.GetType();
+            string[] title = (string[])type.GetField("title").GetValue(columns);
+            int[] width = (int[])type.GetField("default_width").GetValue(columns);
+
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+            for (int i = 0; i < title.Length; i++) {
+                Type value_type = (Type)type.GetMethod("get_data_type").Invoke(columns, new object[] { i });
+                DataGridViewColumn column = image(i, value_type) ? (DataGridViewColumn)new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
+                column.Name = (string)type.GetMethod("label").Invoke(columns, new object[] { i });
+                column.HeaderText = title[i];
+                column.ValueType = value_type;
+                column.Width = width[i];
+                column.DefaultCellStyle.Format = (value_type == typeof(decimal)) ? "N2" : (value_type == typeof(DateTime)) ? date_format : "";
+                column.Visible = visible(i);
+                grid.Columns.Add(column);
+            }
         }
 
         private void grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e) {

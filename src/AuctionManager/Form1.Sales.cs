@@ -69,16 +69,12 @@ namespace AuctionManager {
 
             // The id and low stock columns are never shown, the others as the options say. No
             // SaleParts column holds a reason, so that column stays hidden too.
-            bind_view_columns(sales_page.SalesTable, stcinfo.label, stcinfo.title, stcinfo.get_data_type, stcinfo.default_width,
-                i => i != SaleTableColumns.i_id && i != SaleTableColumns.i_low_stock && (options.enabled_columns.sales & 1 << i) != 0,
+            bind_view_columns(sales_page.SalesTable, stcinfo, i => i != SaleTableColumns.i_id && i != SaleTableColumns.i_low_stock && (options.enabled_columns.sales & 1 << i) != 0,
                 SaleTableColumns.sort_column, SaleTableColumns.sort_direction);
-            bind_view_columns(sales_page.SalePartsTable, sptcinfo.label, sptcinfo.title, sptcinfo.get_data_type, sptcinfo.default_width,
-                i => i != SalePartsTableColumns.i_reason && i != SalePartsTableColumns.i_part_id && i != SalePartsTableColumns.i_price_type && i != SalePartsTableColumns.i_id,
+            bind_view_columns(sales_page.SalePartsTable, sptcinfo, i => i != SalePartsTableColumns.i_reason && i != SalePartsTableColumns.i_part_id && i != SalePartsTableColumns.i_price_type && i != SalePartsTableColumns.i_id,
                 SalePartsTableColumns.i_id, System.ComponentModel.ListSortDirection.Ascending);
-            bind_view_columns(suppliers_page.SuppliersTable, sutcinfo.label, sutcinfo.title, sutcinfo.get_data_type, sutcinfo.default_width,
-                i => i != SuppliersTableColumns.i_id, SuppliersTableColumns.sort_column, SuppliersTableColumns.sort_direction);
-            bind_view_columns(suppliers_page.PurchaseOrdersTable, potcinfo.label, potcinfo.title, potcinfo.get_data_type, potcinfo.default_width,
-                i => i != PurchaseOrdersTableColumns.i_id, PurchaseOrdersTableColumns.sort_column, PurchaseOrdersTableColumns.sort_direction);
+            bind_view_columns(suppliers_page.SuppliersTable, sutcinfo, i => i != SuppliersTableColumns.i_id, SuppliersTableColumns.sort_column, SuppliersTableColumns.sort_direction);
+            bind_view_columns(suppliers_page.PurchaseOrdersTable, potcinfo, i => i != PurchaseOrdersTableColumns.i_id, PurchaseOrdersTableColumns.sort_column, PurchaseOrdersTableColumns.sort_direction);
 
             sales_page.SalesTable.SelectionChanged += new EventHandler(SalesTable_SelectionChanged);
             sales_page.TextBox_SaleFilter.TextChanged += new EventHandler(TextBox_SaleFilter_TextChanged);
@@ -120,26 +116,16 @@ namespace AuctionManager {
         }
 
         /// <summary>
-        /// Binds the grid to a new table with one column for each of a *TableColumns class's
-        /// columns: named by its label, with its title, type and width, sorted as it says. Booleans
-        /// (and the sales flag) are image columns, which the page's formatting fills.
+        /// Binds the grid to a new table with one column for each of a *TableColumns object's
+        /// columns (add_columns; dates shown as short dates), sorted as it says. Booleans (and the
+        /// sales flag) are image columns, which the page's formatting fills.
         /// </summary>
-        private static void bind_view_columns(DataGridView grid, Func<int, string> label, string[] title, Func<int, Type> type, int[] width, Func<int, bool> visible, int sort_column, System.ComponentModel.ListSortDirection sort_direction) {
+        private static void bind_view_columns(DataGridView grid, object columns, Func<int, bool> visible, int sort_column, System.ComponentModel.ListSortDirection sort_direction) {
             DataTable table = new DataTable();
 
-            grid.AutoGenerateColumns = false;
-            for (int i = 0; i < title.Length; i++) {
-                DataGridViewColumn column = (type(i) == typeof(bool) || type(i) == typeof(object)) ? (DataGridViewColumn)new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
-
-                table.Columns.Add(label(i), type(i));
-                column.Name = column.DataPropertyName = label(i);
-                column.HeaderText = title[i];
-                column.Width = width[i];
-                column.Visible = visible(i);
-                column.DefaultCellStyle.Format = (type(i) == typeof(decimal)) ? "N2" : (type(i) == typeof(DateTime)) ? "d" : "";
-                grid.Columns.Add(column);
-            }
-            table.DefaultView.Sort = "[" + label(sort_column) + "] " + (sort_direction == System.ComponentModel.ListSortDirection.Ascending ? "ASC" : "DESC");
+            add_columns(grid, columns, visible, (i, type) => type == typeof(bool) || type == typeof(object), "d");
+            foreach (DataGridViewColumn column in grid.Columns) table.Columns.Add(column.DataPropertyName = column.Name, column.ValueType);
+            table.DefaultView.Sort = "[" + grid.Columns[sort_column].Name + "] " + (sort_direction == System.ComponentModel.ListSortDirection.Ascending ? "ASC" : "DESC");
             grid.DataSource = table;
         }
 
