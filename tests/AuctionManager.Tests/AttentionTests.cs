@@ -6,59 +6,17 @@ using System.Reflection;
 using System.Windows.Forms;
 using SqlDatabase;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   public class AttentionTests {
     internal const string mail_profile = "[email]\nhost=127.0.0.1\nport=2525\naddress=shop@example.com\nname=Shop";
-    static Exception failure;
-
-    /// <summary>Once a T shows, runs act on it (a modal dialog act opens is answered by a further When).</summary>
-    static void When<T>(Action<T> act) where T : Form {
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += (s, e) => {
-        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-        if (f == null) return;
-        timer.Dispose();
-        Application.DoEvents();
-        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
-      };
-      timer.Start();
-    }
-
-    static Control Find(Control f, string name) => f.Controls.Find(name, true)[0];
-    static void Click(Form f, string name) => ((Button)Find(f, name)).PerformClick();
-
-    /// <summary>Pumps the window's messages until the condition holds (at most 20 seconds).</summary>
-    internal static bool Wait(Func<bool> condition) {
-      for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(50)) {
-        Application.DoEvents();
-        if (condition()) return true;
-      }
-      return false;
-    }
-
-    /// <summary>The run's database, for rows that must be there before the program starts.</summary>
-    static Database Db() {
-      Options o = new Options();
-      o.general.sql_database_name = TestProgram.database_name;
-      return new Database(o, null);
-    }
-
-    static DataRow Add(Database db, DataTable table, params object[] values) {
-      DataRow row = table.NewRow();
-      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
-      Assert.True(db.AddRow(table, row, -1, true));
-      return row;
-    }
 
     static void Open(Form1 form, string label_part) {
       form.ListBox_Attention.SelectedIndex = form.ListBox_Attention.Items.Cast<string>().ToList().FindIndex(l => l.Contains(label_part));
       Assert.True(form.ListBox_Attention.SelectedIndex >= 0, "no '" + label_part + "' in the attention list");
       typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.ListBox_Attention, new object[] { EventArgs.Empty });
     }
-
-    static void Menu(Form1 form, string name) =>
-      form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
 
     /// <summary>The messages the SMTP stand-in (stubs/smtp, started by the test command) kept that hold text.</summary>
     internal static string[] Mail(string text) => Kept(Path.Combine("smtp", "mail", "new"), File.ReadAllText, text);
@@ -77,11 +35,6 @@ namespace AuctionManager.Tests {
       while (!Directory.Exists(Path.Combine(dir, "stubs", "smtp"))) dir = Path.GetDirectoryName(dir);
       folder = Path.Combine(dir, "stubs", folder);
       return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(read).Where(m => m.Contains(text)).ToArray() : new string[0];
-    }
-
-    static void Close(Form1 form) {
-      form.Close();
-      form.Dispose();
     }
 
     [Fact]

@@ -3,36 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   public class EditDialogsTests {
-    static Exception failure;
-
-    /// <summary>Once a T shows, runs act on the latest one (a modal dialog act opens is answered by a further When).</summary>
-    static void When<T>(Action<T> act) where T : Form {
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += (s, e) => {
-        T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
-        if (f == null) return;
-        timer.Dispose();
-        Application.DoEvents();
-        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
-      };
-      timer.Start();
-    }
-
-    static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
-
-    /// <summary>Clicks a button as the user does, bringing its tab to the front first.</summary>
-    static void Click(Form f, string name) {
-      Control button = Find(f, name);
-      for (Control c = button.Parent; c != null; c = c.Parent)
-        if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-      ((Button)button).PerformClick();
-    }
-
-    static SqlDatabase.databaseDataSet Reread(Form1 form) => new SqlDatabase.Database(form.options, form.log).databaseDataSet;
-
     [Fact]
     public void ProductGroupAddedAndRenamedIsSaved() {
       failure = null;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   public class MainWindowTests {
@@ -22,19 +23,6 @@ namespace AuctionManager.Tests {
       timer.Dispose();
     }
 
-    static T Get<T>(Form dlg, string name) where T : Control => (T)dlg.Controls.Find(name, true)[0];
-
-    static ToolStripItem Item(ToolStripItemCollection items, string name) =>
-      items.Cast<ToolStripItem>().Select(i => i.Name == name ? i : i is ToolStripMenuItem m ? Item(m.DropDownItems, name) : null).FirstOrDefault(i => i != null);
-
-    static void Click(Form1 form, string name) => Item(form.MainMenuStrip.Items, name).PerformClick();
-
-    static SqlDatabase.Database RunDatabase() {
-      Options options = new Options();
-      options.general.sql_database_name = TestProgram.database_name;
-      return new SqlDatabase.Database(options, null);
-    }
-
     [Fact]
     public void ExitSavesTheProfileAndTheNextStartLoadsIt() {
       Form1 form = TestProgram.Start();
@@ -45,7 +33,7 @@ namespace AuctionManager.Tests {
       form.options.general.tax_rate = 12.5F;
       form.options.import_export.sale_date_from = date;
       form.options.sales.colour_pending = Color.FromArgb(18, 52, 86);
-      Click(form, "exitToolStripMenuItem");
+      Menu(form, "exitToolStripMenuItem");
       form.Dispose();
 
       form = new Form1(new string[0]);
@@ -93,7 +81,7 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void ProfileUserBecomesCurrentOnlyWithItsPassword() {
-      SqlDatabase.Database db = RunDatabase();
+      SqlDatabase.Database db = Db();
       DataRow user = db.databaseDataSet.Users.NewRow();
       user["Username"] = "Clerk " + Guid.NewGuid().ToString("N");
       user["Password"] = "secret1";
@@ -109,14 +97,14 @@ namespace AuctionManager.Tests {
       DateTime before = DateTime.Now.AddSeconds(-1);
       form = StartAs("" + user["Username"], id, "secret1");
       Assert.Equal(id, form.options.general.current_user_id);
-      Assert.True((DateTime)RunDatabase().databaseDataSet.Users.FindByID(id)["LastLogin"] >= before);
+      Assert.True((DateTime)Db().databaseDataSet.Users.FindByID(id)["LastLogin"] >= before);
       form.Close();
       form.Dispose();
     }
 
     [Fact]
     public void SalesExportWritesTheSelectedFieldsOfTheChosenSales() {
-      SqlDatabase.Database db = RunDatabase();
+      SqlDatabase.Database db = Db();
       foreach (var (number, date, status) in new[] { ("EXP-A", "2001-03-05", 0), ("EXP-B", "2001-03-20", 2), ("EXP-C", "2001-05-01", 0) }) {
         var sale = db.databaseDataSet.Sales.NewSalesRow();
         sale.Number = number;
@@ -127,7 +115,7 @@ namespace AuctionManager.Tests {
         Assert.True(db.AddRow(db.databaseDataSet.Sales, sale, -1, true));
       }
       Form1 form = TestProgram.Start();
-      Answering(() => Click(form, "exportSalesToolStripMenuItem"), f => {
+      Answering(() => Menu(form, "exportSalesToolStripMenuItem"), f => {
         foreach (CheckBox box in Get<GroupBox>(f, "GroupBox_Data").Controls.OfType<CheckBox>()) box.Checked = box.Text == "Number" || box.Text == "Total";
         Get<DateTimePicker>(f, "dateTimePicker_From").Value = new DateTime(2001, 3, 1);
         Get<DateTimePicker>(f, "dateTimePicker_To").Value = new DateTime(2001, 3, 31);
@@ -160,7 +148,7 @@ namespace AuctionManager.Tests {
       form.Refresh();
       Application.DoEvents();
       string details = "";
-      Answering(() => Click(form, "recentCrashesToolStripMenuItem"), f => {
+      Answering(() => Menu(form, "recentCrashesToolStripMenuItem"), f => {
         details = Get<TextBox>(f, "TextBox_Details").Text;
         f.DialogResult = DialogResult.OK;
       });

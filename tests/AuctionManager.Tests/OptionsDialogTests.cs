@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   public class OptionsDialogTests {
@@ -30,12 +31,10 @@ namespace AuctionManager.Tests {
       };
       answer.Start();
       drive.Start();
-      form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Name == "optionsToolStripMenuItem").PerformClick();
+      Menu(form, "optionsToolStripMenuItem");
       answer.Dispose();
       drive.Dispose();
     }
-
-    static T Get<T>(Form dlg, string name) where T : Control => (T)dlg.Controls.Find(name, true)[0];
 
     static void Page(OptionsDialog dlg, string text) {
       TreeView tree = Get<TreeView>(dlg, "TreeView_Menu");

@@ -6,61 +6,20 @@ using System.Reflection;
 using System.Windows.Forms;
 using SqlDatabase;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   /// <summary>The main window's pages, driven through their own buttons, boxes and grids.</summary>
   public class PagesTests {
-    static Exception failure;
     readonly string tag = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-    /// <summary>Once a form matching which shows, runs act on it.</summary>
-    static void When<T>(Action<T> act, Func<T, bool> which = null) where T : Form {
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += (s, e) => {
-        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
-        if (f == null) return;
-        timer.Dispose();
-        Application.DoEvents();
-        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
-      };
-      timer.Start();
-    }
 
     /// <summary>Answers the next message box with its button of that text.</summary>
     static void Answer(string button) => When<Form>(f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick(), f => f.GetType().Name == "MessageBoxForm");
 
-    static Control Find(Control f, string name) => f.Controls.Find(name, true)[0];
-    /// <summary>Clicks a button as the user does, bringing its tab to the front first.</summary>
-    static void Click(Form f, string name) {
-      Control button = Find(f, name);
-      for (Control c = button.Parent; c != null; c = c.Parent)
-        if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-      ((Button)button).PerformClick();
-    }
-
-    static bool Wait(Func<bool> condition) {
-      for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(50)) {
-        Application.DoEvents();
-        if (condition()) return true;
-      }
-      return false;
-    }
-
-    static Database Db() {
-      Options o = new Options();
-      o.general.sql_database_name = TestProgram.database_name;
-      return new Database(o, null);
-    }
-
     /// <summary>Adds a row with these values, and the others empty (as the program's dialogs leave none null).</summary>
-    static DataRow Add(Database db, DataTable table, params object[] values) {
-      DataRow row = table.NewRow();
-      foreach (DataColumn c in table.Columns)
-        if (c != table.PrimaryKey[0]) row[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(c.DataType);
-      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
-      Assert.True(db.AddRow(table, row, -1, true));
-      return row;
-    }
+    static DataRow Add(Database db, DataTable table, params object[] values) =>
+      Ui.Add(db, table, table.Columns.Cast<DataColumn>().Where(c => c != table.PrimaryKey[0]).SelectMany(c => new object[] { c.ColumnName,
+        c.DataType == typeof(string) ? "" : c.DataType == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(c.DataType) }).Concat(values).ToArray());
 
     /// <summary>Brings the page's tab to the front.</summary>
     static T Show<T>(Form1 form) where T : Control {
@@ -88,8 +47,7 @@ namespace AuctionManager.Tests {
 
     static void Close(Form1 form) {
       Assert.Null(failure);
-      form.Close();
-      form.Dispose();
+      Ui.Close(form);
     }
 
     [Fact]

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SqlDatabase;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   /// <summary>The sales documents, filled through the Word stand-in from a sale in the database.</summary>
@@ -28,24 +29,17 @@ namespace AuctionManager.Tests {
         + "\nquotation_template_filename=" + template + "\nservice_order_template_filename=" + template);
       Database data = form.data;
       data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
-      DataRow card = Add(data.databaseDataSet.Cards, "FirstName", "Homer", "LastName", "Simpson", "Business", false,
+      DataRow card = Add(data, data.databaseDataSet.Cards, "FirstName", "Homer", "LastName", "Simpson", "Business", false,
         "Address", "742 Evergreen Terrace", "City", "Springfield", "PostCode", "4321");
-      DataRow ship = Add(data.databaseDataSet.ShippingMethods, "Label", "Courier");
-      sale = (databaseDataSet.SalesRow)Add(data.databaseDataSet.Sales, "CardID", card["ID"], "Date", DateTime.Today,
+      DataRow ship = Add(data, data.databaseDataSet.ShippingMethods, "Label", "Courier");
+      sale = (databaseDataSet.SalesRow)Add(data, data.databaseDataSet.Sales, "CardID", card["ID"], "Date", DateTime.Today,
         "Source", 0, "Status", 1, "ShippingMethodID", ship["ID"], "Subtotal", 46m, "ShippingCost", 5.75m, "Total", 51.75m,
         "FundsApplied", 0m, "IsServiceOrder", service_order, "Comments", "Fix the red widget");
       foreach (var (number, description, quantity, price) in new[] { ("RW-1", "Red widget", 2, 11.5m), ("BG-2", "Blue gadget", 1, 23m) }) {
-        DataRow part = Add(data.databaseDataSet.Stock, "PartNumber", number, "Description", description);
-        Add(data.databaseDataSet.SaleParts, "SaleID", sale.ID, "PartID", part["ID"], "Quantity", quantity, "Price", price,
+        DataRow part = Add(data, data.databaseDataSet.Stock, "PartNumber", number, "Description", description);
+        Add(data, data.databaseDataSet.SaleParts, "SaleID", sale.ID, "PartID", part["ID"], "Quantity", quantity, "Price", price,
           "Discount", 0m, "Description", description);
       }
-    }
-
-    DataRow Add(DataTable table, params object[] values) {
-      DataRow row = table.NewRow();
-      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
-      Assert.True(form.data.AddRow(table, row, form.options.general.current_user_id, true));
-      return row;
     }
 
     // Runs a document routine as the main window does, answering each modal dialog it shows (message
@@ -70,10 +64,7 @@ namespace AuctionManager.Tests {
         Assert.Contains(line, text);
     }
 
-    public void Dispose() {
-      form.Close();
-      form.Dispose();
-    }
+    public void Dispose() => Close(form);
 
     [Fact]
     public void InvoiceShowsPricesWithGst() {

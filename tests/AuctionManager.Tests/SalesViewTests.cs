@@ -5,42 +5,21 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static AuctionManager.Tests.Ui;
 
 namespace AuctionManager.Tests {
   /// <summary>The sales and the suppliers/purchase orders tabs of the main window, driven as a user does.</summary>
   public class SalesViewTests : IDisposable {
     Form1 form;
-    Exception failure;
 
-    /// <summary>Once a modal T shows, runs act on it (a dialog that follows is answered by a further When).</summary>
-    Timer When<T>(Action<T> act) where T : Form {
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += (s, e) => {
-        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-        if (f == null) return;
-        timer.Dispose();
-        Application.DoEvents();
-        try { act(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); }
-      };
-      timer.Start();
-      return timer;
-    }
-
-    static void Click(Form f, string name) => ((Button)f.Controls.Find(name, true)[0]).PerformClick();
-
-    DataRow Add(DataTable table, params object[] values) {
-      DataRow row = table.NewRow();
-      for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
-      Assert.True(form.data.AddRow(table, row, form.options.general.current_user_id, true));
-      return row;
-    }
+    public SalesViewTests() => failure = null;
 
     /// <summary>A pending sale of today to Ned Flanders, sent by courier.</summary>
     DataRow AddSale() {
       var set = form.data.databaseDataSet;
-      DataRow card = Add(set.Cards, "FirstName", "Ned", "LastName", "Flanders", "Business", false);
-      DataRow courier = Add(set.ShippingMethods, "Label", "Courier");
-      return Add(set.Sales, "CardID", card["ID"], "Date", DateTime.Now, "Status", Sale.Status.Pending, "Source", 0,
+      DataRow card = Add(form.data, set.Cards, "FirstName", "Ned", "LastName", "Flanders", "Business", false);
+      DataRow courier = Add(form.data, set.ShippingMethods, "Label", "Courier");
+      return Add(form.data, set.Sales, "CardID", card["ID"], "Date", DateTime.Now, "Status", Sale.Status.Pending, "Source", 0,
         "ShippingMethodID", courier["ID"], "Subtotal", 10m, "ShippingCost", 0m, "Total", 10m, "FundsApplied", 0m, "IsServiceOrder", false);
     }
 
@@ -63,21 +42,16 @@ namespace AuctionManager.Tests {
       return template;
     }
 
-    SqlDatabase.databaseDataSet Reread() => new SqlDatabase.Database(form.options, form.log).databaseDataSet;
-
-    public void Dispose() {
-      form.Close();
-      form.Dispose();
-    }
+    public void Dispose() => Close(form);
 
     [Fact]
     public void NewSaleOfACardAndTwoPartsIsSavedWithItsTotals() {
       form = TestProgram.Start();
       var set = form.data.databaseDataSet;
-      DataRow card = Add(set.Cards, "FirstName", "Marge", "LastName", "Bouvier", "Business", false);
+      DataRow card = Add(form.data, set.Cards, "FirstName", "Marge", "LastName", "Bouvier", "Business", false);
       int[] parts = new[] { ("WIG-1", 12.5m), ("WIG-2", 7.25m) }.Select(p => {
-        Add(set.WebshopProducts, "PartNumber", p.Item1, "Price", p.Item2);
-        return (int)Add(set.Stock, "PartNumber", p.Item1, "Description", "Blue wig", "Inactive", false, "IsBuilt", false)["ID"];
+        Add(form.data, set.WebshopProducts, "PartNumber", p.Item1, "Price", p.Item2);
+        return (int)Add(form.data, set.Stock, "PartNumber", p.Item1, "Description", "Blue wig", "Inactive", false, "IsBuilt", false)["ID"];
       }).ToArray();
       SalesPage page = View<SalesPage>();
       When<SelectCardDialog>(d => {
@@ -91,7 +65,7 @@ namespace AuctionManager.Tests {
       });
       page.Button_NewSale.PerformClick();
       Assert.Null(failure);
-      var saved = Reread();
+      var saved = Reread(form);
       DataRow sale = saved.Sales.Select("CardID = " + card["ID"]).Single();
       Assert.Equal(new object[] { 19.75m, 19.75m, Sale.Status.Pending }, new[] { sale["Subtotal"], sale["Total"], sale["Status"] });
       Assert.Equal(new[] { 7.25m, 12.5m }, saved.SaleParts.Select("SaleID = " + sale["ID"]).Select(line => (decimal)line["Price"]).OrderBy(price => price));
@@ -110,7 +84,7 @@ namespace AuctionManager.Tests {
       // The key as it reaches the grid that has the focus.
       MethodInfo key = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
       Assert.True((bool)key.Invoke(page.SalesTable, new object[] { new Message(), Keys.Control | Keys.S }));
-      Assert.Equal(Sale.Status.Shipped, Reread().Sales.Select("ID = " + sale["ID"]).Single()["Status"]);
+      Assert.Equal(Sale.Status.Shipped, Reread(form).Sales.Select("ID = " + sale["ID"]).Single()["Status"]);
       Assert.Equal("Shipped", page.SalesTable.CurrentRow.Cells["SaleStatus"].Value);
     }
 
@@ -121,7 +95,7 @@ namespace AuctionManager.Tests {
       DataRow sale = AddSale();
       SalesPage page = View<SalesPage>();
       Select(page.SalesTable, "SaleID", sale["ID"]);
-      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown")))
+      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown"), f => f.Modal))
         page.Button_Invoice.PerformClick();
       Assert.Null(failure);
       string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
@@ -144,9 +118,9 @@ namespace AuctionManager.Tests {
       });
       page.Button_EmailSale.PerformClick();
       Assert.Null(failure);
-      Assert.True(AttentionTests.Wait(() => AttentionTests.Mail(subject).Length == 1 && form.data.databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Length == 1));
+      Assert.True(Wait(() => AttentionTests.Mail(subject).Length == 1 && form.data.databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Length == 1));
       Assert.Contains("filename=\"INV-" + sale["ID"] + " - Ned Flanders.pdf\"", AttentionTests.Mail(subject)[0]);
-      Assert.Equal("ned@example.com", Reread().EmailsSent.Select("Subject = '" + subject + "'").Single()["ToEmail"]);
+      Assert.Equal("ned@example.com", Reread(form).EmailsSent.Select("Subject = '" + subject + "'").Single()["ToEmail"]);
     }
 
     [Fact]
@@ -158,9 +132,9 @@ namespace AuctionManager.Tests {
       Select(page.SalesTable, "SaleID", sale["ID"]);
       page.CheckBox_SaleServiceOrder.Checked = true;
       page.Button_SaveSale.PerformClick();
-      Assert.True((bool)Reread().Sales.Select("ID = " + sale["ID"]).Single()["IsServiceOrder"]);
+      Assert.True((bool)Reread(form).Sales.Select("ID = " + sale["ID"]).Single()["IsServiceOrder"]);
       Assert.True(page.CheckBox_SaleServiceOrder.Checked);
-      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown")))
+      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown"), f => f.Modal))
         page.Button_ServiceOrder.PerformClick();
       Assert.Null(failure);
       string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
@@ -171,8 +145,8 @@ namespace AuctionManager.Tests {
     public void PurchaseOrderReceivedInFullRaisesTheStockCount() {
       form = TestProgram.Start();
       var set = form.data.databaseDataSet;
-      DataRow supplier = Add(set.Suppliers, "Name", "Acme", "CurrencyID", -1);
-      DataRow part = Add(set.Stock, "PartNumber", "ANVIL", "Description", "Anvil", "Count", 2, "MOQ", 5, "IsBuilt", false);
+      DataRow supplier = Add(form.data, set.Suppliers, "Name", "Acme", "CurrencyID", -1);
+      DataRow part = Add(form.data, set.Stock, "PartNumber", "ANVIL", "Description", "Anvil", "Count", 2, "MOQ", 5, "IsBuilt", false);
       SuppliersPage page = View<SuppliersPage>();
       Select(page.SuppliersTable, "SupplierID", supplier["ID"]);
       When<EditPurchaseOrderDialog>(d => {
@@ -182,7 +156,7 @@ namespace AuctionManager.Tests {
       });
       page.Button_NewPurchaseOrder.PerformClick();
       Assert.Null(failure);
-      var saved = Reread();
+      var saved = Reread(form);
       Assert.Equal(7, saved.Stock.Select("ID = " + part["ID"]).Single()["Count"]);
       DataRow order = saved.PurchaseOrders.Select("SupplierID = " + supplier["ID"]).Single();
       Assert.Contains(order["ID"], page.PurchaseOrdersTable.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PurchaseOrderID"].Value));
@@ -199,7 +173,7 @@ namespace AuctionManager.Tests {
       });
       page.Button_NewSupplier.PerformClick();
       Assert.Null(failure);
-      Assert.Single(Reread().Suppliers.Select("Name = '" + name + "'"));
+      Assert.Single(Reread(form).Suppliers.Select("Name = '" + name + "'"));
       Assert.Equal(name, page.SuppliersTable.CurrentRow.Cells["SupplierName"].Value);
     }
   }
