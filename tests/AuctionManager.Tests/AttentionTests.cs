@@ -264,11 +264,13 @@ namespace AuctionManager.Tests {
     public void ClientConnectingToTheMobileServerIsLogged() {
       Form1 form = TestProgram.Start("[server]\nauto_start=true");
       string log = Path.Combine(form.options.files.user_path, "log.txt");
-      int before = File.ReadAllLines(log).Length;
+      // Read sharing the file, so that the server's thread can still write to it (Mono keeps to share modes).
+      Func<string[]> lines = () => { using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return reader.ReadToEnd().Split('\n'); };
+      int before = lines().Length;
       var client = new System.Net.Sockets.TcpClient();
       try {
         Assert.True(Wait(() => { try { client.Connect("127.0.0.1", 5200); return true; } catch (System.Net.Sockets.SocketException) { return false; } }));
-        Assert.True(Wait(() => File.ReadAllLines(log).Skip(before).Any(l => l.Contains("Mobile client connected from 127.0.0.1"))));
+        Assert.True(Wait(() => lines().Skip(before - 1).Any(l => l.Contains("Mobile client connected from 127.0.0.1"))));
       } finally {
         // The server's thread would keep the test run from ending.
         client.Close();
