@@ -42,7 +42,7 @@ namespace AuctionManager.Tests {
       string number = "L" + Guid.NewGuid().ToString("N").Substring(0, 10), buyer = "buyer" + number;
       Database db = Db();
       var ds = db.databaseDataSet;
-      DataRow part = Add(db, ds.Stock, "PartNumber", "P" + number, "Description", "Lamp", "Count", 5);
+      DataRow part = Add(db, ds.Stock, "PartNumber", "P" + number, "Description", "Lamp", "Count", 5, "IsBuilt", false, "Inactive", false);
       DataRow auction = Add(db, ds.Auctions, "Title", "Lamp " + number);
       Add(db, ds.AuctionParts, "AuctionID", auction["ID"], "PartID", part["ID"], "GroupIndex", 0, "Quantity", 2, "Price", 10m, "Description", "Lamp");
       DataRow listing = Add(db, ds.TMSoldListings, "Number", number, "Title", "Lamp " + number, "BuyerName", buyer, "BuyerEmail", buyer + "@example.com",

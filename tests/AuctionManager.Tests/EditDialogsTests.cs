@@ -15,6 +15,7 @@ namespace AuctionManager.Tests {
       var part = stock.NewStockRow();
       part.PartNumber = "LAMP-1";
       part.Description = "Desk lamp";
+      part.IsBuilt = part.Inactive = false;
       form.data.AddRow(stock, part, form.options.general.current_user_id, true);
       var dialog = new EditStockItemDialog { part = part, data = form.data, options = form.options, log = form.log };
       string[] shown = null;

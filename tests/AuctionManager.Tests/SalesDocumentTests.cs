@@ -36,7 +36,7 @@ namespace AuctionManager.Tests {
         "Source", 0, "Status", 1, "ShippingMethodID", ship["ID"], "Subtotal", 46m, "ShippingCost", 5.75m, "Total", 51.75m,
         "FundsApplied", 0m, "IsServiceOrder", service_order, "Comments", "Fix the red widget");
       foreach (var (number, description, quantity, price) in new[] { ("RW-1", "Red widget", 2, 11.5m), ("BG-2", "Blue gadget", 1, 23m) }) {
-        DataRow part = Add(data, data.databaseDataSet.Stock, "PartNumber", number, "Description", description);
+        DataRow part = Add(data, data.databaseDataSet.Stock, "PartNumber", number, "Description", description, "IsBuilt", false, "Inactive", false);
         Add(data, data.databaseDataSet.SaleParts, "SaleID", sale.ID, "PartID", part["ID"], "Quantity", quantity, "Price", price,
           "Discount", 0m, "Description", description);
       }

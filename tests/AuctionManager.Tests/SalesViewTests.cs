@@ -146,7 +146,7 @@ namespace AuctionManager.Tests {
       form = TestProgram.Start();
       var set = form.data.databaseDataSet;
       DataRow supplier = Add(form.data, set.Suppliers, "Name", "Acme", "CurrencyID", -1);
-      DataRow part = Add(form.data, set.Stock, "PartNumber", "ANVIL", "Description", "Anvil", "Count", 2, "MOQ", 5, "IsBuilt", false);
+      DataRow part = Add(form.data, set.Stock, "PartNumber", "ANVIL", "Description", "Anvil", "Count", 2, "MOQ", 5, "IsBuilt", false, "Inactive", false);
       SuppliersPage page = View<SuppliersPage>();
       Select(page.SuppliersTable, "SupplierID", supplier["ID"]);
       When<EditPurchaseOrderDialog>(d => {
