@@ -29,8 +29,9 @@ namespace AuctionManager.Tests {
         });
         Click(d, "Button_EditGroups");
         shown = ((ComboBox)Find(d, "ComboBox_ProductGroup")).Items.Cast<string>().ToArray();
-        When<Form>(box => ((Button)box.AcceptButton).PerformClick());  // "You will lose your changes": OK
-        Click(d, "Button_Cancel");
+        // "You will lose your changes", if the dialog counts the groups as a change: OK.
+        using (When<Form>(box => ((Button)box.AcceptButton).PerformClick(), box => box.Modal && box != d))
+          Click(d, "Button_Cancel");
       });
       dialog.ShowDialog();
       Assert.Null(failure);
