@@ -280,7 +280,8 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void QueuedLabelsPrintOnTheLabelPrinterAndALongOneIsEditedFirst() {
-      string id = Guid.NewGuid().ToString("N").Substring(0, 10), edited = null;
+      // Digits only: pdftotext gives letters such as "ff" back as one ligature.
+      string id = DateTime.Now.Ticks.ToString().Substring(6), edited = null;
       Database db = Db();
       var ds = db.databaseDataSet;
       DataRow item = ds.AttentionQueItems.Select("QueID = " + Constants.AttentionQueShippingLabelPrintTradesafe).FirstOrDefault()
