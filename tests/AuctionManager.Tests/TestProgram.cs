@@ -48,10 +48,6 @@ namespace AuctionManager.Tests {
 
     /// <summary>Starts the main window on the test profile and lets it load.</summary>
     public static Form1 Start(string profile_lines = "") {
-      // Earlier tests' windows are finalized now, while no window makes fonts: libgdiplus's font code isn't
-      // safe across threads, and a font freed on the finalizer thread meanwhile can crash the test host.
-      GC.Collect();
-      GC.WaitForPendingFinalizers();
       WriteProfile(profile_lines);
       Form1 form = new Form1(new string[0]);
       form.Show();
