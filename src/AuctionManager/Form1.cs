@@ -58,17 +58,18 @@ namespace AuctionManager {
                 splash.status("Connecting to the database...", 30);
                 connect_database();
 
-                splash.status("Loading user...", 70);
-                if (options.general.database_loaded && login_user()) {
-                    database_opened();
-                }
                 restore_layout();
                 splash.status("Ready", 100);
             } finally {
+                // The splash thread ends before any dialog shows: Mono's drawing code (libgdiplus) isn't
+                // safe across threads, and a password prompt mustn't sit under the splash.
                 splash.quit();
+                splash.sp_thread.Join();
             }
             if (!options.general.database_loaded) {
                 database_settings();
+            } else if (login_user()) {
+                database_opened();
             }
         }
 
