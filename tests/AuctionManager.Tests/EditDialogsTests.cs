@@ -88,6 +88,27 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void FeedbackTextsAddedTwoAtATimeAreAllSaved() {
+      failure = null;
+      Form1 form = TestProgram.Start();
+      string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+      foreach (string[] texts in new[] { new[] { "Fast payment", "Slow payment" }, new[] { "Good buyer", "Late buyer" } }) {
+        When<FeedbackDialog>(d => {
+          foreach (string text in texts) {
+            Click(d, "Button_Add");
+            Find(d, "TextBox_FeedbackText").Text = text + " " + tag;
+          }
+          Click(d, "Button_Ok");
+        });
+        Menu(form, "feedbackTextsToolStripMenuItem");
+        Assert.Null(failure);
+      }
+      var saved = Reread(form).TMFeedback.Select("Text LIKE '% " + tag + "'").Select(r => ((string)r["Text"]).Split(' ')[0]);
+      Assert.Equal(new[] { "Fast", "Good", "Late", "Slow" }, saved.OrderBy(t => t));
+      Close(form);
+    }
+
+    [Fact]
     public void TemplateWithTwoNewSchedulesAndAPartWithoutWebshopPriceOpensAgain() {
       failure = null;
       Form1 form = TestProgram.Start();
