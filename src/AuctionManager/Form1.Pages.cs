@@ -406,10 +406,11 @@ namespace AuctionManager {
                 }
             }
             decimal price = sold[0] > 0 ? total / sold[0] : 0;
+            decimal net_price = price / (1 + (decimal)options.general.tax_rate / 100);      // GST taken out, as in the part's analysis
             if (i >= StockTableColumns.i_sales12 && i <= StockTableColumns.i_sales3) return sold[i - StockTableColumns.i_sales12 + 1];
             if (i == StockTableColumns.i_avg_sale_price) return price;
-            if (i == StockTableColumns.i_avg_profit) return price - cost;
-            if (i == StockTableColumns.i_avg_profit_percent) return price > 0 ? ((price - cost) * 100 / price).ToString("0.0") + "%" : "";
+            if (i == StockTableColumns.i_avg_profit) return net_price - cost;
+            if (i == StockTableColumns.i_avg_profit_percent) return price > 0 ? ((net_price - cost) * 100 / net_price).ToString("0.0") + "%" : "";
             if (i == StockTableColumns.i_months_till_sold) return sold[1] > 0 ? count * 12 / sold[1] : 0;
             return null;
         }
@@ -428,12 +429,21 @@ namespace AuctionManager {
 
         private void StockFilter_Changed(object sender, EventArgs e) => filter_stock();
         private void Button_ClearStockFilter_Click(object sender, EventArgs e) => stock_page.TextBox_StockFilter.Text = "";
-        private void Button_NewStock_Click(object sender, EventArgs e) => edit_stock(new_row(data.databaseDataSet.Stock, null));
+        private void Button_NewStock_Click(object sender, EventArgs e) => edit_stock(new_part(null));
         private void Button_EditStock_Click(object sender, EventArgs e) => edit_stock(selected_rows(stock_page.StockTable));
 
         private void Button_CopyStock_Click(object sender, EventArgs e) {
             DataRow[] rows = selected_rows(stock_page.StockTable);
-            if (rows.Length == 1) edit_stock(new_row(data.databaseDataSet.Stock, rows[0]));
+            if (rows.Length == 1) edit_stock(new_part(rows[0]));
+        }
+
+        /// <summary>
+        /// A new part as new_row makes it, with no purchase price until stock of it is received.
+        /// </summary>
+        private DataRow new_part(DataRow source) {
+            DataRow part = new_row(data.databaseDataSet.Stock, source);
+            part["AveragePurchasePrice"] = DBNull.Value;
+            return part;
         }
 
         private void Button_DeleteStock_Click(object sender, EventArgs e) => delete_rows(stock_page.StockTable, "stock items");

@@ -153,6 +153,45 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void StockProfitIsTheAnalysisProfitAndLeavesOutNewPartsInTheSoldPartsProfit() {
+      Database db = Db();
+      DateTime day = new DateTime(DateTime.Today.Year - 4, DateTime.Today.Month, 10);
+      DataRow bought = Add(db, db.databaseDataSet.Stock, "PartNumber", tag + "-A", "Description", "Desk lamp", "AveragePurchasePrice", 2.40m);
+      DataRow order = Add(db, db.databaseDataSet.PurchaseOrders, "Date", day, "Status", PurchaseOrder.Status.Complete, "Subtotal", 2.40m, "ExchangeRate", 1m);
+      Add(db, db.databaseDataSet.PurchaseOrderParts, "PurchaseOrderID", order["ID"], "PartID", bought["ID"], "Quantity", 1, "ReceivedQuantity", 1, "Price", 2.40m);
+      Form1 form = TestProgram.Start("[reports]\nfilter_date_from=" + day.AddDays(-3).ToString("yyyy-MM-dd") + "\nfilter_date_to=" + day.AddDays(3).ToString("yyyy-MM-dd"));
+      failure = null;
+      StockPage page = Show<StockPage>(form);
+      When<EditStockItemDialog>(d => { Find(d, "TextBox_PartNumber").Text = tag + "-N"; Find(d, "TextBox_Description").Text = "Lamp shade"; Click(d, "Button_OK"); });
+      page.Button_NewStock.PerformClick();
+      DataRow made = form.data.databaseDataSet.Stock.Select("PartNumber = '" + tag + "-N'").Single();
+      Assert.Equal(DBNull.Value, Db().databaseDataSet.Stock.Rows.Find(made["ID"])["AveragePurchasePrice"]);
+      DataRow sale = Add(form.data, form.data.databaseDataSet.Sales, "Date", day, "Status", Sale.Status.Complete);
+      foreach (DataRow part in new[] { bought, made }) Add(form.data, form.data.databaseDataSet.SaleParts, "SaleID", sale["ID"], "PartID", part["ID"], "Quantity", 1, "Price", 9.95m);
+
+      Select(page.StockTable, "PartNumber", tag + "-A");
+      DataGridViewRow row = page.StockTable.CurrentRow;
+      string[] analysis = null;
+      When<ProductAnalysisDialog>(d => {
+        var rows = ((DataGridView)Find(d, "dataGridView_PartDetails")).Rows.Cast<DataGridViewRow>();
+        analysis = new[] { "Average Profit", "Average Margin" }.Select(l => "" + rows.Single(r => "" + r.Cells["Label"].Value == l).Cells["Total"].Value).ToArray();
+        d.Close();
+      });
+      page.Button_Analyse.PerformClick();
+      Assert.Equal(new[] { "$6.25", "72.3%" }, analysis.Select(a => a.Replace(" ", "")));
+      Assert.Equal(analysis[0], "$" + row.Cells["StockAvg Profit"].FormattedValue);
+      Assert.Equal(analysis[1].Replace(" ", ""), row.Cells["StockAvg Margin"].FormattedValue);
+
+      ReportsPage reports = Show<ReportsPage>(form);
+      reports.reports_pns = new[] { tag + "-A", tag + "-N" };
+      reports.tabControlReportOptions.SelectedTab = reports.tabPageReportSoldParts;
+      reports.RadioButton_Reports59.Checked = true;
+      reports.update_graph(false);
+      Assert.Equal(9.95 / 1.15 - 2.40, reports.graph_data.Where(v => v.Value != CustomControls.SmartGraph.GraphValue.InvalidValue).Sum(v => v.Value), 4);
+      Close(form);
+    }
+
+    [Fact]
     public void ListingTemplatesPageAddsATemplateWithItsScheduleEditsAndDeletes() {
       Database db = Db();
       Add(db, db.databaseDataSet.Auctions, "Title", tag + " desk lamp", "StartPrice", 5m, "ReservePrice", 5m, "PaymentOptions", 1);
