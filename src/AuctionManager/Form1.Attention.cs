@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Threading;
@@ -553,7 +554,7 @@ namespace AuctionManager {
         /// <summary>
         /// Prints the labels on the label sheet from the saved position on (16 labels are 2 across,
         /// 24 and 30 are 3; margins in millimetres) and moves the position past them. False when
-        /// they could not be printed.
+        /// they could not be printed or the user chose no printer.
         /// </summary>
         private bool print_labels(ShippingLabel[] labels) {
             LabelOptions o = options.labels;
@@ -571,7 +572,6 @@ namespace AuctionManager {
                 edit.Dispose();
             }
             PrintDocument document = new PrintDocument();
-            if (o.printer_name.Length > 0) document.PrinterSettings.PrinterName = o.printer_name;
             document.PrintPage += delegate (object sender, PrintPageEventArgs e) {
                 float width = (e.PageBounds.Width * 0.254f - o.margin_left - o.margin_right) / columns;
                 float height = (e.PageBounds.Height * 0.254f - o.margin_top - o.margin_bottom) / Math.Max(1, o.num_labels / columns);
@@ -591,6 +591,15 @@ namespace AuctionManager {
                 e.HasMorePages = next < labels.Length;
             };
             try {
+                // A name that is no installed printer ("NONE (User Select)" among them): the user chooses one.
+                if (PrinterSettings.InstalledPrinters.Cast<string>().Contains(o.printer_name)) document.PrinterSettings.PrinterName = o.printer_name;
+                else {
+                    PrintDialog choose = new PrintDialog();
+                    choose.Document = document;
+                    bool chosen = choose.ShowDialog(this) == DialogResult.OK;
+                    choose.Dispose();
+                    if (!chosen) return false;
+                }
                 document.Print();
             } catch (Exception ex) {
                 log.Error("#FRM.LBL.001", "Error printing the labels. Error: " + ex.ToString());

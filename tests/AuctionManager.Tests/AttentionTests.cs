@@ -279,7 +279,7 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
-    public void QueuedLabelsPrintOnTheLabelPrinterAndALongOneIsEditedFirst() {
+    public void QueuedLabelsPrintOnThePrinterChosenAndALongOneIsEditedFirst() {
       // Digits only: pdftotext gives letters such as "ff" back as one ligature.
       string id = DateTime.Now.Ticks.ToString().Substring(6), edited = null;
       Database db = Db();
@@ -291,15 +291,28 @@ namespace AuctionManager.Tests {
       int queued = ds.AttentionQueData.Select("QueItemID = " + item["ID"]).Length;
       Form1 form = TestProgram.Start();
       failure = null;
-      // Bob's label has 6 lines, more than the default 5: it is opened for editing before it prints.
-      When<PrintLabelsDialog>(d => {
-        When<EditLabelDialog>(e => { edited = Find(e, "TextBox_Label").Text; Find(e, "TextBox_Label").Text = "Bob " + id + "\r\n5 Long Rd, Hill\r\nTown 1234"; Click(e, "Button_OK"); });
-        Click(d, "Button_OK");
-      });
-      Open(form, "Shipping Label");
-      Assert.Null(failure);
-      Assert.Equal("Bob " + id + "\r\nFlat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234", edited);
-      Assert.Equal(queued % form.options.labels.num_labels, form.options.labels.position);
+      // As the Options label page saves it when no installed printer is chosen.
+      form.options.labels.printer_name = "NONE (User Select)";
+      int position = form.options.labels.position;
+      // Bob's label has 6 lines, more than the default 5: it is opened for editing before the printer is chosen.
+      Action<string> print = button => {
+        When<PrintLabelsDialog>(d => {
+          When<EditLabelDialog>(e => { edited = Find(e, "TextBox_Label").Text; Find(e, "TextBox_Label").Text = "Bob " + id + "\r\n5 Long Rd, Hill\r\nTown 1234"; Click(e, "Button_OK"); });
+          When<Form>(p => {
+            p.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<ComboBox>()).Single().SelectedItem = "Labels";
+            p.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+          }, p => p.Text == "Print");
+          Click(d, "Button_OK");
+        });
+        Open(form, "Shipping Label");
+        Assert.Null(failure);
+        Assert.Equal("Bob " + id + "\r\nFlat 2\r\n5 Long Rd\r\nHill\r\nTown\r\n1234", edited);
+      };
+      print("Cancel");
+      Assert.Equal(position, form.options.labels.position);
+      Assert.Equal(queued, form.data.databaseDataSet.AttentionQueData.Select("QueItemID = " + item["ID"]).Length);
+      print("OK");
+      Assert.Equal((position + queued) % form.options.labels.num_labels, form.options.labels.position);
       Assert.Empty(form.data.databaseDataSet.AttentionQueData.Select("QueItemID = " + item["ID"]));
       Assert.True(Wait(() => Printed("Bob " + id).Length == 1));
       Assert.Contains("Ann " + id + "\n1 Main St\nTown", Printed("Bob " + id)[0]);

@@ -9,14 +9,14 @@ namespace AuctionManager.Tests {
   public class OptionsDialogTests {
     /// <summary>
     /// Opens Tools › Options as a user does; once the dialog is up, edit runs on it and OK or Cancel
-    /// closes it. Every message box (or wizard, its default ticked) is answered OK, its caption kept in
+    /// closes it. Every message box shown (or wizard, its default ticked) is answered OK, its caption kept in
     /// messages.
     /// </summary>
     static void Options(Form1 form, Action<OptionsDialog> edit, string button, List<string> messages = null) {
       // Two timers: a timer doesn't tick again while its own handler waits on a message box.
       Timer answer = new Timer { Interval = 100 }, drive = new Timer { Interval = 100 };
       answer.Tick += (s, e) => {
-        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1 || f is OptionsDialog)).ToList()) {
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is Form1 || f is OptionsDialog)).ToList()) {
           messages?.Add(f.Text);
           foreach (CheckBox box in f.Controls.Find("CheckBox_UseAsDefault", true)) box.Checked = true;
           f.DialogResult = DialogResult.OK;
