@@ -409,8 +409,10 @@ namespace AuctionManager {
             decimal net_price = price / (1 + (decimal)options.general.tax_rate / 100);      // GST taken out, as in the part's analysis
             if (i >= StockTableColumns.i_sales12 && i <= StockTableColumns.i_sales3) return sold[i - StockTableColumns.i_sales12 + 1];
             if (i == StockTableColumns.i_avg_sale_price) return price;
-            if (i == StockTableColumns.i_avg_profit) return net_price - cost;
-            if (i == StockTableColumns.i_avg_profit_percent) return price > 0 ? ((net_price - cost) * 100 / net_price).ToString("0.0") + "%" : "";
+            // As in the analysis, a part that is unsold or was never bought shows no profit.
+            bool bought = !part.IsNull("AveragePurchasePrice");
+            if (i == StockTableColumns.i_avg_profit) return (sold[0] > 0 && bought) ? net_price - cost : 0;
+            if (i == StockTableColumns.i_avg_profit_percent) return (price > 0 && bought) ? ((net_price - cost) * 100 / net_price).ToString("0.0") + "%" : "";
             if (i == StockTableColumns.i_months_till_sold) return sold[1] > 0 ? count * 12 / sold[1] : 0;
             return null;
         }

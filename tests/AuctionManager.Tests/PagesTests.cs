@@ -181,6 +181,9 @@ namespace AuctionManager.Tests {
       Assert.Equal(new[] { "$6.25", "72.3%" }, analysis.Select(a => a.Replace(" ", "")));
       Assert.Equal(analysis[0], "$" + row.Cells["StockAvg Profit"].FormattedValue);
       Assert.Equal(analysis[1].Replace(" ", ""), row.Cells["StockAvg Margin"].FormattedValue);
+      // The part never bought, as its analysis shows it: $0.00 and no margin.
+      Select(page.StockTable, "PartNumber", tag + "-N");
+      Assert.Equal(new object[] { "0.00", "" }, new[] { "StockAvg Profit", "StockAvg Margin" }.Select(c => page.StockTable.CurrentRow.Cells[c].FormattedValue));
 
       ReportsPage reports = Show<ReportsPage>(form);
       reports.reports_pns = new[] { tag + "-A", tag + "-N" };
