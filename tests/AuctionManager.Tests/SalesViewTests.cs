@@ -32,6 +32,24 @@ namespace AuctionManager.Tests {
       return (T)tab.Controls[0];
     }
 
+    /// <summary>Starts the program with this profile, invoices numbered INV-[#], and selects a new sale (AddSale) on the Sales tab.</summary>
+    SalesPage SelectNewSale(string profile, out DataRow sale) {
+      form = TestProgram.Start(profile);
+      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
+      sale = AddSale();
+      SalesPage page = View<SalesPage>();
+      Select(page.SalesTable, "SaleID", sale["ID"]);
+      return page;
+    }
+
+    /// <summary>Clicks the sale's document button, which must show no window, and reads the document it wrote.</summary>
+    string Written(Button button, DataRow sale) {
+      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown"), f => f.Modal))
+        button.PerformClick();
+      Assert.Null(failure);
+      return File.ReadAllText(form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf");
+    }
+
     static void Select(DataGridView grid, string id_column, object id) =>
       Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[id_column].Value.Equals(id)).Index);
 
@@ -76,10 +94,7 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void CtrlSSavesTheChangedStatus() {
-      form = TestProgram.Start();
-      DataRow sale = AddSale();
-      SalesPage page = View<SalesPage>();
-      Select(page.SalesTable, "SaleID", sale["ID"]);
+      SalesPage page = SelectNewSale("", out DataRow sale);
       page.ComboBox_SaleStatus.SelectedIndex = Sale.Status.Shipped;
       // The key as it reaches the grid that has the focus.
       MethodInfo key = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -90,26 +105,14 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void InvoiceOfTheSelectedSaleIsWritten() {
-      form = TestProgram.Start("[sales]\ninvoice_template_filename=" + Template("Invoice"));
-      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
-      DataRow sale = AddSale();
-      SalesPage page = View<SalesPage>();
-      Select(page.SalesTable, "SaleID", sale["ID"]);
-      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown"), f => f.Modal))
-        page.Button_Invoice.PerformClick();
-      Assert.Null(failure);
-      string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
-      Assert.Contains("Invoice INV-" + sale["ID"], File.ReadAllText(file));
+      SalesPage page = SelectNewSale("[sales]\ninvoice_template_filename=" + Template("Invoice"), out DataRow sale);
+      Assert.Contains("Invoice INV-" + sale["ID"], Written(page.Button_Invoice, sale));
     }
 
     [Fact]
     public void EmailOfTheSelectedSaleIsSentWithItsInvoiceAndRecorded() {
       string subject = "Sale " + Guid.NewGuid().ToString("N");
-      form = TestProgram.Start(AttentionTests.mail_profile + "\n[sales]\ninvoice_template_filename=" + Template("Invoice"));
-      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
-      DataRow sale = AddSale();
-      SalesPage page = View<SalesPage>();
-      Select(page.SalesTable, "SaleID", sale["ID"]);
+      SalesPage page = SelectNewSale(AttentionTests.mail_profile + "\n[sales]\ninvoice_template_filename=" + Template("Invoice"), out DataRow sale);
       When<SendMailDialog>(d => {
         d.Controls.Find("TextBox_MailTo", true)[0].Text = "ned@example.com";
         d.Controls.Find("TextBox_MailSubject", true)[0].Text = subject;
@@ -125,20 +128,12 @@ namespace AuctionManager.Tests {
 
     [Fact]
     public void SaleMarkedAsAServiceOrderIsSavedSoAndItsServiceOrderWritten() {
-      form = TestProgram.Start("[sales]\nservice_order_template_filename=" + Template("Service Order"));
-      form.data.Configuration.SaleInvoiceNumberFormat = "INV-[#]";
-      DataRow sale = AddSale();
-      SalesPage page = View<SalesPage>();
-      Select(page.SalesTable, "SaleID", sale["ID"]);
+      SalesPage page = SelectNewSale("[sales]\nservice_order_template_filename=" + Template("Service Order"), out DataRow sale);
       page.CheckBox_SaleServiceOrder.Checked = true;
       page.Button_SaveSale.PerformClick();
       Assert.True((bool)Reread(form).Sales.Select("ID = " + sale["ID"]).Single()["IsServiceOrder"]);
       Assert.True(page.CheckBox_SaleServiceOrder.Checked);
-      using (When<Form>(f => throw new Exception("\"" + f.Text + "\" was shown"), f => f.Modal))
-        page.Button_ServiceOrder.PerformClick();
-      Assert.Null(failure);
-      string file = form.options.files.user_path + "\\temp\\INV-" + sale["ID"] + " - Ned Flanders.pdf";
-      Assert.Contains("Service Order INV-" + sale["ID"], File.ReadAllText(file));
+      Assert.Contains("Service Order INV-" + sale["ID"], Written(page.Button_ServiceOrder, sale));
     }
 
     [Fact]
