@@ -215,6 +215,7 @@ public class AppVersion : IDisposable
   }
   else this.has_version = false;
 
+  av.Copy(this);
   return av;
  }
 }
