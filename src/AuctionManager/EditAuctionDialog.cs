@@ -2211,6 +2211,9 @@ namespace AuctionManager {
 				chkShipping = 0;
 			}
 			CheckBox_PauseScheduledTimes.Checked = ((chkShipping == 1) ? true : false);
+			if (editing_multiple && auction["RelistCount"] == DBNull.Value) {
+				CheckBox_PauseScheduledTimes.CheckState = CheckState.Indeterminate;
+			}
 			TextBox_ScheduledTimesCount.Enabled = CheckBox_PauseScheduledTimes.Checked;
 			string stockPart;
 			if (shipStatic >= 0) {
@@ -2663,19 +2666,22 @@ namespace AuctionManager {
 								drs[j].Delete();
 							}
 						}
-						if (CheckBox_PauseScheduledTimes.Checked) {
-							pStatic = (int)Utilities.Strings.Calculation (TextBox_ScheduledTimesCount.Text);
-						} else {
-							pStatic = -1;
+						if (CheckBox_PauseScheduledTimes.CheckState != CheckState.Indeterminate) {
+							if (CheckBox_PauseScheduledTimes.Checked) {
+								pStatic = (int)Utilities.Strings.Calculation (TextBox_ScheduledTimesCount.Text);
+							} else {
+								pStatic = -1;
+							}
+							// Skipped while the box is indeterminate, so in multi mode differing
+							// pause settings are kept.
+							auction["RelistCount"] = pStatic;
 						}
-						// Written in both single and multi mode. In multi mode every template
-						// therefore gets the same pause setting.
-						auction["RelistCount"] = pStatic;
 					} catch (Exception ex) {
 						upEx = ex;
 						log.Error ("#EAD.FMC.050", "Error saving auction details. Error: " + upEx.ToString ());
-						// The error is logged but e.Cancel is not set, so the form still closes
-						// with OK and any rows already changed stay changed.
+						// The error is logged and e.Cancel is set, so the form stays open; any
+						// rows already changed stay changed.
+						e.Cancel = true;
 						MessageBox.Show ("An error occured while saving the auction template! Please try again.", "Save Error");
 					}
 				}
@@ -2730,9 +2736,8 @@ namespace AuctionManager {
 					TextBox_BuyNowPrice.Text = TextBox_StartPrice.Text;
 				}
 			}
-			// TextBox_FPO is also overwritten whenever the reserve is edited, even when
-			// CheckBox_FPOReserve is not checked.
-			if ((TextBox)sender == TextBox_ReservePrice || ((TextBox)sender == TextBox_StartPrice && CheckBox_FPOReserve.Checked)) {
+			// TextBox_FPO follows the reserve only while CheckBox_FPOReserve is checked.
+			if (((TextBox)sender == TextBox_ReservePrice || (TextBox)sender == TextBox_StartPrice) && CheckBox_FPOReserve.Checked) {
 				TextBox_FPO.Text = TextBox_ReservePrice.Text;
 			}
 			if ((TextBox)sender == TextBox_BuyNowPrice) {
@@ -3438,12 +3443,12 @@ namespace AuctionManager {
 					if (dr.Length > 0) {
 						int j;
 						// The first selected part starts a new row. Later parts become
-						// alternatives in the current row, meaning the row the first part landed
-						// in.
+						// alternatives in the row the first part landed in, the last row of the
+						// grid.
 						if (i == 0) {
 							j = -1;
 						} else {
-							j = PartsTable.CurrentCell.RowIndex;
+							j = PartsTable.Rows.Count - 1;
 						}
 						decimal holdPrice;
 						holdPrice = partChosen;

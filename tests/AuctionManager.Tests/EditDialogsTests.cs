@@ -109,17 +109,13 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
-    public void TemplateWithTwoNewSchedulesAndAPartWithoutWebshopPriceOpensAgain() {
+    public void TemplateWithTwoNewSchedulesAndPartsWithoutWebshopPriceOpensAgain() {
       failure = null;
       Form1 form = TestProgram.Start();
       string title = "T" + Guid.NewGuid().ToString("N").Substring(0, 8) + " lamp";
-      DataRow part = form.data.databaseDataSet.Stock.NewRow();
-      part["PartNumber"] = title.Substring(0, 9) + "-NOPRICE";
-      part["Description"] = "Lamp";
-      part["SellQuantity"] = 1;
-      part["IsBuilt"] = false;
-      part["Inactive"] = false;
-      Assert.True(form.data.AddRow(form.data.databaseDataSet.Stock, part, form.options.general.current_user_id, true));
+      DataRow[] parts = new[] { "-NOPRICE", "-BULB", "-SHADE" }.Select(number => Add(form.data, form.data.databaseDataSet.Stock,
+        "PartNumber", title.Substring(0, 9) + number, "Description", "Lamp", "SellQuantity", 1, "IsBuilt", false, "Inactive", false)).ToArray();
+      DataRow part = parts[0];
       AuctionsPage page = form.TabControl_Main.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<AuctionsPage>()).Single();
       form.TabControl_Main.SelectedTab = (TabPage)page.Parent;
       DateTime[] times = { DateTime.Today.AddDays(1).AddHours(12), DateTime.Today.AddDays(2).AddHours(12) };
@@ -138,12 +134,18 @@ namespace AuctionManager.Tests {
           });
           Click(d, "Button_AddSchedule");
         }
-        When<SelectPartDialog>(p => {
-          DataGridView grid = (DataGridView)Find(p, "PartsTable");
-          Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ColumnID"].Value.Equals(part["ID"])).Index);
-          Click(p, "Button_OK");
-        });
-        Click(d, "Button_AddPart");
+        // The part on its own, then the bulb and the shade chosen together: the shade is the bulb's
+        // alternative in the row added for it.
+        foreach (DataRow[] chosen in new[] { new[] { part }, new[] { parts[1], parts[2] } }) {
+          When<SelectPartDialog>(p => {
+            DataGridView grid = (DataGridView)Find(p, "PartsTable");
+            DataGridViewRow[] rows = chosen.Select(c => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ColumnID"].Value.Equals(c["ID"]))).ToArray();
+            Utilities.DGV.SelectRow(grid, rows[0].Index);
+            foreach (DataGridViewRow row in rows) row.Selected = true;
+            Click(p, "Button_OK");
+          });
+          Click(d, "Button_AddPart");
+        }
         Click(d, "Button_OK");
       });
       page.Button_NewAuction.PerformClick();
@@ -156,6 +158,7 @@ namespace AuctionManager.Tests {
       // The first repeats weekly.
       Assert.Equal(7 * 24 * 60, (int)saved_times[0]["Frequency"]);
       Assert.True((bool)saved_times[0]["Enabled"]);
+      Assert.Equal(new[] { 0, 1, 1 }, parts.Select(p => (int)saved.AuctionParts.Select("AuctionID = " + id + " AND PartID = " + p["ID"]).Single()["GroupIndex"]));
 
       Utilities.DGV.SelectRow(page.AuctionsTable, page.AuctionsTable.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["ID"].Equals(id)).Index);
       int schedules = 0;
