@@ -79,9 +79,9 @@ namespace AuctionManager
                         data.databaseDataSet.AutomatedSaleEmails.Rows[i]));
             }
 
-            // Counts every database row, including those marked deleted, so the buttons can be
-            // enabled while the grid shows no rows.
-            if (data.databaseDataSet.AutomatedSaleEmails.Rows.Count > 0)
+            // Counts only the rows shown in the grid, so the buttons are enabled only when a row
+            // can be current.
+            if (tablesDataSet.Tables["AutomatedEmails"].Rows.Count > 0)
             {
                 Button_Copy.Enabled = true;
                 Button_Edit.Enabled = true;
@@ -273,6 +273,9 @@ namespace AuctionManager
                 new_row["TriggerType"] = query[0]["TriggerType"];
                 new_row["TriggerTime"] = query[0]["TriggerTime"];
                 new_row["RepeatPeriod"] = query[0]["RepeatPeriod"];
+                new_row["RepeatCount"] = query[0]["RepeatCount"];
+                new_row["IgnoreCompleted"] = query[0]["IgnoreCompleted"];
+                new_row["IgnoreFlagged"] = query[0]["IgnoreFlagged"];
                 new_row["EmailTemplateID"] = query[0]["EmailTemplateID"];
                 new_row["IDList"] = query[0]["IDList"];
                 // The copy takes a fresh placeholder ID rather than the source's ID, so the two
@@ -360,7 +363,7 @@ namespace AuctionManager
         private void Table_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double-click edits whichever row is current, the same as pressing Edit.
-            Button_Edit_Click(null, null);
+            if (Table.CurrentRow != null) Button_Edit_Click(null, null);
         }
 
         private void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
