@@ -716,7 +716,7 @@ namespace AuctionManager
             if (TextBox_MailBody.Focused)
             {
                 url=TextBox_MailBody.SelectedText;
-                if (url.Length>=7 && url.Substring(0, 7)!="http://")
+                if (url.Length>=7 && url.Substring(0, 7)!="http://" && !url.StartsWith("https://", StringComparison.Ordinal))
                 {
                     url="http://"+url;
                 }
