@@ -186,7 +186,7 @@ namespace AuctionManager
 
             PartsTable.Rows[rowIndex].Cells[0].Value = "" + row["PartNumber"];
             PartsTable.Rows[rowIndex].Cells[1].Value = "" + row["Description"];
-            PartsTable.Rows[rowIndex].Cells[5].Value = Ddb.GetIntValue( row, "ID" );
+            PartsTable.Rows[rowIndex].Cells[5].Value = -1;
 
             // Create a tool tip on the part column showing the remaining count
             string tooltip = row["PartNumber"] + " (" + row["Count"] + " Avaliable, " + data.Functions.GetPartOnOrderQuantity(row) + " on Order)";
@@ -601,6 +601,8 @@ namespace AuctionManager
 
                 // Lock the database for editing
                 Monitor.Enter( data.databaseDataSet );
+                try
+                {
 
                 if ( !editing_multiple )
                 {
@@ -774,7 +776,7 @@ namespace AuctionManager
                     for ( int i = 0; i < PartsTable.Rows.Count; i++ )
                     {
                         // The hidden ID column holds the BuiltStock row ID, or -1 for rows added
-                        // with the Add button.
+                        // with the Add button or swapped to another part.
                         int     id = (int)PartsTable.Rows[i].Cells["ID"].Value;
                         partNumber      = "" + PartsTable.Rows[i].Cells["PartNumber"].Value;
                         description     = "" + PartsTable.Rows[i].Cells["Description"].Value;
@@ -912,6 +914,13 @@ namespace AuctionManager
                     {
                         log.Error( "#EKD.FMC.110", "Error updating part database tables. Error: " + error.ToString() );
                     }
+                }
+
+                }
+                catch
+                {
+                    Monitor.Exit( data.databaseDataSet );
+                    throw;
                 }
 
                 Monitor.Exit( data.databaseDataSet );
