@@ -130,10 +130,13 @@ namespace AuctionManager
                             // Save changes to the table containing the sequence will be updated in database as well
                             if (Ddb.GetIntValue(supplier, "ID") < 0)
                             {
-                                data.databaseDataSet.Suppliers.Rows.Add(supplier);
+                                if (supplier.RowState == DataRowState.Detached)
+                                    data.databaseDataSet.Suppliers.Rows.Add(supplier);
                                 if (data.UpdateTable(data.databaseDataSet.Suppliers, options.general.current_user_id, true) == false)
                                 {
                                     log.Error("#ESU.FMC.010", "Error updating the suppliers table.");
+                                    e.Cancel = true;
+                                    return;
                                 }
                             }
                             else
@@ -152,6 +155,7 @@ namespace AuctionManager
                         {
                             exception = ex;
                             log.Error("#ESU.FMC.050", "Error saving the supplier. Error: " + exception.ToString());
+                            e.Cancel = true;
                         }
                     }
 
