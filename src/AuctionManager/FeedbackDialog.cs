@@ -14,6 +14,7 @@ namespace AuctionManager
         private int[] feedback_type_buffer;
         private int[] feedback_id_buffer;
         private int feedback_index;
+        private int[] feedback_list_map;
         private bool loading;
         private bool changed = false;
         private System.Windows.Forms.Button Button_Ok;
@@ -74,8 +75,13 @@ namespace AuctionManager
 		else if (radioButton_Neutral.Checked)	item_type=Trademe.Feedback.Neutral;
 		else if (radioButton_Bad.Checked)		item_type=Trademe.Feedback.Negative;
 			ListBox_Feedback.Items.Clear();
+			feedback_list_map=new int[0];
 			for (i=0; i<feedback_text_buffer.Length; i++)
-				if ((feedback_type_buffer[i]==item_type)||(item_type<0)) add_feedback_to_list(feedback_text_buffer[i]);
+				if ((feedback_type_buffer[i]==item_type)||(item_type<0))
+				{	add_feedback_to_list(feedback_text_buffer[i]);
+					Array.Resize<int>(ref feedback_list_map,feedback_list_map.Length+1);
+					feedback_list_map[feedback_list_map.Length-1]=i;
+				}
 			if (ListBox_Feedback.Items.Count!=0)
 			{	ListBox_Feedback.SelectedIndex=0;
 				groupBox1.Enabled=true;
@@ -84,8 +90,7 @@ namespace AuctionManager
 			{	groupBox1.Enabled=false;
 				TextBox_FeedbackText.Text="";
 			}
-			// feedback_index is used as a buffer index, which only matches the list row while the
-			// filter is "All".
+			// feedback_index is a list row, and feedback_list_map gives its buffer index.
 			feedback_index=ListBox_Feedback.SelectedIndex;
 			load_feedback_data();
 			loading=false;
@@ -93,10 +98,11 @@ namespace AuctionManager
 
 		private void load_feedback_data()
 		{	if (feedback_index<0) return;
-		if (feedback_type_buffer[feedback_index]==Trademe.Feedback.Negative)	RadioButton_FBBad.Checked=true;
-		else if (feedback_type_buffer[feedback_index]==Trademe.Feedback.Neutral) RadioButton_FBNeutral.Checked=true;
+			int b=feedback_list_map[feedback_index];
+		if (feedback_type_buffer[b]==Trademe.Feedback.Negative)	RadioButton_FBBad.Checked=true;
+		else if (feedback_type_buffer[b]==Trademe.Feedback.Neutral) RadioButton_FBNeutral.Checked=true;
 		else RadioButton_FBGood.Checked=true;
-			TextBox_FeedbackText.Text=feedback_text_buffer[feedback_index];
+			TextBox_FeedbackText.Text=feedback_text_buffer[b];
 		}
 
 		public FeedbackDialog()
@@ -459,10 +465,11 @@ namespace AuctionManager
 			if (ListBox_Feedback.SelectedIndex<0) return; // no index was selected
 			loading=true;
 			if (feedback_index>=0)
-			{	feedback_text_buffer[feedback_index]=TextBox_FeedbackText.Text;
-			if (RadioButton_FBBad.Checked) feedback_type_buffer[feedback_index]=Trademe.Feedback.Negative;
-			else if (RadioButton_FBNeutral.Checked) feedback_type_buffer[feedback_index]=Trademe.Feedback.Neutral;
-			else feedback_type_buffer[feedback_index]=Trademe.Feedback.Positive;
+			{	int b=feedback_list_map[feedback_index];
+				feedback_text_buffer[b]=TextBox_FeedbackText.Text;
+			if (RadioButton_FBBad.Checked) feedback_type_buffer[b]=Trademe.Feedback.Negative;
+			else if (RadioButton_FBNeutral.Checked) feedback_type_buffer[b]=Trademe.Feedback.Neutral;
+			else feedback_type_buffer[b]=Trademe.Feedback.Positive;
 			}
 			feedback_index=ListBox_Feedback.SelectedIndex;
 			load_feedback_data();
@@ -498,9 +505,9 @@ namespace AuctionManager
 		private void Button_Delete_Click(object sender, System.EventArgs e)
 		{	if (feedback_index<0) return;
 			loading=true;
-			// Shifts the later entries down by one so that the buffers stay aligned with the list
-			// rows.
-			for (int i=feedback_index; i<feedback_text_buffer.Length-1; i++)
+			// Shifts the later entries down by one, and the row map with them, so that the buffers
+			// stay aligned with the list rows.
+			for (int i=feedback_list_map[feedback_index]; i<feedback_text_buffer.Length-1; i++)
 			{	feedback_text_buffer[i]=feedback_text_buffer[i+1];
 				feedback_type_buffer[i]=feedback_type_buffer[i+1];
 				feedback_id_buffer[i]=feedback_id_buffer[i+1];
@@ -508,6 +515,8 @@ namespace AuctionManager
 			Array.Resize<string>(ref feedback_text_buffer,feedback_text_buffer.Length-1);
 			Array.Resize<int>(ref feedback_type_buffer,feedback_type_buffer.Length-1);
 			Array.Resize<int>(ref feedback_id_buffer,feedback_id_buffer.Length-1);
+			for (int i=feedback_index; i<feedback_list_map.Length-1; i++) feedback_list_map[i]=feedback_list_map[i+1]-1;
+			Array.Resize<int>(ref feedback_list_map,feedback_list_map.Length-1);
 			ListBox_Feedback.Items.RemoveAt(feedback_index);
 			// The selection stays at the same position, or moves to the new last row when the last
 			// one was removed. With an empty list this gives -1, and load_feedback_data then does

@@ -88,7 +88,7 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
-    public void FeedbackTextsAddedTwoAtATimeAreAllSaved() {
+    public void FeedbackTextsAddedTwoAtATimeAreAllSavedAndOneIsEditedUnderTheBadFilter() {
       failure = null;
       Form1 form = TestProgram.Start();
       string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -98,13 +98,20 @@ namespace AuctionManager.Tests {
             Click(d, "Button_Add");
             Find(d, "TextBox_FeedbackText").Text = text + " " + tag;
           }
+          if (texts[1] == "Late buyer") {
+            ((RadioButton)Find(d, "RadioButton_FBBad")).Checked = true;
+            ((RadioButton)Find(d, "radioButton_Bad")).Checked = true;
+            ListBox list = (ListBox)Find(d, "ListBox_Feedback");
+            list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i == "Late buyer " + tag);
+            Find(d, "TextBox_FeedbackText").Text = "Slack buyer " + tag;
+          }
           Click(d, "Button_Ok");
         });
         Menu(form, "feedbackTextsToolStripMenuItem");
         Assert.Null(failure);
       }
       var saved = Reread(form).TMFeedback.Select("Text LIKE '% " + tag + "'").Select(r => ((string)r["Text"]).Split(' ')[0]);
-      Assert.Equal(new[] { "Fast", "Good", "Late", "Slow" }, saved.OrderBy(t => t));
+      Assert.Equal(new[] { "Fast", "Good", "Slack", "Slow" }, saved.OrderBy(t => t));
       Close(form);
     }
 
