@@ -122,6 +122,18 @@ namespace AuctionManager
 				// The progress dialog is closed on every path, including the early returns inside
 				// the try.
 				progress_dlg.Close();
+
+				if ((new_filename == null) && (wApp != null))
+				{
+					try
+					{
+						object quit_obj = (object)false;
+						wApp.Quit(ref quit_obj, ref MSWord.oNull, ref MSWord.oNull);
+					}
+					catch (Exception)
+					{
+					}
+				}
 			}
 
 			return (new_filename);
@@ -683,8 +695,8 @@ namespace AuctionManager
 							}
 							
 							// For each extra row the description spans, one row below it is
-							// deleted. The loop only makes progress while i < Rows.Count - 3.
-							while(height > 1)
+							// deleted, while rows are left below it.
+							while((height > 1) && (i < table.Rows.Count - 3))
 							{
 								if(i < table.Rows.Count - 3)
 								{
