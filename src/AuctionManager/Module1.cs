@@ -66,8 +66,8 @@ namespace AuctionManager {
         // Slashes and pipes from the invoice number or card name are replaced first, so only the
         // remaining invalid characters make the check below reject the path.
         filename = filename.Replace('/', '-').Replace('|', ' ');
-        // On this early return, and on the save failure below, Word has been started but Quit is
-        // not reached; only the progress dialog is closed by the finally block.
+        // On this early return, and on the save failure below, Word has been started; the finally
+        // block quits it and closes the progress dialog.
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.SVSQ.19", "File path contains invalid characters '" + filename + "'."); }
           System.Windows.Forms.MessageBox.Show("The file path contains invalid characters. Please remove invalid file system characters from the customer name and contact fields.", "File Error");
@@ -84,6 +84,7 @@ namespace AuctionManager {
         // Quit is passed false so Word closes without saving the filled template back over the
         // template file.
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         // Callers get the path of the PDF on success and null on any failure, including a missing
         // template.
@@ -95,6 +96,9 @@ namespace AuctionManager {
         result = null;
       } finally {
         // The dialog is closed in every path, including the early returns inside the try block.
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -157,6 +161,7 @@ namespace AuctionManager {
         // Close the Word active window
         object objfalse = false;
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = filename; // Return the name of the temp file
       } catch (Exception tmpe) {
@@ -167,6 +172,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document!\r\nError: " + ex.ToString(), "Invoice Error");
         result = null;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -229,6 +237,7 @@ namespace AuctionManager {
         // Close the Word active window
         object objfalse = false;
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = filename; // Return the name of the temp file
       } catch (Exception tmpe) {
@@ -237,6 +246,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document!\r\nError: " + ex.ToString(), "Invoice Error");
         result = null;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -300,10 +312,11 @@ namespace AuctionManager {
         object oNull = Utilities.MSWord.oNull;
         object missing = false;
         object objfilename = filename;
-        // The document is saved again under the PDF file name with only one explicit option set;
+        object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
+        // The document is saved again under the PDF file name in PDF format;
         // this happens after SaveAsPDF has already written that file, so the order of the two
         // saves decides what is left on disk.
-        pWordDoc.SaveAs(ref objfilename, ref oNull, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+        pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
 
         // The progress dialog is hidden before Word becomes visible, so it cannot sit over Word's
         // print dialog; it is still closed in the finally block.
@@ -320,6 +333,7 @@ namespace AuctionManager {
 
         // Close the Word active window
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = true;
       } catch (Exception tmpe) {
@@ -328,6 +342,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Invoice Error");
         result = false;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -391,7 +408,8 @@ namespace AuctionManager {
         object oNull = Utilities.MSWord.oNull;
         object missing = false;
         object objfilename = filename;
-        pWordDoc.SaveAs(ref objfilename, ref oNull, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+        object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
+        pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
 
         pd.Hide(); // Hide any progress
         pWordApp.Visible = true;
@@ -402,6 +420,7 @@ namespace AuctionManager {
 
         // Close the Word active window
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = true;
       } catch (Exception tmpe) {
@@ -410,6 +429,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Invoice Error");
         result = false;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -473,7 +495,8 @@ namespace AuctionManager {
         object oNull = Utilities.MSWord.oNull;
         object missing = false;
         object objfilename = filename;
-        pWordDoc.SaveAs(ref objfilename, ref oNull, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+        object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
+        pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
 
         pd.Hide(); // Hide any progress
         pWordApp.Visible = true;
@@ -484,6 +507,7 @@ namespace AuctionManager {
 
         // Close the Word active window
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = true;
       } catch (Exception tmpe) {
@@ -492,6 +516,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Packing List Error");
         result = false;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -555,7 +582,8 @@ namespace AuctionManager {
         object oNull = Utilities.MSWord.oNull;
         object missing = false;
         object objfilename = filename;
-        pWordDoc.SaveAs(ref objfilename, ref oNull, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+        object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
+        pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
 
         pd.Hide(); // Hide any progress
         pWordApp.Visible = true;
@@ -566,6 +594,7 @@ namespace AuctionManager {
 
         // Close the Word active window
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = true;
       } catch (Exception tmpe) {
@@ -574,6 +603,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error printing the template document!\r\nError: " + ex.ToString(), "Print Quotation Error");
         result = false;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
@@ -644,7 +676,8 @@ namespace AuctionManager {
         object oNull = Utilities.MSWord.oNull;
         object missing = false;
         object objfilename = filename;
-        pWordDoc.SaveAs(ref objfilename, ref oNull, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+        object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
+        pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
 
         pd.Hide(); // Hide any progress
         pWordApp.Visible = true;
@@ -655,6 +688,7 @@ namespace AuctionManager {
 
         // Close the Word active window
         pWordApp.Quit(ref objfalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+        pWordApp = null;
 
         result = true;
       } catch (Exception tmpe) {
@@ -663,6 +697,9 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Packing List Error");
         result = false;
       } finally {
+        if (pWordApp != null) {
+          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+        }
         pd.Close();
       }
       return result;
