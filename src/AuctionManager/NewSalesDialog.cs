@@ -69,9 +69,9 @@ namespace AuctionManager
 		{
 			System.Data.DataRow[] part_rows;
 
-			part_rows = data.databaseDataSet.Stock.Select("PartNumber = '" + part_number + "'");
+			part_rows = data.databaseDataSet.Stock.Select("PartNumber = '" + Expression.EscapeChars(part_number) + "'");
 			if (part_rows.Length == 0) {
-				part_rows = data.databaseDataSet.Stock.Select("PartNumber LIKE '*" + part_number + "*'");
+				part_rows = data.databaseDataSet.Stock.Select("PartNumber LIKE '*" + Expression.EscapeLike(part_number) + "*'");
 			}
 
 			return part_rows;
@@ -1331,7 +1331,7 @@ namespace AuctionManager
 
                     // Prorise the shipping and fees across all items
 
-                    if (total != tmSaleData[listing_index].soldListing.Price)
+                    if (total != 0 && total != tmSaleData[listing_index].soldListing.Price)
                     {
                         // Scales every line price so that the lines add up to the sold price,
                         // spreading shipping and fees across them. For example, lines totalling
@@ -1574,10 +1574,9 @@ namespace AuctionManager
                                 if (partsdialog.ShowDialog() == DialogResult.OK)
                                 {
                                     tmSaleData[index].soldListing["PartNumber"] = partsdialog.selectedPartNumber;
-                                    // The grid row index is used as the parts index, which relies
-                                    // on grid rows being added in the same order as the parts
-                                    // array.
-                                    tmSaleData[index].parts[e.RowIndex].partID = partsdialog.selectedID;
+                                    // The parts index is found from the group index held in the
+                                    // row's ID column.
+                                    tmSaleData[index].parts[part_index_for_row(e.RowIndex)].partID = partsdialog.selectedID;
                                 }
                             }
                             else
@@ -1625,6 +1624,21 @@ namespace AuctionManager
         }
 
         /// <summary>
+        /// Returns the parts index whose group index matches the ID cell of the given grid row.
+        /// </summary>
+        private int part_index_for_row(int row_index)
+        {
+            int group_index = (int)PartsTable.Rows[row_index].Cells["ID"].Value;
+
+            for (int i = 0; i < tmSaleData[index].parts.Length; i++)
+            {
+                if (tmSaleData[index].parts[i].groupIndex == group_index)
+                    return i;
+            }
+            return row_index;
+        }
+
+        /// <summary>
         /// Only Trade Me quantities are edited here. The line total is kept fixed and the unit
         /// price is recalculated from it.
         /// </summary>
@@ -1635,14 +1649,21 @@ namespace AuctionManager
                 int new_quantity = (int)Strings.Calculation("" + PartsTable.Rows[e.RowIndex].Cells["Quantity"].Value);
                 decimal new_price;
                 decimal quantity = new_quantity;
-                decimal old_quantity = tmSaleData[index].parts[e.RowIndex].quantity;
+                int part_index = part_index_for_row(e.RowIndex);
+                decimal old_quantity = tmSaleData[index].parts[part_index].quantity;
+
+                if (new_quantity == 0)
+                {
+                    load_details(index);
+                    return;
+                }
 
                 // For example, a unit price of 10.00 at quantity 2 edited to quantity 4 gives a
                 // unit price of 5.00.
-                new_price = (tmSaleData[index].parts[e.RowIndex].price * old_quantity) / quantity;
+                new_price = (tmSaleData[index].parts[part_index].price * old_quantity) / quantity;
 
-                tmSaleData[index].parts[e.RowIndex].price = new_price;
-                tmSaleData[index].parts[e.RowIndex].quantity = new_quantity;
+                tmSaleData[index].parts[part_index].price = new_price;
+                tmSaleData[index].parts[part_index].quantity = new_quantity;
                 
                 load_details(index);
             }

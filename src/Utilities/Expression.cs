@@ -19,5 +19,15 @@ namespace Utilities
         {
             return text.Replace("'", "''");
         }
+
+        /// <summary>Text for inside a quoted LIKE pattern: wildcards and brackets match themselves, and each ' is doubled.</summary>
+        public static string EscapeLike(string text)
+        {
+            string pattern = "";
+
+            foreach (char c in text)
+                pattern += ("*%[]".IndexOf(c) >= 0) ? "[" + c + "]" : (c == '\'') ? "''" : "" + c;
+            return pattern;
+        }
     }
 }
