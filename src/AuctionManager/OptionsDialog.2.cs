@@ -31,7 +31,7 @@ namespace AuctionManager
 					shipping_method_ids[shipping_method_ids.Length - 1] = (int)data.databaseDataSet.ShippingMethods.Rows[a]["ID"];
 				}
 			}
-			if (shipping_method_index < ListBox_ShippingMethods.Items.Count) {
+			if (selected_index < ListBox_ShippingMethods.Items.Count) {
 				ListBox_ShippingMethods.SelectedIndex = selected_index;
 			}
 			editing = false;
