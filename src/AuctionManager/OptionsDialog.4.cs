@@ -335,6 +335,14 @@ namespace AuctionManager
             if (last_index >= 2)
             {
                 ListBox_SaleSourceList.Items.RemoveAt(ListBox_SaleSourceList.SelectedIndex);
+                if (sales_default_source > last_index)
+                {
+                    sales_default_source--;
+                }
+                if (sales_repeat_customer_source > last_index)
+                {
+                    sales_repeat_customer_source--;
+                }
             }
             else
             {
@@ -1076,7 +1084,7 @@ namespace AuctionManager
             {
                 ComboBox_WebshopOrderStatus.Text = (string)(rows[0]["Name"]);
             }
-            else
+            else if (ComboBox_WebshopOrderStatus.Items.Count > 0)
             {
                 ComboBox_WebshopOrderStatus.SelectedIndex = 0;
             }
