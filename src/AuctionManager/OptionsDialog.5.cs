@@ -299,7 +299,7 @@ private void ComboBox_LabelCount_SelectedIndexChanged(Object sender, EventArgs e
     if (current_selected_label >= labels_across()*labels_down())
     {
         if (CheckBox_LabelReversePrinting.Checked)
-            new_selected_label = (labels_across()*labels_down()) - Strings.ToInt(TextBox_LabelPos.Text);
+            new_selected_label = (labels_across()*labels_down()) - 1;
         else
             new_selected_label = (labels_across()*labels_down()) - 1;
         current_selected_label = new_selected_label;
