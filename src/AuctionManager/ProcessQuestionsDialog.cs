@@ -66,6 +66,8 @@ namespace AuctionManager
                 dra = data.databaseDataSet.TMCurrentListings.Select("ID = "+laData.listingCopy["ID"]);
                 if (dra.Length == ZERO)
                 {
+                    TextBox_Question.Text   = laData.question;
+                    TextBox_Answer.Text = laData.answer;
                     MessageBox.Show("No listing data was found for listing '"+laData.listingCopy["Number"]+"'", "Load Listing Details Error");
                     return;
                 }
