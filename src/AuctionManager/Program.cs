@@ -116,7 +116,7 @@ namespace AuctionManager {
       {
         // No click handler runs in this branch, so the marker tooltips stay unset until the user
         // clicks a marker.
-        this.PictureBox_Flag.Image       = resources.image_flag_grey;
+        this.PictureBox_Flag.Image       = options.cards.Flag ? resources.image_flag_red : resources.image_flag_grey;
         this.PictureBox_Wholesale.Image  = resources.image_wholesale_grey;
         this.PictureBox_Account.Image    = resources.image_account_grey;
         this.radioButton_Personal.Checked = ! options.cards.business;
@@ -887,10 +887,10 @@ namespace AuctionManager {
                   }
                 }
               } catch (System.Exception ex) {
-                // e.Cancel is not set here, so after this message the dialog still closes, with
-                // its DialogResult unchanged.
+                // e.Cancel is set here, so after this message the dialog stays open.
                 this.log.Error("#CARD.FMC.020", "Error saving card. Error: " + ex.ToString());
                 System.Windows.Forms.MessageBox.Show("There was an error saving the card details. Please see the log for details." , "Database Error");
+                e.Cancel                = true;
               } finally {
                 System.Threading.Monitor.Exit(this.data.databaseDataSet);
               }
