@@ -529,7 +529,10 @@ namespace AuctionManager
             options.general.select_card_window_height = this.Height;
             options.general.select_card_window_top = this.Top;
             options.general.select_card_window_left = this.Left;
-            options.general.select_card_sort_index = CardsTable.SortedColumn.Index;
+            if (CardsTable.SortedColumn != null)
+            {
+                options.general.select_card_sort_index = CardsTable.SortedColumn.Index;
+            }
             // SortOrder None/Ascending/Descending (0/1/2) becomes -1/0/1. 0 and 1 match
             // ListSortDirection Ascending/Descending when restored in the Shown handler, and -1
             // means no sort.
