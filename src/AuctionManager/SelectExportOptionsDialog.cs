@@ -458,7 +458,7 @@ namespace AuctionManager
 				date_to = new DateTime(date_to.Year, date_to.Month, date_to.Day).AddDays(1);
 
 				options.import_export.sale_date_from = date_from;
-				options.import_export.sale_date_to = date_to;
+				options.import_export.sale_date_to = date_to.AddDays(-1);
 			}
 		}
 	}
