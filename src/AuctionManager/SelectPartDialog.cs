@@ -157,6 +157,11 @@ namespace AuctionManager
             {
                 components.Dispose();
             }
+            if (disposing && filter_timer != null)
+            {
+                filter_timer.Stop();
+                filter_timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -466,10 +471,12 @@ namespace AuctionManager
             }
 
             // The filter text is set before the table is first filled; the TextChanged this raises
-            // only arms the timer, and fill_parts_table below does the immediate load.
+            // arms the timer, which is stopped again, and fill_parts_table below does the immediate load.
             if (filter != null)
             {
                 TextBox_Filter.Text = filter;
+                filter_timer.Stop();
+                filterDelegate = null;
                 TextBox_Filter.SelectionLength = filter.Length;
                 Label_LoadedFilter.Text = "Initial Filter: " + filter;
             }
