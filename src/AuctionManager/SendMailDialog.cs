@@ -204,8 +204,8 @@ namespace AuctionManager
                     // the same name as the file is also cut out of the shown text.
                     new_name = new_name.Replace(file_name, "");   //remove path
                     // One character is removed per pass; if the tail alone is wider than the
-                    // combo, the loop empties the string and Remove then throws.
-                    while ((int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
+                    // combo, the loop stops once the string is empty.
+                    while (new_name.Length > 0 && (int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
                         ComboBox_Attachments.Width - tab_length)
                         new_name = new_name.Remove(new_name.Length - 1, 1);
                     new_name += "...\\" + file_name;
@@ -1069,6 +1069,7 @@ namespace AuctionManager
                 // Because editing is still true here, SelectedIndexChanged returns early both
                 // times and load_fields is not run.
                 ComboBox_EmailTemplates.SelectedIndex = -1;
+                template_index = -1;
             }
 
             //Get email start and end
