@@ -77,7 +77,16 @@ namespace AuctionManager
             {
                 // Update progress bar.
                 Invoke(new updateDelegate(update_progress), new object[] { 100, "Done." });
-                File.WriteAllBytes(downloaded_filename, WebInterface.response_bytes);
+                try
+                {
+                    File.WriteAllBytes(downloaded_filename, WebInterface.response_bytes);
+                }
+                catch (Exception)
+                {
+                    Invoke(new updateDelegate(update_progress), new object[] { 0,
+                        "There was an error saving the file. Download failed."});
+                    return;
+                }
                 Invoke(new voidDelegate(file_downloaded));
             }
         }
