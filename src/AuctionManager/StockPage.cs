@@ -89,8 +89,8 @@ namespace AuctionManager
              || StockTable.Columns[e.ColumnIndex].Name == ktcinfo.label(StockTableColumns.i_active))
             {
                 // The boolean value is swapped for an image, so these columns must be image
-                // columns; a null or non-bool value makes this cast throw.
-                if ((bool)e.Value)
+                // columns; a null or non-bool value is shown as false.
+                if (e.Value is bool && (bool)e.Value)
                     e.Value = resources.image_table_tick;
                 else
                     if (StockTable.Columns[e.ColumnIndex].Name == ktcinfo.label(StockTableColumns.i_active))
