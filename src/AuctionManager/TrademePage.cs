@@ -469,9 +469,8 @@ namespace AuctionManager
 			}
 			catch(Exception exception)
 			{
-				// This runs during painting, so a bad row shows a message box on every repaint of
-				// that row.
-				MessageBox.Show(exception.ToString());
+				// This runs during painting, so a bad row is logged on every repaint of that row.
+				System.Diagnostics.Debug.WriteLine(exception.ToString());
 				CurrentTMAuctionsTable.Rows[e.RowIndex].DefaultCellStyle.BackColor = Colour.Brown;
 			}
 			
