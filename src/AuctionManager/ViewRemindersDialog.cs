@@ -82,7 +82,7 @@ namespace AuctionManager
 
 			// Copy, Edit and Delete start disabled in the designer and are only enabled here when
 			// there are reminders.
-			if (data.databaseDataSet.Reminders.Rows.Count != 0)
+			if (tablesDataSet.Tables["Reminders"].Rows.Count != 0)
 				{
 				Button_Copy.Enabled = true;
 				Button_Edit.Enabled = true;
@@ -451,9 +451,8 @@ namespace AuctionManager
 		reminderDialog.reminder.CardID = -1;
 		reminderDialog.reminder.PartID = -1;
 		reminderDialog.reminder.AuctionID = -1;
-		// New rows get a non-positive ID from the current row count. For example, with 3 rows the
-		// new ID is -3.
-		reminderDialog.reminder.ID = 0-data.databaseDataSet.Reminders.Rows.Count;
+		// New rows get a non-positive ID below every ID already in the table.
+		reminderDialog.reminder.ID = Ddb.GetUniqueInvalidTableID(data.databaseDataSet.Reminders, "ID");
 
 		reminderDialog.editing = true;
 
@@ -466,6 +465,10 @@ namespace AuctionManager
 
 			// The new display row is appended last, so the last grid row is selected to show it.
 			RemindersTable.CurrentCell = RemindersTable[0, RemindersTable.Rows.Count-1];
+
+			Button_Copy.Enabled = true;
+			Button_Edit.Enabled = true;
+			Button_Delete.Enabled = true;
 
 			changed = true;
 			}
@@ -492,11 +495,12 @@ namespace AuctionManager
 			reminderRow["Frequency"] = foundParentRows[0]["Frequency"];
 			reminderRow["Reschedule"] = foundParentRows[0]["Reschedule"];
 			reminderRow["HighPriority"] = foundParentRows[0]["HighPriority"];
-			reminderRow["SaleID"] = foundParentRows[0]["SaleID"];
+			reminderRow["CardID"] = foundParentRows[0]["CardID"];
 			reminderRow["PartID"] = foundParentRows[0]["PartID"];
 			reminderRow["AuctionID"] = foundParentRows[0]["AuctionID"];
-			// Same negative ID scheme as Add. For example, with 5 rows the copy gets ID -5.
-			reminderRow["ID"] = 0-data.databaseDataSet.Reminders.Rows.Count;
+			reminderRow["UserIDs"] = foundParentRows[0]["UserIDs"];
+			// Same negative ID scheme as Add.
+			reminderRow["ID"] = Ddb.GetUniqueInvalidTableID(data.databaseDataSet.Reminders, "ID");
 
 			data.databaseDataSet.Reminders.Rows.Add(reminderRow);
 

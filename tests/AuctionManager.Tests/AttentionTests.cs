@@ -96,6 +96,36 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void RemindersAddedAfterADeleteAndACopyAreSavedWithTheCopysCardAndUsers() {
+      Database db = Db();
+      string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+      DataRow card = Add(db, db.databaseDataSet.Cards, "FirstName", "Ann", "LastName", "Lee", "Business", false);
+      Add(db, db.databaseDataSet.Reminders, "Text", "Call " + tag, "NextReminder", DateTime.Today.AddDays(9), "Frequency", 24,
+        "Reschedule", false, "HighPriority", false, "UserIDs", "-1", "CardID", card["ID"], "PartID", -1, "AuctionID", -1);
+      Form1 form = TestProgram.Start();
+      failure = null;
+      When<ViewRemindersDialog>(d => {
+        DataGridView grid = (DataGridView)Find(d, "RemindersTable");
+        void select(string text) => Utilities.DGV.SelectRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["ColumnText"].Equals(text + " " + tag)).Index);
+        foreach (string text in new[] { "Drop", "Post" }) {
+          When<ReminderDialog>(r => { Find(r, "TextBox_Reminder").Text = text + " " + tag; Click(r, "Button_OK"); });
+          Click(d, "Button_Add");
+        }
+        select("Drop");
+        Click(d, "Button_Delete");
+        select("Call");
+        Click(d, "Button_Copy");
+        Click(d, "Button_OK");
+      });
+      Menu(form, "remindersToolStripMenuItem");
+      Assert.Null(failure);
+      DataRow[] saved = Reread(form).Reminders.Select("Text LIKE '% " + tag + "'", "Text");
+      Assert.Equal(new[] { "Call", "Call", "Post" }, saved.Select(r => ((string)r["Text"]).Split(' ')[0]));
+      Assert.All(saved.Take(2), r => { Assert.Equal(card["ID"], r["CardID"]); Assert.Equal("-1", r["UserIDs"]); });
+      Close(form);
+    }
+
+    [Fact]
     public void MessageToAnotherUserLandsInTheirList() {
       string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 10), title = "Stocktake " + user;
       Form1 form = TestProgram.Start();
