@@ -64,7 +64,8 @@ public delegate void AddTrafficEventHandler(int bytes);
  public void InvokeMember(HtmlElement element, string member) {
   _browserLoading = true;
   element.InvokeMember(member);
-  while (_browserLoading) Application.DoEvents();
+  while (_browserLoading && _webBrowser.IsBusy) Application.DoEvents();
+  _browserLoading = false;
  }
 
  void webBrowser_DocumentCompleted(Object sender, WebBrowserDocumentCompletedEventArgs e) {
