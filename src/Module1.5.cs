@@ -183,7 +183,7 @@ static partial class Module1
                                             table.Rows.Add(ref oRow);
                                         }
                                     }
-                                    while (height > 1)
+                                    while ((height > 1) && (i < table.Rows.Count - 1))
                                     {
                                         if (i < table.Rows.Count - 1)
                                         {
@@ -339,6 +339,7 @@ static partial class Module1
                         object oAlert;
                         oAlert = false;
                         wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                        wApp = null;
 
                         ret = file_path;
                     }
@@ -359,6 +360,18 @@ static partial class Module1
         {
             // The progress dialog closes on every path, including exceptions.
             progress_dlg.Close();
+            if (wApp != null)
+            {
+                try
+                {
+                    object oAlert;
+                    oAlert = false;
+                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
         return ret;
     }
@@ -432,6 +445,7 @@ static partial class Module1
                         object oAlert;
                         oAlert = false;
                         wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                        wApp = null;
 
                         ret = file_path;
                     }
@@ -451,6 +465,18 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
+            if (wApp != null)
+            {
+                try
+                {
+                    object oAlert;
+                    oAlert = false;
+                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
         return ret;
     }
@@ -491,7 +517,10 @@ static partial class Module1
                 // Opens the template
                 wApp = new ApplicationClass();
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
-                qw(wApp, doc, progress_dlg, options, data, log, sale, g);
+                if (qw(wApp, doc, progress_dlg, options, data, log, sale, g) == false)
+                {
+                    return null;
+                }
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
@@ -524,6 +553,7 @@ static partial class Module1
                         object oAlert;
                         oAlert = false;
                         wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                        wApp = null;
 
                         ret = file_path;
                     }
@@ -543,6 +573,18 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
+            if (wApp != null)
+            {
+                try
+                {
+                    object oAlert;
+                    oAlert = false;
+                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
         return ret;
     }
