@@ -15,7 +15,14 @@ public class SingleInstance : IDisposable
     private void Cleanup()
     {
         // ReleaseMutex must run on the thread that acquired the mutex.
-        mutex.ReleaseMutex();
+        try
+        {
+            mutex.ReleaseMutex();
+        }
+        catch (ApplicationException)
+        {
+            // not owned by this thread; nothing to release
+        }
     }
 
     /// <summary>
