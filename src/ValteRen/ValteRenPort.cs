@@ -80,8 +80,9 @@ namespace ValteRen
         //
         public void SetupPort()
         {
-            // Each call builds a new SerialPort without closing the old one, so changes to Name,
+            // Each call releases any previous SerialPort and builds a new one, so changes to Name,
             // Baudrate or BufferSize take effect on the next OpenPort.
+            if(port != null) port.Dispose();
             port            = new SerialPort();
             port.ReadBufferSize = BufferSize;
             port.WriteBufferSize = BufferSize;
