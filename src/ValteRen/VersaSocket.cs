@@ -52,6 +52,7 @@ namespace ValteRen
             ID       = c.ID;
             userID   = c.userID;
             username = c.username;
+            authenticated = c.authenticated;
             _socket  = c._socket;
             _inDataBuffer = c._inDataBuffer;
 
@@ -170,10 +171,11 @@ namespace ValteRen
         private System.Threading.Thread     listenThread;
         private Client[]                    clients; 
         /// <summary>
-        /// A spin flag guarding changes to clients. It is a plain bool, so check and set are not
-        /// atomic.
+        /// A flag guarding changes to clients. It is set and cleared only while _clientsLock is
+        /// held.
         /// </summary>
         private bool                        _clients_busy;
+        private readonly object             _clientsLock = new object();
         private string                      _error;
 
         //
@@ -264,6 +266,8 @@ namespace ValteRen
         public void StartListening()
         {
             if(_listening) return;
+            // Clears any clients left from a previous listen, before Connect can add one.
+            lock(_clientsLock) { Array.Resize(ref clients,0); }
             listenThread = new Thread(ListenThreadFunction);
             _listening = true;
             listenThread.Start();
@@ -276,11 +280,10 @@ namespace ValteRen
         {
             if(!_listening) return;
             _listening = false;
-            // Spins until the listen thread sees _listening false and exits. This takes up to one
-            // loop pass, about 100 ms plus receive time.
-            while(listenThread.IsAlive)                         // Wait for the thread to die
-            { 
-            }
+            // Waits until the listen thread sees _listening false and exits, unless called from that
+            // thread. This takes up to one loop pass, about 100 ms plus receive time.
+            if(Thread.CurrentThread != listenThread)
+                listenThread.Join();                            // Wait for the thread to die
         }
 
         //
@@ -316,7 +319,7 @@ namespace ValteRen
                     // Start listening now that we have a client
                     StartListening();
                     // Wait for the clients array to not be busy
-                    while(_clients_busy) { }
+                    Monitor.Enter(_clientsLock);
                     // Insert the client into the clients array
                     _clients_busy = true;
                     Array.Resize(ref clients,clients.Length + 1);
@@ -324,6 +327,7 @@ namespace ValteRen
                     // longer equal indexes and can repeat.
                     clients[clients.Length - 1] = new Client(remoteIpEndPoint.Address.ToString(),remoteIpEndPoint.Port,clients.Length - 1, sck);
                     _clients_busy = false;
+                    Monitor.Exit(_clientsLock);
                     return(true);
                 }
             }
@@ -408,16 +412,16 @@ namespace ValteRen
             if(ClientDisconnected != null) ClientDisconnected(this, new ClientEventArgs(c, reason));
 
             // Wait for the clients array to not be busy
-            while(_clients_busy) { }
+            Monitor.Enter(_clientsLock);
             _clients_busy = true;
 
             // Close the connection
             client._socket.Close();
 
             // Find the item in the array
-            for(n = 0; n < clients.Length - 1; n++)
+            for(n = 0; n < clients.Length; n++)
             {
-                if(clients[n].ID == client.ID)
+                if(clients[n]._socket == client._socket)
                     break;
             }
             for(int m = n; m < clients.Length - 1; m++)
@@ -425,8 +429,9 @@ namespace ValteRen
                 clients[m] = new Client(clients[m + 1]);
             }
             // Resize to avoid empty array items
-            Array.Resize(ref clients,clients.Length - 1);
+            if(n < clients.Length) Array.Resize(ref clients,clients.Length - 1);
             _clients_busy = false;
+            Monitor.Exit(_clientsLock);
         }
 
         //
@@ -446,8 +451,6 @@ namespace ValteRen
             byte[] endata = null;
             bool esc;
             System.DateTime    adc, inactive;
-            // Clears any clients, including one just added by Connect before this thread started.
-            Array.Resize(ref clients,0);
             sck = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
@@ -495,7 +498,7 @@ namespace ValteRen
                         if(clients.Length < 10)
                         {
                             // Wait for the clients array to not be busy
-                            while(_clients_busy) { }
+                            Monitor.Enter(_clientsLock);
                             _clients_busy = true;
                             // Insert the client into the clients array
                             Array.Resize(ref clients,clients.Length + 1);
@@ -505,6 +508,7 @@ namespace ValteRen
                                                                              remoteIpEndPoint.Port,clients.Length - 1, nsck);             
                             // Tell the master that a new client has connected
                             _clients_busy = false;
+                            Monitor.Exit(_clientsLock);
                             // Raised on the listen thread; handlers touching Windows Forms
                             // controls must marshal to the UI thread.
                             if(ClientConnected != null) ClientConnected(this, new ClientEventArgs(clients[clients.Length - 1],""));
