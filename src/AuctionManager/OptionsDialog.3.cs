@@ -323,7 +323,7 @@ namespace AuctionManager
 			if (TextBox_EmailStart.Focused)
 			{
 				text2 = TextBox_EmailStart.SelectedText;
-				if (text2.Length >= 7 && text2.Substring(0, 7) != "http://")
+				if (text2.Length >= 7 && text2.Substring(0, 7) != "http://" && !text2.StartsWith("https://", StringComparison.Ordinal))
 				{
 					text2 = "http://" + text2;
 				}
@@ -332,7 +332,7 @@ namespace AuctionManager
 			else if (TextBox_EmailEnd.Focused)
 			{
 				text = TextBox_EmailEnd.SelectedText;
-				if (text.Length >= 7 && text.Substring(0, 7) != "http://")
+				if (text.Length >= 7 && text.Substring(0, 7) != "http://" && !text.StartsWith("https://", StringComparison.Ordinal))
 				{
 					text = "http://" + text;
 				}

@@ -1300,7 +1300,7 @@ namespace AuctionManager
             string url = null;
 
             url = TextBox_MailBody.SelectedText;
-            if (url.Length >= 7 && url.Substring(0, 7) != "http://") url = "http://" + url;
+            if (url.Length >= 7 && url.Substring(0, 7) != "http://" && !url.StartsWith("https://", StringComparison.Ordinal)) url = "http://" + url;
             TextBox_MailBody.SelectedText = "<a href=\"" + url + "\">" + url + "</a>";
         }
 
