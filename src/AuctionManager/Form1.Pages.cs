@@ -281,7 +281,7 @@ namespace AuctionManager {
         /// Rows whose columns hold the text, wildcards and brackets matched as themselves; "" for no text.
         /// </summary>
         private static string text_filter(string text, params string[] columns) {
-            string pattern = Expression.EscapeChars(text.Trim().Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]"));
+            string pattern = Expression.EscapeLike(text.Trim());
             return pattern.Length == 0 ? "" : string.Join(" OR ", columns.Select(c => c + " LIKE '*" + pattern + "*'"));
         }
 

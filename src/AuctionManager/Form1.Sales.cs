@@ -294,9 +294,7 @@ namespace AuctionManager {
 
         private void TextBox_SaleFilter_TextChanged(object sender, EventArgs e) {
             // The label, name, e-mail or tracking number holds the text; wildcards match themselves.
-            string pattern = "";
-
-            foreach (char c in sales_page.TextBox_SaleFilter.Text) pattern += ("*%[]".IndexOf(c) >= 0) ? "[" + c + "]" : (c == '\'') ? "''" : "" + c;
+            string pattern = Expression.EscapeLike(sales_page.TextBox_SaleFilter.Text);
             ((DataTable)sales_page.SalesTable.DataSource).DefaultView.RowFilter = (pattern.Length == 0) ? ""
                 : string.Join(" OR ", new int[] { SaleTableColumns.i_label, SaleTableColumns.i_name, SaleTableColumns.i_email, SaleTableColumns.i_tracking_num }.Select(i => "[" + stcinfo.label(i) + "] LIKE '*" + pattern + "*'"));
         }

@@ -164,11 +164,8 @@ namespace SqlDatabase
 
             foreach (string word in (text ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
             {
-                string pattern = "";
-
                 // Wildcards and brackets in the word are matched as themselves.
-                foreach (char c in word)
-                    pattern += ("*%[]".IndexOf(c) >= 0) ? "[" + c + "]" : (c == '\'') ? "''" : "" + c;
+                string pattern = Utilities.Expression.EscapeLike(word);
                 terms.Add("(" + string.Join(" OR ", columns.Select(column => column + " LIKE '*" + pattern + "*'")) + ")");
             }
             return string.Join(" AND ", terms);
