@@ -68,7 +68,8 @@ namespace AuctionManager
 
 				doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
 
-				global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g);
+				if (global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g) == false)
+					return (null);
 
 				progress_dlg.set_major("Saving temporary file...", 100);
 

@@ -38,14 +38,15 @@ namespace AuctionManager
 
                 // Open the template document.
                 progress_dlg.set_major("Loading template...", 5);
-                // Word runs as a separate process through COM. It is quit only after a successful
-                // save, and on the other paths here the process stays open.
+                // Word runs as a separate process through COM. It is quit after a successful save,
+                // and in finally on the other paths.
                 wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 // Open in read only mode.
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
 
                 // Build up the request.
-                global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g);
+                if (!global::Module1.LoadDocumentSaleInfoQuote(wApp, doc, progress_dlg, options, data, log, sale, g))
+                    return null;
 
                 // Save the template as the temporary file.
                 progress_dlg.set_major("Saving temporary file...", 100);
@@ -82,6 +83,7 @@ namespace AuctionManager
                 // The document is closed without saving changes, so the template file itself keeps
                 // its placeholders.
                 wApp.Quit(ref false_value, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                wApp = null;
 
                 return SaveAsFilename;
             }
@@ -94,6 +96,10 @@ namespace AuctionManager
             finally
             {
                 progress_dlg.Close();
+                if (wApp != null)
+                {
+                    try { object false_value = false; wApp.Quit(ref false_value, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
+                }
             }
 
             // Reached only after an exception. Every failure path returns null.

@@ -54,7 +54,9 @@ namespace AuctionManager {
 
         // Fields are filled before the file name is built, so the invoice number and card name are
         // read after writing and are not taken from the document.
-        global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        if (!(global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+          return null;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -140,7 +142,9 @@ namespace AuctionManager {
 
         // The boolean argument is true for the invoice and false for the commercial invoice; both
         // use the same writer and the same file name scheme.
-        WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, true, g);
+        if (!(WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, true, g))) {
+          return null;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -214,7 +218,9 @@ namespace AuctionManager {
         pWordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.commercial_invoice_template_filename);
 
-        WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, false, g);
+        if (!(WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, false, g))) {
+          return null;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -289,7 +295,9 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.invoice_template_filename);
 
         // Write and print the Word document
-        WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, true, g);
+        if (!(WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, true, g))) {
+          return false;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -385,7 +393,9 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.commercial_invoice_template_filename);
 
         // Write and print the Word document
-        WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, false, g);
+        if (!(WriteWordDocument(pWordApp, pWordDoc, pd, options, data, log, sale, false, g))) {
+          return false;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -472,7 +482,9 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.packing_list_template_filename);
 
         // Write and print the Word document
-        global::Module1.pu(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        if (!(global::Module1.pu(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+          return false;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -559,7 +571,9 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.quotation_template_filename);
 
         // Write and print the Word document
-        global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        if (!(global::Module1.LoadDocumentSaleInfoQuote(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+          return false;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
@@ -653,7 +667,9 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.service_order_template_filename);
 
         // Write and print the Word document
-        global::Module1.pv(pWordApp, pWordDoc, pd, options, data, log, sale, g);
+        if (!(global::Module1.pv(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+          return false;
+        }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
         tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);

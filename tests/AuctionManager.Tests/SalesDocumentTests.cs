@@ -114,10 +114,14 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
-    public void MissingTemplateIsReportedAndNothingWritten() {
+    public void MissingTemplateOrPartsTableIsReportedAndNothingWritten() {
       StartWithSale(invoice_template: template + ".missing");
       Assert.Null(Document(Module1.PrintInvoiceTemplate));
       Assert.Equal(new[] { "Select Sale Invoice Template File", "Invoice Template Error" }, shown);
+      shown.Clear();
+      File.WriteAllText(template + ".missing", "No <Invoice Number>\n");
+      Assert.Null(Document(Module1.PrintInvoiceTemplate));
+      Assert.Equal(new[] { "Invoice Template Error" }, shown);
     }
   }
 }
