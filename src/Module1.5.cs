@@ -360,18 +360,7 @@ static partial class Module1
         {
             // The progress dialog closes on every path, including exceptions.
             progress_dlg.Close();
-            if (wApp != null)
-            {
-                try
-                {
-                    object oAlert;
-                    oAlert = false;
-                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
-                }
-                catch (System.Exception)
-                {
-                }
-            }
+            if (wApp != null) Utilities.MSWord.Quit(wApp);
         }
         return ret;
     }
@@ -465,18 +454,7 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
-            if (wApp != null)
-            {
-                try
-                {
-                    object oAlert;
-                    oAlert = false;
-                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
-                }
-                catch (System.Exception)
-                {
-                }
-            }
+            if (wApp != null) Utilities.MSWord.Quit(wApp);
         }
         return ret;
     }
@@ -573,18 +551,7 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
-            if (wApp != null)
-            {
-                try
-                {
-                    object oAlert;
-                    oAlert = false;
-                    wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
-                }
-                catch (System.Exception)
-                {
-                }
-            }
+            if (wApp != null) Utilities.MSWord.Quit(wApp);
         }
         return ret;
     }

@@ -124,17 +124,7 @@ namespace AuctionManager
 				// the try.
 				progress_dlg.Close();
 
-				if ((new_filename == null) && (wApp != null))
-				{
-					try
-					{
-						object quit_obj = (object)false;
-						wApp.Quit(ref quit_obj, ref MSWord.oNull, ref MSWord.oNull);
-					}
-					catch (Exception)
-					{
-					}
-				}
+				if ((new_filename == null) && (wApp != null)) MSWord.Quit(wApp);
 			}
 
 			return (new_filename);

@@ -96,10 +96,7 @@ namespace AuctionManager
             finally
             {
                 progress_dlg.Close();
-                if (wApp != null)
-                {
-                    try { object false_value = false; wApp.Quit(ref false_value, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-                }
+                if (wApp != null) Utilities.MSWord.Quit(wApp);
             }
 
             // Reached only after an exception. Every failure path returns null.

@@ -98,9 +98,7 @@ namespace AuctionManager {
         result = null;
       } finally {
         // The dialog is closed in every path, including the early returns inside the try block.
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -176,9 +174,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document!\r\nError: " + ex.ToString(), "Invoice Error");
         result = null;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -252,9 +248,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document!\r\nError: " + ex.ToString(), "Invoice Error");
         result = null;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -350,9 +344,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Invoice Error");
         result = false;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -439,9 +431,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Invoice Error");
         result = false;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -528,9 +518,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Packing List Error");
         result = false;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -617,9 +605,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error printing the template document!\r\nError: " + ex.ToString(), "Print Quotation Error");
         result = false;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;
@@ -713,9 +699,7 @@ namespace AuctionManager {
         System.Windows.Forms.MessageBox.Show("Error saving the template document! Please see the log for details.", "Packing List Error");
         result = false;
       } finally {
-        if (pWordApp != null) {
-          try { object objquit = false; pWordApp.Quit(ref objquit, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull); } catch { }
-        }
+        if (pWordApp != null) Utilities.MSWord.Quit(pWordApp);
         pd.Close();
       }
       return result;

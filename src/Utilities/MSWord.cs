@@ -4,7 +4,8 @@ using Microsoft.Office.Interop.Word;
 namespace Utilities
 {
     /// <summary>
-    /// Helpers over Word's interop. Callers start Word (new ApplicationClass) and quit it themselves.
+    /// Helpers over Word's interop. Callers start Word (new ApplicationClass) and quit it themselves,
+    /// through Quit where Word may have quit already.
     /// </summary>
     public static class MSWord
     {
@@ -38,6 +39,21 @@ namespace Utilities
             {
                 doc.Content.Find.Execute(ref findText, ref yes, ref no, ref no, ref no, ref no, ref yes, ref oNull, ref no,
                     ref replaceText, ref replace_all, ref oNull, ref oNull, ref oNull, ref oNull);
+            }
+        }
+
+        /// <summary>
+        /// Quits Word without saving; a Word that has quit already is left as it is.
+        /// </summary>
+        public static void Quit(Application app)
+        {
+            try
+            {
+                object no = false;
+                app.Quit(ref no, ref oNull, ref oNull);
+            }
+            catch (Exception)
+            {
             }
         }
 
