@@ -34,10 +34,10 @@ public class AppVersion : IDisposable
   GC.SuppressFinalize(this);
  }
 
- public void SetVersion(string v, string u)
+ public void SetVersion(string version_text, string update_url)
  {
   Array.Resize(ref this.version, 3);
-  string[] splits = v.Split(".".ToCharArray());
+  string[] splits = version_text.Split(".".ToCharArray());
   for (int i = 0; i < 3; i++)
   {
    if (i >= splits.Length) break; 
@@ -51,7 +51,7 @@ public class AppVersion : IDisposable
    }
   }
   this.has_version = true;
-  this.update_url = u;
+  this.update_url = update_url;
  }
 
  public void Copy(AppVersion av)
@@ -104,9 +104,9 @@ public class AppVersion : IDisposable
   if (this.thread.IsAlive) this.thread.Abort();
  }
 
- public void GetLatest(string u, EventHandler event_handler)
+ public void GetLatest(string url, EventHandler event_handler)
  {
-  this.url = u;
+  this.url = url;
   this.VersionRetrieved += event_handler;
 
   this.thread = new Thread(new ThreadStart(this.do_get_version));
@@ -120,12 +120,11 @@ public class AppVersion : IDisposable
  }
 
 
- public AppVersion GetLatest(string u)
+ public AppVersion GetLatest(string url)
  {
-  this.url = u;
+  this.url = url;
 
-  AppVersion ret = this.do_get_version_now();
-  return ret;
+  return this.do_get_version_now();
  }
 
  private void do_get_version()
@@ -168,8 +167,7 @@ public class AppVersion : IDisposable
    {
     try
     {
-     DateTime d = Convert.ToDateTime(element.InnerText.Trim());
-     this.release_date = d;
+     this.release_date = Convert.ToDateTime(element.InnerText.Trim());
     }
     catch(Exception) {}
    }

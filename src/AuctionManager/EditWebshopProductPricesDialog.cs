@@ -431,7 +431,6 @@ namespace AuctionManager
 
 		private void EditWebshopProductPricesDialog_Load(object sender, System.EventArgs e)
 		{
-			int i = 0;
 			resources = new AuctionManagerResources.Images();
 			Button_OK.Image = resources.image_button_ok;
 			Button_Cancel.Image = resources.image_button_cancel;
@@ -444,8 +443,7 @@ namespace AuctionManager
 			}
 			else
 			{
-				decimal amount = Utilities.Ddb.GetDecimalValue(product, "Price");
-				TextBox_Price.Text = Utilities.Strings.Decimal2DollarString(amount);
+				TextBox_Price.Text = Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(product, "Price"));
 			}			
 
 			if (product["SpecialPrice"] == System.DBNull.Value)
@@ -458,7 +456,7 @@ namespace AuctionManager
 				string special_price = "";
 				// The special price is read-only here; zero or a negative amount is shown as an
 				// empty box rather than a price.
-				if (amount > i)
+				if (amount > 0)
 				{
 					special_price = Utilities.Strings.Decimal2DollarString(amount);
 				}
@@ -475,8 +473,7 @@ namespace AuctionManager
 			}
 			else
 			{
-				decimal amount = Utilities.Ddb.GetDecimalValue(product, "Price2");
-				TextBox_Price2.Text = Utilities.Strings.Decimal2DollarString(amount);
+				TextBox_Price2.Text = Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(product, "Price2"));
 			}
 			if (product["Break2"] == System.DBNull.Value)
 			{
@@ -493,8 +490,7 @@ namespace AuctionManager
 			}
 			else
 			{
-				decimal amount = Utilities.Ddb.GetDecimalValue(product, "Price3");
-				TextBox_Price3.Text = Utilities.Strings.Decimal2DollarString(amount);
+				TextBox_Price3.Text = Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(product, "Price3"));
 			}
 			if (product["Break3"] == System.DBNull.Value)
 			{
@@ -511,8 +507,7 @@ namespace AuctionManager
 			}
 			else
 			{
-				decimal amount = Utilities.Ddb.GetDecimalValue(product, "Price4");
-				TextBox_Price4.Text = Utilities.Strings.Decimal2DollarString(amount);
+				TextBox_Price4.Text = Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(product, "Price4"));
 			}
 			if (product["Break4"] == System.DBNull.Value)
 			{
@@ -592,13 +587,11 @@ namespace AuctionManager
 				{
 					if (TextBox_Price.Text != "***")
 					{
-						decimal price_value = Utilities.Strings.Calculation(TextBox_Price.Text);
-						product["Price"] = price_value;
+						product["Price"] = Utilities.Strings.Calculation(TextBox_Price.Text);
 					}
 					if (TextBox_Price2.Text != "***")
 					{
-						decimal price_value = Utilities.Strings.Calculation(TextBox_Price2.Text);
-						product["Price2"] = price_value;
+						product["Price2"] = Utilities.Strings.Calculation(TextBox_Price2.Text);
 					}
 					if (TextBox_Break2.Text != "***")
 					{
@@ -606,8 +599,7 @@ namespace AuctionManager
 					}
 					if (TextBox_Price3.Text != "***")
 					{
-						decimal price_value = Utilities.Strings.Calculation(TextBox_Price3.Text);
-						product["Price3"] = price_value;
+						product["Price3"] = Utilities.Strings.Calculation(TextBox_Price3.Text);
 					}
 					if (TextBox_Break3.Text != "***")
 					{
@@ -615,8 +607,7 @@ namespace AuctionManager
 					}
 					if (TextBox_Price4.Text != "***")
 					{
-						decimal price_value = Utilities.Strings.Calculation(TextBox_Price4.Text);
-						product["Price4"] = price_value;
+						product["Price4"] = Utilities.Strings.Calculation(TextBox_Price4.Text);
 					}
 					if (TextBox_Break4.Text != "***")
 					{
@@ -627,8 +618,7 @@ namespace AuctionManager
 					// DollarTextBox_LoseFocus.
 					if (TextBox_WholesaleIncl.Text != "***")
 					{
-						decimal price_value = Utilities.Strings.Calculation(TextBox_WholesaleIncl.Text);
-						product["WholesalePrice"] = price_value;
+						product["WholesalePrice"] = Utilities.Strings.Calculation(TextBox_WholesaleIncl.Text);
 					}
 					if (TextBox_WholesaleMOQ.Text != "***")
 					{
@@ -676,8 +666,8 @@ namespace AuctionManager
 		/// </summary>
 		private void NumberTextBox_LoseFocus(object sender, EventArgs e)
 		{
-			decimal price_value = Utilities.Strings.Calculation(((System.Windows.Forms.TextBox)sender).Text);
-			((System.Windows.Forms.TextBox)sender).Text = ""+price_value;
+			decimal number = Utilities.Strings.Calculation(((System.Windows.Forms.TextBox)sender).Text);
+			((System.Windows.Forms.TextBox)sender).Text = ""+number;
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace AuctionManager
 {
     public class MailingListsDialog : Form
     {
-        public delegate void queAddDelegate(object p0, object p1, string p2, int p3);
+        public delegate void queAddDelegate(object function, object item, string label, int tries);
 
         public SqlDatabase.Database data;
         public Options options;
@@ -58,7 +58,7 @@ namespace AuctionManager
                 cards = data.databaseDataSet.Cards.Select("ID IN (" + mailing_list["Cards"] + ")");
                 // The count covers only IDs that still match a card row, so it can be lower than
                 // the number of IDs stored in the list.
-                tablerow["EmailCount"] = (int)cards.Length;
+                tablerow["EmailCount"] = cards.Length;
             }
             else
             {
@@ -262,7 +262,7 @@ namespace AuctionManager
         {
             DataGridViewColumn newcol;
             DataColumn dcol;
-            DataTable tmptable = null;
+            DataTable lists_table = null;
             dcol = null;
             newcol = null;
             int i;
@@ -278,22 +278,21 @@ namespace AuctionManager
             tablesDataSet = new DataSet();
             tablesDataSet.DataSetName = "tablesDataSet";
 
-            tmptable = new DataTable();
-            tmptable = new DataTable();
-            tmptable.TableName = "MailingLists";
+            lists_table = new DataTable();
+            lists_table.TableName = "MailingLists";
             dcol = new DataColumn();
             dcol.ColumnName = "Label";
             dcol.DataType = System.Type.GetType("System.String");
-            tmptable.Columns.Add(dcol);
+            lists_table.Columns.Add(dcol);
             dcol = new DataColumn();
             dcol.ColumnName = "EmailCount";
             dcol.DataType = System.Type.GetType("System.Int32");
-            tmptable.Columns.Add(dcol);
+            lists_table.Columns.Add(dcol);
             dcol = new DataColumn();
             dcol.ColumnName = "ID";
             dcol.DataType = System.Type.GetType("System.Int32");
-            tmptable.Columns.Add(dcol);
-            tablesDataSet.Tables.Add(tmptable);
+            lists_table.Columns.Add(dcol);
+            tablesDataSet.Tables.Add(lists_table);
             dataGridView_Lists.Columns.Clear();
 
             newcol = new DataGridViewTextBoxColumn();
@@ -387,7 +386,7 @@ namespace AuctionManager
             DataRow mailing_list = null;
             EditMailingListDialog dialog = null;
             int counter;
-            DataRow[] temp = null;
+            DataRow[] existing = null;
 
             counter = 0;
             do
@@ -396,8 +395,8 @@ namespace AuctionManager
                 // keeps new rows from clashing with one another. With -1 and -2 already taken, the
                 // new list gets -3.
                 counter--;
-                temp = data.databaseDataSet.MailingLists.Select("ID = " + counter);
-            } while (temp.Length != 0);
+                existing = data.databaseDataSet.MailingLists.Select("ID = " + counter);
+            } while (existing.Length != 0);
 
             mailing_list = data.databaseDataSet.MailingLists.NewRow();
             mailing_list["Label"] = "New Mailing List";
@@ -421,23 +420,23 @@ namespace AuctionManager
 
         private void Button_Delete_Click(object sender, EventArgs e)
         {
-            DataRow[] temp = null;
+            DataRow[] rows = null;
 
             if (dataGridView_Lists.SelectedRows.Count == 1)
             {
-                temp = data.databaseDataSet.MailingLists.Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
-                if (temp.Length != 0)
+                rows = data.databaseDataSet.MailingLists.Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
+                if (rows.Length != 0)
                 {
                     // In the shared dataset the row is only marked as deleted, with no
                     // AcceptChanges, so the change is kept pending for whoever saves the data.
-                    temp[0].Delete();
+                    rows[0].Delete();
 
                     // The grid row is found by the same ID and deleted. AcceptChanges then removes
                     // it outright, so the grid never shows a row marked as deleted.
-                    temp = tablesDataSet.Tables["MailingLists"].Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
-                    if (temp.Length != 0)
+                    rows = tablesDataSet.Tables["MailingLists"].Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
+                    if (rows.Length != 0)
                     {
-                        temp[0].Delete();
+                        rows[0].Delete();
                     }
                     tablesDataSet.Tables["MailingLists"].AcceptChanges();
                 }
@@ -458,32 +457,32 @@ namespace AuctionManager
         {
             int i;
             EditMailingListDialog dialog = null;
-            DataRow[] temp = null;
-            DataRow old_stuff = null;
+            DataRow[] mailing_list = null;
+            DataRow new_tablerow = null;
             DataRow[] old_tablerow = null;
 
             if (dataGridView_Lists.SelectedRows.Count == 1)
             {
-                temp = data.databaseDataSet.MailingLists.Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
-                if (temp.Length != 0)
+                mailing_list = data.databaseDataSet.MailingLists.Select("ID = " + dataGridView_Lists.SelectedRows[0].Cells["ID"].Value);
+                if (mailing_list.Length != 0)
                 {
                     dialog = new EditMailingListDialog();
                     dialog.data = data;
                     dialog.options = options;
-                    dialog.mailing_list = temp[0];
+                    dialog.mailing_list = mailing_list[0];
                     
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        old_tablerow = tablesDataSet.Tables["MailingLists"].Select("ID = " + temp[0]["ID"]);
+                        old_tablerow = tablesDataSet.Tables["MailingLists"].Select("ID = " + mailing_list[0]["ID"]);
                         if (old_tablerow.Length != 0)
                         {
                             // A fresh display row is built from the edited list and copied into
                             // the existing row column by column. The row keeps its place in the
                             // grid and its count is recomputed.
-                            old_stuff = tablerow_from_mailinglistrow(temp[0]);
-                            for (i = 0; i < old_stuff.ItemArray.Length; i++)
+                            new_tablerow = tablerow_from_mailinglistrow(mailing_list[0]);
+                            for (i = 0; i < new_tablerow.ItemArray.Length; i++)
                             {
-                                old_tablerow[0][i] = old_stuff[i];
+                                old_tablerow[0][i] = new_tablerow[i];
                             }
                         }
                         dataGridView_Lists.Refresh();

@@ -328,18 +328,18 @@ namespace AuctionManager
             changed = true;
             editing = true;
 
-            int last_index = ListBox_SaleSourceList.SelectedIndex;
+            int selected_index = ListBox_SaleSourceList.SelectedIndex;
 
             // A SelectedIndex of -1 also falls to the error message, so nothing is removed when no
             // item is selected.
-            if (last_index >= 2)
+            if (selected_index >= 2)
             {
                 ListBox_SaleSourceList.Items.RemoveAt(ListBox_SaleSourceList.SelectedIndex);
-                if (sales_default_source > last_index)
+                if (sales_default_source > selected_index)
                 {
                     sales_default_source--;
                 }
-                if (sales_repeat_customer_source > last_index)
+                if (sales_repeat_customer_source > selected_index)
                 {
                     sales_repeat_customer_source--;
                 }
@@ -354,9 +354,9 @@ namespace AuctionManager
             // deleting index 4 of 5 items leaves 4 items, so index 3 is selected.
             editing = false;
 
-            if (last_index < ListBox_SaleSourceList.Items.Count)
+            if (selected_index < ListBox_SaleSourceList.Items.Count)
             {
-                ListBox_SaleSourceList.SelectedIndex = last_index;
+                ListBox_SaleSourceList.SelectedIndex = selected_index;
             }
             else
             {
@@ -420,10 +420,10 @@ namespace AuctionManager
 
             if (ListBox_SaleSourceList.SelectedIndex >= 0)
             {
-                // The Webshop source sits at the list index equal to (int)Sale.Source.Webshop.
+                // The Webshop source sits at the list index equal to Sale.Source.Webshop.
                 // While the web shop is off, that entry is read-only and cannot be the default.
                 if (CheckBox_WebShopEnable.Checked == false &&
-                   ListBox_SaleSourceList.SelectedIndex == (int)Sale.Source.Webshop)
+                   ListBox_SaleSourceList.SelectedIndex == Sale.Source.Webshop)
                 {
                     TextBox_SaleSourceLabel.Enabled = false;
                     RadioButton_SaleSourceDefault.Enabled = false;
@@ -431,7 +431,7 @@ namespace AuctionManager
                     // If the Webshop entry was the default, the default moves to the Other source.
                     // This keeps the default from pointing at a disabled source.
                     if (sales_default_source == ListBox_SaleSourceList.SelectedIndex) {
-                        sales_default_source = (int)Sale.Source.Other;
+                        sales_default_source = Sale.Source.Other;
                     }
                 }
                 else

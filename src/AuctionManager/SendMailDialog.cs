@@ -184,8 +184,6 @@ namespace AuctionManager
             int i;
             string file_name = null;
             Graphics g = null;
-
-            file_name = null;
             
             //Check attachment lengths and make sure they're OK
             for (i = 0; i < attachments.Length; i++)
@@ -198,7 +196,7 @@ namespace AuctionManager
 
                     // Width of the tail to keep, e.g. "...\report.pdf"; the folder part is cut
                     // until it fits in the space left beside it.
-                    int tab_length = (int)g.MeasureString("...\\" + file_name, ComboBox_Attachments.Font).Width;
+                    int tail_width = (int)g.MeasureString("...\\" + file_name, ComboBox_Attachments.Font).Width;
                     
                     // Replace removes every copy of the file name in the path, so a folder with
                     // the same name as the file is also cut out of the shown text.
@@ -206,7 +204,7 @@ namespace AuctionManager
                     // One character is removed per pass; if the tail alone is wider than the
                     // combo, the loop stops once the string is empty.
                     while (new_name.Length > 0 && (int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
-                        ComboBox_Attachments.Width - tab_length)
+                        ComboBox_Attachments.Width - tail_width)
                         new_name = new_name.Remove(new_name.Length - 1, 1);
                     new_name += "...\\" + file_name;
                 }
@@ -225,8 +223,6 @@ namespace AuctionManager
             string new_name;    //Used to shorten the file name before we add it to the combo
             string file_name = null;
             Graphics g = null;
-
-            file_name = null;
             
             //Attach each attachment
             Array.Resize(ref attachments, attachments.Length + 1);
@@ -238,11 +234,11 @@ namespace AuctionManager
                 //shorten string
                 file_name = Path.GetFileName(new_name);
 
-                int tab_length = (int)g.MeasureString("...\\" + file_name, ComboBox_Attachments.Font).Width;
+                int tail_width = (int)g.MeasureString("...\\" + file_name, ComboBox_Attachments.Font).Width;
 
                 new_name = new_name.Replace(file_name, "");   //remove path
                 while ((int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
-                    ComboBox_Attachments.Width - tab_length)
+                    ComboBox_Attachments.Width - tail_width)
                     new_name = new_name.Remove(new_name.Length - 1, 1);
                 new_name += "...\\" + file_name;
             }
