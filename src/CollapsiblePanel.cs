@@ -116,7 +116,7 @@ public class CollapsiblePanel
 
     private void timer_function(object sender, EventArgs e)
     {
-        int step, step2, step3;
+        int step, step2;
 
         if (this.direction != 0)
         {

@@ -10,10 +10,10 @@ public class EmailTemplate : IDisposable
     public string subject;
     public string body;
 
-    public EmailTemplate(string n, string s, string b) {
-        this.name = n;
-        this.subject = s;
-        this.body = b;
+    public EmailTemplate(string name, string subject, string body) {
+        this.name = name;
+        this.subject = subject;
+        this.body = body;
     }
     public EmailTemplate()
     {

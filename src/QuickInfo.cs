@@ -352,7 +352,7 @@ public class QuickInfo : IDisposable
         elem.InnerHtml = spacing;
     }
 
-    public void set_account_balance(Decimal bal, Boolean h)
+    public void set_account_balance(Decimal bal, Boolean highlight)
     {
         String ln = null;
         HtmlElement HTMLelement = null;
@@ -362,14 +362,14 @@ public class QuickInfo : IDisposable
             return;
 
         this.account_balance = bal;
-        this.balance_highlight = h;
+        this.balance_highlight = highlight;
 
         // The link target is a name rather than a URL, for the host to recognise when the link is
         // clicked.
         ln = "linkBalance";
         ln = "<span style=\"float: right\"><a href=\"" + ln + "\">topup</a></span>";
 
-        if (h)
+        if (highlight)
         {
             ln = ln + "<span class=warning>Trademe Balance: " + Strings.Decimal2DollarString(this.account_balance) + "</span>";
         }
@@ -380,7 +380,7 @@ public class QuickInfo : IDisposable
         HTMLelement.InnerHtml = ln;
     }
 
-    public void set_paynow_balance(Decimal bal, Boolean en)
+    public void set_paynow_balance(Decimal bal, Boolean enabled)
     {
         HtmlElement HTMLelement = null;
 
@@ -388,7 +388,7 @@ public class QuickInfo : IDisposable
         if (HTMLelement == null)
             return;
 
-        if (en)
+        if (enabled)
         {
             HTMLelement.InnerHtml = "Pay Now Balance: " + Strings.Decimal2DollarString(bal);
         }
@@ -499,12 +499,11 @@ public class QuickInfo : IDisposable
                 return;
 
             // find all events in the next 24 hours
-            DateTime tomorrow, empty_time;
+            DateTime tomorrow;
             tomorrow = System.DateTime.Now.AddDays(1);
             // Drops the time of day so the limit is tomorrow at 0:00:00, matching the cutoff used
             // for scheduled auctions.
-            empty_time = new DateTime(tomorrow.Year, tomorrow.Month, tomorrow.Day);
-            tomorrow = empty_time;
+            tomorrow = new DateTime(tomorrow.Year, tomorrow.Month, tomorrow.Day);
             expression = "([Date] <= #";
             expression = expression + tomorrow.Month + "/" + tomorrow.Day + "/" + tomorrow.Year + " " + tomorrow.Hour + ":" + tomorrow.Minute + ":" + tomorrow.Second + "#)";
 
@@ -533,9 +532,9 @@ public class QuickInfo : IDisposable
         String ln = null;
         String expression = null;
         DataRow[] rows = null;
-        DataRow[] rows2 = null;
+        DataRow[] auction_rows = null;
         HtmlElement HTMLelement = null;
-        HtmlElement HTMLelement2 = null;
+        HtmlElement popup_element = null;
         String html = null;
 
         try
@@ -587,22 +586,22 @@ public class QuickInfo : IDisposable
                         // The popup is filled and the link added only when the scheduled entry's
                         // AuctionID matches an auction row; otherwise the countdown text is shown
                         // without a popup.
-                        rows2 = auctions.Select("ID = " + rows[0]["AuctionID"]);
-                        if (rows2.Length > 0)
+                        auction_rows = auctions.Select("ID = " + rows[0]["AuctionID"]);
+                        if (auction_rows.Length > 0)
                         {
                             ln = "<a href=# onMouseOver=\"ddopen('scheduledAuctionPopup')\" onMouseOut=\"ddclosetime()\">" + ln + "</a>";
-                            HTMLelement2 = this.document.GetElementById("scheduledAuctionPopup");
-                            if (HTMLelement2 != null)
+                            popup_element = this.document.GetElementById("scheduledAuctionPopup");
+                            if (popup_element != null)
                             {
-                                html = "'<b>" + rows2[0]["Title"] + "</b>'<br>";
-                                Decimal start = Ddb.GetDecimalValue(rows2[0], "StartPrice");
+                                html = "'<b>" + auction_rows[0]["Title"] + "</b>'<br>";
+                                Decimal start = Ddb.GetDecimalValue(auction_rows[0], "StartPrice");
                                 html = html + "<b>Start</b>: " + Strings.Decimal2DollarString(start) + "<br>";
-                                Decimal reserve = Ddb.GetDecimalValue(rows2[0], "ReservePrice");
+                                Decimal reserve = Ddb.GetDecimalValue(auction_rows[0], "ReservePrice");
                                 html = html + "<b>Reserve</b>: " + Strings.Decimal2DollarString(reserve) + "<br>";
-                                Decimal buynow = Ddb.GetDecimalValue(rows2[0], "BuyNowPrice");
+                                Decimal buynow = Ddb.GetDecimalValue(auction_rows[0], "BuyNowPrice");
                                 html = html + "<b>Buy Now</b>: " + Strings.Decimal2DollarString(buynow) + "<br>";
                                 html = html + "<b>Schedule</b>: " + Time.ShortDateString(auc_time) + " " + Time.ShortTimeString(auc_time) + "<br>";
-                                HTMLelement2.InnerHtml = html;
+                                popup_element.InnerHtml = html;
                             }
                         }
                     }
@@ -629,7 +628,7 @@ public class QuickInfo : IDisposable
     public void set_weely_summary(DataTable sales, Boolean enable, Boolean link)
     {
         String ln = null;
-        DateTime empty_time;
+        DateTime period_start;
 
         try
         {
@@ -643,11 +642,11 @@ public class QuickInfo : IDisposable
             {
                 // The week's total runs from the start of the week up to now; cancelled sales and
                 // quotes are excluded, the same as in the popup totals below.
-                empty_time = Time.StartOfWeek(System.DateTime.Now);
+                period_start = Time.StartOfWeek(System.DateTime.Now);
                 String expression = null;
-                expression = "(Date >= " + Expression.DateTime(empty_time) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
-                expression = expression + " AND (Status <> " + ((int)Sale.Status.Cancelled) + ")";
-                expression = expression + " AND (Status <> " + ((int)Sale.Status.Quote) + ")";
+                expression = "(Date >= " + Expression.DateTime(period_start) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
+                expression = expression + " AND (Status <> " + Sale.Status.Cancelled + ")";
+                expression = expression + " AND (Status <> " + Sale.Status.Quote + ")";
                 Decimal gross = Ddb.ComputeDecimal(sales, "Sum(Total)", expression);
                 int count = Ddb.ComputeInt(sales, "Count(ID)", expression);
 
@@ -663,24 +662,24 @@ public class QuickInfo : IDisposable
                 if (HTMLelement != null)
                 {
                     // today
-                    empty_time = Time.StartOfToday();
-                    expression = "(Date >= " + Expression.DateTime(empty_time) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Cancelled) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Quote) + ")";
+                    period_start = Time.StartOfToday();
+                    expression = "(Date >= " + Expression.DateTime(period_start) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Cancelled + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Quote + ")";
                     Decimal gross_today = Ddb.ComputeDecimal(sales, "SUM(Total)", expression);
 
                     // this month
-                    empty_time = Time.StartOfMonth(System.DateTime.Now);
-                    expression = "(Date >= " + Expression.DateTime(empty_time) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Cancelled) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Quote) + ")";
+                    period_start = Time.StartOfMonth(System.DateTime.Now);
+                    expression = "(Date >= " + Expression.DateTime(period_start) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Cancelled + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Quote + ")";
                     Decimal gross_monthly = Ddb.ComputeDecimal(sales, "SUM(Total)", expression);
 
                     // this year
-                    empty_time = Time.StartOfFinancialYear();
-                    expression = "(Date >= " + Expression.DateTime(empty_time) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Cancelled) + ")";
-                    expression = expression + " AND (Status <> " + ((int)Sale.Status.Quote) + ")";
+                    period_start = Time.StartOfFinancialYear();
+                    expression = "(Date >= " + Expression.DateTime(period_start) + ") AND (Date < " + Expression.DateTime(System.DateTime.Now) + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Cancelled + ")";
+                    expression = expression + " AND (Status <> " + Sale.Status.Quote + ")";
                     Decimal gross_fy = Ddb.ComputeDecimal(sales, "SUM(Total)", expression);
 
                     String html = "<b>Sales Summary:</b><br>";
@@ -746,8 +745,8 @@ public class QuickInfo : IDisposable
         {
             // Divides in whole kilobytes first, then by 1024.0; for example 5,242,880 bytes gives
             // 5120 KB, shown as "5.00 MB". The Int32 cast wraps above about 2 TB.
-            Int32 traff = (Int32)(this.traffic / 1024);
-            HTMLelement.InnerHtml = "Traffic: " + String.Format("{0,1:N2}", traff / 1024.0) + " MB";
+            Int32 traffic_kb = (Int32)(this.traffic / 1024);
+            HTMLelement.InnerHtml = "Traffic: " + String.Format("{0,1:N2}", traffic_kb / 1024.0) + " MB";
         }
         else
         {
@@ -799,7 +798,6 @@ public class QuickInfo : IDisposable
         HTMLelement.InnerHtml = "Scheduled Today: None";
         this.update_lines();
 
-        HTMLelement = null;
         HTMLelement = this.document.GetElementById("closing");
         if (HTMLelement == null)
             return;

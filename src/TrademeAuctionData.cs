@@ -64,7 +64,7 @@ internal class Auction : IDisposable
 	public Auction()
 	{
 		// The int 0 is converted implicitly to decimal for the money fields.
-		int i = 0;
+		int zero = 0;
 		title = "";
 		number = "";
 		date = DateTime.Now;
@@ -72,9 +72,9 @@ internal class Auction : IDisposable
 		watchers = 0;
 		views = 0;
 		questions = 0;
-		top_bid = i;
-		reserve = i;
-		buy_now = i;
+		top_bid = zero;
+		reserve = zero;
+		buy_now = zero;
 		gallery = false;
 		bold = false;
 		feature = false;
@@ -146,7 +146,7 @@ internal class CurrentAuction : IDisposable
 	}
 	public CurrentAuction()
 	{
-		int i = 0;
+		int zero = 0;
 		title = "";
 		number = "";
 		date = DateTime.Now;
@@ -154,9 +154,9 @@ internal class CurrentAuction : IDisposable
 		watchers = 0;
 		views = 0;
 		questions = 0;
-		current_bid = i;
-		reserve = i;
-		buy_now = i;
+		current_bid = zero;
+		reserve = zero;
+		buy_now = zero;
 		gallery = false;
 		bold = false;
 		feature = false;
@@ -224,11 +224,11 @@ internal class SoldAuction : IDisposable
 	}
 	public SoldAuction()
 	{
-		int i = 0;
+		int zero = 0;
 		title = "";
 		number = "";
 		date = DateTime.Now;
-		price = i;
+		price = zero;
 		buyer_number = "";
 		buyer_name = "";
 		buyer_email = "";
@@ -242,7 +242,7 @@ internal class SoldAuction : IDisposable
 		fb_placed = false;
 		fb_received = false;
 		offered = false;
-		fees = i;
+		fees = zero;
 	}
 
 	protected virtual void Dispose(bool disposing)
@@ -285,14 +285,14 @@ internal class UnsoldAuction : IDisposable
 	}
 	public UnsoldAuction()
 	{
-		int i = 0;
+		int zero = 0;
 		number = "";
 		title = "";
 		date = DateTime.Now;
-		reserve = i;
-		fpo = i;
+		reserve = zero;
+		fpo = zero;
 		haswatchers = false;
-		topbid = i;
+		topbid = zero;
 		status = "";
 		offer_expiry_date = DateTime.Now;
 	}

@@ -107,7 +107,7 @@ class WebshopProductTableColumns : IDisposable
         if (type[i] == SqlDataInterface.inttype) return 0;
         if (type[i] == SqlDataInterface.stringtype) return "";
         if (type[i] == SqlDataInterface.moneytype) return d;
-        if (type[i] == 6) return (double)0.0;
+        if (type[i] == 6) return 0.0;
         if (type[i] == SqlDataInterface.float1type) return d;
         if (type[i] == SqlDataInterface.booltype) return false;
         if (type[i] == SqlDataInterface.datetype) return DateTime.Now;

@@ -94,10 +94,10 @@ namespace AuctionManager
         private void AuctionDetailsDialog_Load(object sender, EventArgs e)
         {
             // LOCAL VARIABLES 
-            string str_row_value = null;
+            string str_address_name = null;
             decimal dec_amount = 0;
-            string str_text = null;
-            string str_temp = null;
+            string str_address_verified = null;
+            string str_alias = null;
 
             // OBJECTS CREATION 
             SoldAuctionTableColumns sold_auction_table_columns = new SoldAuctionTableColumns();
@@ -120,18 +120,18 @@ namespace AuctionManager
             TextBox_Shipping.Text = "" + auction["Shipping"];
             dec_amount = Ddb.GetDecimalValue(auction, "Price");
             TextBox_Amount.Text = Strings.Decimal2DollarString(dec_amount);
-            str_row_value = Ddb.GetStrValue(auction, "BuyerAddressName");
+            str_address_name = Ddb.GetStrValue(auction, "BuyerAddressName");
             // Shows the address name with the account name in brackets, e.g. "Jane Roe (jroe77)",
             // or just the account name when the address name is empty.
-            if(str_row_value.Length > 0)
+            if(str_address_name.Length > 0)
             {
-                str_temp = str_row_value + " (" + auction["BuyerName"] + ")";
+                str_alias = str_address_name + " (" + auction["BuyerName"] + ")";
             }
             else
             {
-                str_temp = "" + auction["BuyerName"];
+                str_alias = "" + auction["BuyerName"];
             }
-            TextBox_Alias.Text = str_temp;
+            TextBox_Alias.Text = str_alias;
             TextBox_BuyerID.Text = "" + auction["BuyerID"];
             TextBox_Email.Text = "" + auction["BuyerEmail"];
             // Comma-separated address parts go onto separate lines, e.g. "1 High St, Flat 2"
@@ -151,13 +151,13 @@ namespace AuctionManager
             TextBox_PositiveFeedback.Text = "" + auction["BuyerFeedbackPositive"];
             if(Ddb.GetBoolValue(auction, "BuyerIsAddressVerified"))
             {
-                str_text = "Yes";
+                str_address_verified = "Yes";
             }
             else
             {
-                str_text = "No";
+                str_address_verified = "No";
             }
-            TextBox_AddressVerified.Text = str_text;
+            TextBox_AddressVerified.Text = str_address_verified;
             // The button shows only when the listing already has answers; the listing number is
             // passed as text.
             if(data.GetListingAnswers("" + auction["Number"]).Length > 0)

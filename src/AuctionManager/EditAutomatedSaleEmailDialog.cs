@@ -408,7 +408,7 @@ namespace AuctionManager
 			
 			AutomatedSaleEmail.TriggerData trigger_data = new AutomatedSaleEmail.TriggerData();
 			// Items are added in TriggerData order, so the selected index is the TriggerType value
-			// saved at 475 and looked up at 525.
+			// saved on closing and looked up in ComboBox_TriggerType_SelectedIndexChanged.
 			for (int i = 0; i < trigger_data.Data.Length; ++i)
 				ComboBox_TriggerType.Items.Add(trigger_data.Data[i].Label);
 			
@@ -576,18 +576,18 @@ namespace AuctionManager
 		
 		private void ComboBox_TriggerType_SelectedIndexChanged (object sender, EventArgs e)
 		{
-			AutomatedSaleEmail.TriggerData data = new AutomatedSaleEmail.TriggerData();
+			AutomatedSaleEmail.TriggerData trigger_data = new AutomatedSaleEmail.TriggerData();
 			// This indexes TriggerData with the combo box position. The two stay aligned only
 			// while both are filled from the same array.
-			Label_TriggerDescription.Text = data.Data[ComboBox_TriggerType.SelectedIndex].Description;
+			Label_TriggerDescription.Text = trigger_data.Data[ComboBox_TriggerType.SelectedIndex].Description;
 			// These controls start disabled in the designer and stay so until a trigger is picked.
 			CheckBox_IgnoreFlagged.Enabled = true;
 			TextBox_TriggerTime.Enabled = true;
 			// Trigger type 0 is the only one that offers "Ignore completed sales".
-			CheckBox_IgnoreCompleted.Visible = (ComboBox_TriggerType.SelectedIndex == 0);
+			CheckBox_IgnoreCompleted.Visible = (ComboBox_TriggerType.SelectedIndex == AutomatedSaleEmail.TriggerTypes.NoFeedback);
 			// Trigger type 1 is the only one that uses the shipping method list. Under other types
 			// its selection is cleared and saved as empty.
-			ListBox_TriggerList.Visible = (ComboBox_TriggerType.SelectedIndex == 1);
+			ListBox_TriggerList.Visible = (ComboBox_TriggerType.SelectedIndex == AutomatedSaleEmail.TriggerTypes.NoAddress);
 			// Switching the trigger type discards any shipping selection, so it cannot carry over
 			// from another type.
 			ListBox_TriggerList.ClearSelected();

@@ -24,9 +24,9 @@ namespace AuctionManager
         private DataRow automated_emails_table_row(DataRow inrow)
         {
             DataRow outrow = null;
-            int  n;
-            int period;
-            int repeat;
+            int  trigger_type;
+            int repeat_count;
+            int repeat_period;
             string s;
 
             // Builds a display-only row for the grid; it is not added to any table here.
@@ -34,28 +34,28 @@ namespace AuctionManager
 
             outrow["ColumnEnabled"] = Ddb.GetBoolValue(inrow, "Enabled");
             outrow["ColumnLabel"] = Ddb.GetStrValue(inrow, "Label");
-            n = Ddb.GetIntValue(inrow, "TriggerType");
-            if (n >= 0)
+            trigger_type = Ddb.GetIntValue(inrow, "TriggerType");
+            if (trigger_type >= 0)
             {
-                AutomatedSaleEmail.TriggerData data = new AutomatedSaleEmail.TriggerData();
+                AutomatedSaleEmail.TriggerData trigger_data = new AutomatedSaleEmail.TriggerData();
                 // A negative trigger type means none is set; otherwise it indexes the labels of
                 // the trigger list, so it must be within that list's range.
-                outrow["ColumnTriggerType"] = data.Data[n].Label;
+                outrow["ColumnTriggerType"] = trigger_data.Data[trigger_type].Label;
             }
             else outrow["ColumnTriggerType"] = "- None -";
 
             // Shows the trigger time as a whole number of days, for example 7 becomes "7 Days".
             outrow["ColumnTriggerTime"] = "" + Ddb.GetIntValue(inrow, "TriggerTime") + " Days";
-            repeat = Ddb.GetIntValue(inrow, "RepeatPeriod");
+            repeat_period = Ddb.GetIntValue(inrow, "RepeatPeriod");
             // A repeat period of zero or less means no repetition. Otherwise the text combines the
             // period and the count, for example period 3 with count 2 gives "3 Days/ 2 Times", and
             // a count of 1 gives "Time" without the s.
-            if (repeat > 0)
+            if (repeat_period > 0)
             {
-                period = Ddb.GetIntValue(inrow, "RepeatCount");
-                if (period == 1) s = "";
+                repeat_count = Ddb.GetIntValue(inrow, "RepeatCount");
+                if (repeat_count == 1) s = "";
                 else s = "s";
-                outrow["ColumnRepeatPeriod"] = "" + repeat + " Days/ " + period + " Time" + s;
+                outrow["ColumnRepeatPeriod"] = "" + repeat_period + " Days/ " + repeat_count + " Time" + s;
             }
             else outrow["ColumnRepeatPeriod"] = "Disabled";
 

@@ -67,19 +67,19 @@ namespace AuctionManager
 
             // Type codes are read by get_data_type and default_value: 0 bool, 1 int, 2 string, 3
             // decimal, 4 DateTime. Any other code maps to string.
-            type[i_pn] = 2;
-            type[i_number] = 2;
-            type[i_title] = 2;
-            type[i_reserve] = 3;
-            type[i_fpo] = 3;
-            type[i_offer_expiry] = 4;
-            type[i_date] = 4;
-            type[i_view_count] = 1;
-            type[i_haswatchers] = 0;
-            type[i_bidders_and_watchers] = 1;
-            type[i_topbid] = 3;
-            type[i_status] = 2;
-            type[i_id] = 1;
+            type[i_pn] = DataTypes.STRING;
+            type[i_number] = DataTypes.STRING;
+            type[i_title] = DataTypes.STRING;
+            type[i_reserve] = DataTypes.MONEY;
+            type[i_fpo] = DataTypes.MONEY;
+            type[i_offer_expiry] = DataTypes.DATE;
+            type[i_date] = DataTypes.DATE;
+            type[i_view_count] = DataTypes.INTEGER;
+            type[i_haswatchers] = DataTypes.BOOL;
+            type[i_bidders_and_watchers] = DataTypes.INTEGER;
+            type[i_topbid] = DataTypes.MONEY;
+            type[i_status] = DataTypes.STRING;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -117,23 +117,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -165,38 +165,38 @@ namespace AuctionManager
         /// </summary>
         public object default_value(int i)
         {
-            int x = 0;
+            int zero = 0;
             object o;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
-                o = (int)0;
+                o = 0;
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
-                o = (string)"";
+                o = "";
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
-                o = (decimal)x;
+                o = (decimal)zero;
             }
-            else if (type[i] == 5)
+            else if (type[i] == DataTypes.DOUBLE)
             {
-                o = (decimal)x;
+                o = (decimal)zero;
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
-                o = (bool)false;
+                o = false;
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 // DateTime columns default to the current local time at the moment of the call,
                 // not to a fixed value. Two calls give different values.
-                o = (DateTime)System.DateTime.Now;
+                o = System.DateTime.Now;
             }
             else
             {
-                o = (string)"";
+                o = "";
             }
 
 
@@ -276,13 +276,13 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, ListingQuestionsTableColumns.num_columns);
 
-            type[i_number] = 2;
-            type[i_date] = 4;
-            type[i_asked_by] = 2;
-            type[i_answered_by] = 2;
-            type[i_question] = 2;
-            type[i_answer] = 2;
-            type[i_id] = 1;
+            type[i_number] = DataTypes.STRING;
+            type[i_date] = DataTypes.DATE;
+            type[i_asked_by] = DataTypes.STRING;
+            type[i_answered_by] = DataTypes.STRING;
+            type[i_question] = DataTypes.STRING;
+            type[i_answer] = DataTypes.STRING;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -307,23 +307,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -350,36 +350,36 @@ namespace AuctionManager
 
         public object default_value(int i)
         {
-            int x = 0;
+            int zero = 0;
             object o;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
-                o = (int)0;
+                o = 0;
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
-                o = (string)"";
+                o = "";
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
-                o = (decimal)x;
+                o = (decimal)zero;
             }
-            else if (type[i] == 5)
+            else if (type[i] == DataTypes.DOUBLE)
             {
-                o = (decimal)x;
+                o = (decimal)zero;
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
-                o = (bool)false;
+                o = false;
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
-                o = (DateTime)System.DateTime.Now;
+                o = System.DateTime.Now;
             }
             else
             {
-                o = (string)"";
+                o = "";
             }
 
 
@@ -517,21 +517,21 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, SaleTableColumns.num_columns);
 
-            type[i_date] = 4;
-            type[i_label] = 2;
-            type[i_amount] = 3;
-            type[i_status] = 2;
-            type[i_name] = 2;
-            type[i_email] = 2;
-            type[i_tracking_num] = 2;
+            type[i_date] = DataTypes.DATE;
+            type[i_label] = DataTypes.STRING;
+            type[i_amount] = DataTypes.MONEY;
+            type[i_status] = DataTypes.STRING;
+            type[i_name] = DataTypes.STRING;
+            type[i_email] = DataTypes.STRING;
+            type[i_tracking_num] = DataTypes.STRING;
             // Code 7 maps to Object in this class's get_data_type, so the Flag column can hold a
             // value of any type.
             type[i_flag] = 7;
-            type[i_source] = 2;
-            type[i_shipping] = 2;
-            type[i_low_stock] = 0;
-            type[i_service_order] = 0;
-            type[i_id] = 1;
+            type[i_source] = DataTypes.STRING;
+            type[i_shipping] = DataTypes.STRING;
+            type[i_low_stock] = DataTypes.BOOL;
+            type[i_service_order] = DataTypes.BOOL;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -566,23 +566,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -692,18 +692,18 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, SalePartsTableColumns.num_columns);
 
-            type[i_pn] = 2;
-            type[i_desc] = 2;
-            type[i_reason] = 2;
-            type[i_quantity] = 1;
-            type[i_price] = 3;
+            type[i_pn] = DataTypes.STRING;
+            type[i_desc] = DataTypes.STRING;
+            type[i_reason] = DataTypes.STRING;
+            type[i_quantity] = DataTypes.INTEGER;
+            type[i_price] = DataTypes.MONEY;
             // Code 8 is used only here for Discount. get_data_type maps it to string, while the
             // other price columns use decimal.
             type[i_discount] = 8;
-            type[i_subtotal] = 3;
-            type[i_part_id] = 1;
-            type[i_price_type] = 1;
-            type[i_id] = 1;
+            type[i_subtotal] = DataTypes.MONEY;
+            type[i_part_id] = DataTypes.INTEGER;
+            type[i_price_type] = DataTypes.INTEGER;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -734,23 +734,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -869,25 +869,25 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, CardTableColumns.num_columns);
 
-            type[i_firstname] = 2;
-            type[i_lastname] = 2;
-            type[i_contact] = 2;
-            type[i_alias] = 2;
-            type[i_email] = 2;
-            type[i_phone] = 2;
-            type[i_cell] = 2;
-            type[i_fax] = 2;
-            type[i_address] = 2;
-            type[i_city] = 2;
-            type[i_country] = 2;
-            type[i_rural] = 0;
-            type[i_note] = 2;
-            type[i_account] = 0;
-            type[i_wholesale] = 0;
+            type[i_firstname] = DataTypes.STRING;
+            type[i_lastname] = DataTypes.STRING;
+            type[i_contact] = DataTypes.STRING;
+            type[i_alias] = DataTypes.STRING;
+            type[i_email] = DataTypes.STRING;
+            type[i_phone] = DataTypes.STRING;
+            type[i_cell] = DataTypes.STRING;
+            type[i_fax] = DataTypes.STRING;
+            type[i_address] = DataTypes.STRING;
+            type[i_city] = DataTypes.STRING;
+            type[i_country] = DataTypes.STRING;
+            type[i_rural] = DataTypes.BOOL;
+            type[i_note] = DataTypes.STRING;
+            type[i_account] = DataTypes.BOOL;
+            type[i_wholesale] = DataTypes.BOOL;
             // In this layout the Flag column is a plain bool, unlike the Flag column in
             // SaleTableColumns.
-            type[i_flag] = 0;
-            type[i_id] = 1;
+            type[i_flag] = DataTypes.BOOL;
+            type[i_id] = DataTypes.INTEGER;
 
 
             Array.Resize<int>(ref this.default_width, CardTableColumns.num_columns);
@@ -921,23 +921,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -1032,13 +1032,13 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, EmailTableColumns.num_columns);
 
-            type[i_time] = 4;
-            type[i_recipient] = 2;
-            type[i_address] = 2;
-            type[i_subject] = 2;
-            type[i_attachments] = 2;
-            type[i_sent_by] = 2;
-            type[i_id] = 1;
+            type[i_time] = DataTypes.DATE;
+            type[i_recipient] = DataTypes.STRING;
+            type[i_address] = DataTypes.STRING;
+            type[i_subject] = DataTypes.STRING;
+            type[i_attachments] = DataTypes.STRING;
+            type[i_sent_by] = DataTypes.STRING;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -1063,23 +1063,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -1189,22 +1189,22 @@ namespace AuctionManager
 
             // The Image column is typed int (code 1), not code 7. So the Byte branch in
             // get_data_type is not reached by any column this layout defines.
-            type[i_image] = 1;
-            type[i_pn] = 2;
-            type[i_group] = 2;
-            type[i_title] = 2;
-            type[i_start] = 3;
-            type[i_reserve] = 3;
-            type[i_buynow] = 3;
-            type[i_fpo] = 3;
-            type[i_listings] = 1;
-            type[i_length] = 1;
-            type[i_next_schedule] = 4;
-            type[i_stock] = 1;
-            type[i_stockmin] = 1;
-            type[i_images] = 1;
-            type[i_webshop_value] = 3;
-            type[i_id] = 1;
+            type[i_image] = DataTypes.INTEGER;
+            type[i_pn] = DataTypes.STRING;
+            type[i_group] = DataTypes.STRING;
+            type[i_title] = DataTypes.STRING;
+            type[i_start] = DataTypes.MONEY;
+            type[i_reserve] = DataTypes.MONEY;
+            type[i_buynow] = DataTypes.MONEY;
+            type[i_fpo] = DataTypes.MONEY;
+            type[i_listings] = DataTypes.INTEGER;
+            type[i_length] = DataTypes.INTEGER;
+            type[i_next_schedule] = DataTypes.DATE;
+            type[i_stock] = DataTypes.INTEGER;
+            type[i_stockmin] = DataTypes.INTEGER;
+            type[i_images] = DataTypes.INTEGER;
+            type[i_webshop_value] = DataTypes.MONEY;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -1242,23 +1242,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
@@ -1378,31 +1378,31 @@ namespace AuctionManager
 
             Array.Resize<int>(ref this.type, StockTableColumns.num_columns);
 
-            type[i_pn] = 2;
-            type[i_desc] = 2;
-            type[i_group] = 2;
-            type[i_built] = 0;
-            type[i_count] = 1;
-            type[i_operating] = 1;
-            type[i_min] = 1;
-            type[i_moq] = 1;
-            type[i_on_order] = 1;
-            type[i_leadtime] = 1;
-            type[i_supplier] = 2;
-            type[i_sell_quantity] = 1;
-            type[i_sales12] = 1;
-            type[i_sales6] = 1;
-            type[i_sales3] = 1;
-            type[i_avg_sale_price] = 3;
-            type[i_avg_purchase_price] = 3;
-            type[i_avg_profit] = 3;
+            type[i_pn] = DataTypes.STRING;
+            type[i_desc] = DataTypes.STRING;
+            type[i_group] = DataTypes.STRING;
+            type[i_built] = DataTypes.BOOL;
+            type[i_count] = DataTypes.INTEGER;
+            type[i_operating] = DataTypes.INTEGER;
+            type[i_min] = DataTypes.INTEGER;
+            type[i_moq] = DataTypes.INTEGER;
+            type[i_on_order] = DataTypes.INTEGER;
+            type[i_leadtime] = DataTypes.INTEGER;
+            type[i_supplier] = DataTypes.STRING;
+            type[i_sell_quantity] = DataTypes.INTEGER;
+            type[i_sales12] = DataTypes.INTEGER;
+            type[i_sales6] = DataTypes.INTEGER;
+            type[i_sales3] = DataTypes.INTEGER;
+            type[i_avg_sale_price] = DataTypes.MONEY;
+            type[i_avg_purchase_price] = DataTypes.MONEY;
+            type[i_avg_profit] = DataTypes.MONEY;
             // Avg Margin is typed string (code 2), unlike the decimal money columns. So sorting on
             // it compares text, not numbers.
-            type[i_avg_profit_percent] = 2;
-            type[i_total_value] = 3;
-            type[i_months_till_sold] = 1;
-            type[i_active] = 0;
-            type[i_id] = 1;
+            type[i_avg_profit_percent] = DataTypes.STRING;
+            type[i_total_value] = DataTypes.MONEY;
+            type[i_months_till_sold] = DataTypes.INTEGER;
+            type[i_active] = DataTypes.BOOL;
+            type[i_id] = DataTypes.INTEGER;
 
 
 
@@ -1443,23 +1443,23 @@ namespace AuctionManager
         {
             Type t;
 
-            if (type[i] == 1)
+            if (type[i] == DataTypes.INTEGER)
             {
                 t = typeof(int);
             }
-            else if (type[i] == 2)
+            else if (type[i] == DataTypes.STRING)
             {
                 t = typeof(string);
             }
-            else if (type[i] == 3)
+            else if (type[i] == DataTypes.MONEY)
             {
                 t = typeof(decimal);
             }
-            else if (type[i] == 0)
+            else if (type[i] == DataTypes.BOOL)
             {
                 t = typeof(bool);
             }
-            else if (type[i] == 4)
+            else if (type[i] == DataTypes.DATE)
             {
                 t = typeof(DateTime);
             }
