@@ -16,10 +16,10 @@ public class AttentionQue : IDisposable
     public DataTable itemsTable;
     public DataTable dataTable;
     // =========================================================================
-    public AttentionQue(DataTable i, DataTable d)
+    public AttentionQue(DataTable items, DataTable data)
     {
-        itemsTable = i;
-        dataTable = d;
+        itemsTable = items;
+        dataTable = data;
     }
     // =========================================================================
     public bool ShippingLabelExists(Database data, string label)
@@ -39,7 +39,7 @@ public class AttentionQue : IDisposable
                                                         " " + Environment.NewLine);
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
-                existing = j.Select("AttentionQueItems.QueID = " + (int)Constants.AttentionQueShippingLabelPrintTradesafe);
+                existing = j.Select("AttentionQueItems.QueID = " + Constants.AttentionQueShippingLabelPrintTradesafe);
 
                 for (int i = 0; i < existing.Length; i++)
                 {
@@ -68,7 +68,7 @@ public class AttentionQue : IDisposable
             {
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
-                existing = j.Select("(AttentionQueItems.QueID = " + (int)Constants.AttentionQueTrademeSale + ") " +
+                existing = j.Select("(AttentionQueItems.QueID = " + Constants.AttentionQueTrademeSale + ") " +
                                     "AND (AttentionQueData.TargetID = " + targetID + ")");
                 if (existing.Length > 0)
                     return true;
@@ -89,7 +89,7 @@ public class AttentionQue : IDisposable
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
                 // Question IDs are kept as text in Text2, hence the quotes around the value.
-                existing = j.Select("(AttentionQueItems.QueID = " + (int)Constants.AttentionQueTradeMeQuestion + ") " +
+                existing = j.Select("(AttentionQueItems.QueID = " + Constants.AttentionQueTradeMeQuestion + ") " +
                                     "AND (AttentionQueData.Text2 = '" + questionID + "')");
                 if (existing.Length > 0)
                     return true;
@@ -109,7 +109,7 @@ public class AttentionQue : IDisposable
             {
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
-                existing = j.Select("(AttentionQueItems.QueID = " + (int)Constants.AttentionQueWebshopSale + ") " +
+                existing = j.Select("(AttentionQueItems.QueID = " + Constants.AttentionQueWebshopSale + ") " +
                                     "AND (AttentionQueData.TargetID = " + targetID + ")");
                 if (existing.Length > 0)
                     return true;
@@ -130,7 +130,7 @@ public class AttentionQue : IDisposable
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
                 // Reminders are per user, so the same target may be queued once for each user.
-                existing = j.Select("(AttentionQueItems.QueID = " + (int)Constants.AttentionQueReminder + ") " +
+                existing = j.Select("(AttentionQueItems.QueID = " + Constants.AttentionQueReminder + ") " +
                                     "AND (AttentionQueData.TargetID = " + targetID + ") " +
                                     "AND (AttentionQueItems.UserID = " + userID + ")");
                 if (existing.Length > 0)
@@ -151,7 +151,7 @@ public class AttentionQue : IDisposable
             {
                 DataTable j = Ddb.JoinTables(itemsTable, dataTable,
                                              "ID", "QueItemID");
-                existing = j.Select("(AttentionQueItems.QueID = " + (int)Constants.AttentionQueFeedback + ") " +
+                existing = j.Select("(AttentionQueItems.QueID = " + Constants.AttentionQueFeedback + ") " +
                                     "AND (AttentionQueData.TargetID = " + targetID + ")");
                 if (existing.Length > 0)
                     return true;
@@ -207,10 +207,10 @@ public class AttentionQue : IDisposable
         return templateString.Replace("#", "" + quantity).Replace("*", s);
     }
     // =========================================================================
-    public string GenerateLabel(int id, string l, DataTable reminders)
+    public string GenerateLabel(int id, string label, DataTable reminders)
     {
         DataRow[] rows;
-        DataRow[] q, r = null;
+        DataRow[] dataRows, reminderRows = null;
 
         // Get the queItem based on the id
         rows = itemsTable.Select("ID = " + id);
@@ -219,38 +219,38 @@ public class AttentionQue : IDisposable
         if (rows.Length == 1)
         {
             int queID = Ddb.GetIntValue(rows[0], "QueID");
-            if (queID == (int)Constants.AttentionQueReminder)
+            if (queID == Constants.AttentionQueReminder)
             {
                 // For reminders, TargetID is the ID of the row in the reminders table.
-                r = reminders.Select("ID = " + rows[0]["TargetID"]);
-                if (r.Length == 1)
-                    return Strings.CapLength("" + r[0]["Text"], (int)Constants.MaximumReminderLabelLength, "...");
+                reminderRows = reminders.Select("ID = " + rows[0]["TargetID"]);
+                if (reminderRows.Length == 1)
+                    return Strings.CapLength("" + reminderRows[0]["Text"], Constants.MaximumReminderLabelLength, "...");
             }
-            else if (queID == (int)Constants.AttentionQueClosingAuctions ||
-                     queID == (int)Constants.AttentionQueClosingUnsold ||
-                     queID == (int)Constants.AttentionQueAnsweringQuestions)
+            else if (queID == Constants.AttentionQueClosingAuctions ||
+                     queID == Constants.AttentionQueClosingUnsold ||
+                     queID == Constants.AttentionQueAnsweringQuestions)
             {
-                return l;
+                return label;
             }
             else
             {
                 // Get all queItemData rows that belong to me as a group
-                q = dataTable.Select("QueItemID = " + id);
+                dataRows = dataTable.Select("QueItemID = " + id);
 
-                if (queID == (int)Constants.AttentionQueTradeMeQuestion)
-                    return QuantityLabelFromTemplate("# Unanswered Question*", q.Length);
+                if (queID == Constants.AttentionQueTradeMeQuestion)
+                    return QuantityLabelFromTemplate("# Unanswered Question*", dataRows.Length);
 
-                if (queID == (int)Constants.AttentionQueFeedback)
-                    return QuantityLabelFromTemplate("# New Feedback", q.Length);
+                if (queID == Constants.AttentionQueFeedback)
+                    return QuantityLabelFromTemplate("# New Feedback", dataRows.Length);
                     
-                if (queID == (int)Constants.AttentionQueTrademeSale)
-                    return QuantityLabelFromTemplate("# New Trademe Sale*", q.Length);
+                if (queID == Constants.AttentionQueTrademeSale)
+                    return QuantityLabelFromTemplate("# New Trademe Sale*", dataRows.Length);
 
-                if (queID == (int)Constants.AttentionQueWebshopSale)
-                    return QuantityLabelFromTemplate("# New Webshop Sale*", q.Length);
+                if (queID == Constants.AttentionQueWebshopSale)
+                    return QuantityLabelFromTemplate("# New Webshop Sale*", dataRows.Length);
 
-                if (queID == (int)Constants.AttentionQueShippingLabelPrintTradesafe)
-                    return QuantityLabelFromTemplate("Print # Shipping Label*", q.Length);
+                if (queID == Constants.AttentionQueShippingLabelPrintTradesafe)
+                    return QuantityLabelFromTemplate("Print # Shipping Label*", dataRows.Length);
             }
         }
 
@@ -259,11 +259,11 @@ public class AttentionQue : IDisposable
     // =========================================================================
     public string GenerateReminderLabel(int id, DataTable reminders)
     {
-        DataRow[] r = null;
+        DataRow[] reminderRows = null;
 
-        r = reminders.Select("ID = " + id);
-        if (r.Length == 1)
-            return Strings.CapLength("" + r[0]["Text"], (int)Constants.MaximumReminderLabelLength, "...");
+        reminderRows = reminders.Select("ID = " + id);
+        if (reminderRows.Length == 1)
+            return Strings.CapLength("" + reminderRows[0]["Text"], Constants.MaximumReminderLabelLength, "...");
         else
             return "";
     }

@@ -59,8 +59,7 @@ public class AuctionOptions : IDisposable
 
 		// The last load time starts at construction time, so a fresh set of options counts as just
 		// loaded.
-		DateTime placeholder_1 = DateTime.Now;
-		last_load_time = placeholder_1;
+		last_load_time = DateTime.Now;
 		check_balance = true;
 	}
 

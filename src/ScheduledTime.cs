@@ -46,10 +46,10 @@ public partial class ScheduledTime : IDisposable
 		return true;
 	}
 
-	public ScheduledTime(DateTime new_dt, TimeSpan ts, bool new_recurring, bool new_enabled)
+	public ScheduledTime(DateTime new_dt, TimeSpan new_frequency, bool new_recurring, bool new_enabled)
 	{
 		this.dt = new_dt;
-		this.frequency = ts;
+		this.frequency = new_frequency;
 		this.recurring = new_recurring;
 		this.enabled = new_enabled;
 		this.text = totext();

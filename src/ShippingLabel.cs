@@ -11,12 +11,12 @@ public class ShippingLabel : IDisposable
     }
 
     /// <summary>
-    /// Copies both fields from l. A null l throws NullReferenceException.
+    /// Copies both fields from source. A null source throws NullReferenceException.
     /// </summary>
-    public ShippingLabel(ShippingLabel l)
+    public ShippingLabel(ShippingLabel source)
     {
-        name = l.name;
-        address = l.address;
+        name = source.name;
+        address = source.address;
     }
 
     protected virtual void Dispose(bool disposing)

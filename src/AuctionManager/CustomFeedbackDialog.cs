@@ -187,15 +187,15 @@ namespace AuctionManager
             // also the fallback.
             if (RadioButton_FBBad.Checked)
             {
-                FeedbackType = 2;
+                FeedbackType = Trademe.Feedback.Negative;
             }
             else if (RadioButton_FBNeutral.Checked)
             {
-                FeedbackType = 1;
+                FeedbackType = Trademe.Feedback.Neutral;
             }
             else
             {
-                FeedbackType = 0;
+                FeedbackType = Trademe.Feedback.Positive;
             }
         }
     }

@@ -1152,8 +1152,8 @@ namespace AuctionManager
 			expression += "))";
 
 			expression = expression + " AND "
-				+ "(" + prefix + "Status <> " + (int)Sale.Status.Cancelled
-				+ ") AND (" + prefix + "Status <> " + (int)Sale.Status.Quote + ") AND (("
+				+ "(" + prefix + "Status <> " + Sale.Status.Cancelled
+				+ ") AND (" + prefix + "Status <> " + Sale.Status.Quote + ") AND (("
 				+ prefix + "IsServiceOrder IS NULL) OR (" + prefix + "IsServiceOrder = 0))";
 
 			// Status filter entries are ordered by status, so index n keeps sales at status n or
@@ -1224,7 +1224,6 @@ namespace AuctionManager
 			// series is returned instead of throwing.
 			lock (data.databaseDataSet)
 			{
-				res = null;
 				try
 				{
 					res = Utilities.Ddb.JoinTables(data.databaseDataSet.Sales, data.databaseDataSet.SaleParts, "ID", "SaleID", part_expression);
@@ -1272,7 +1271,7 @@ namespace AuctionManager
 				DataRow[] rws = null;
 				string info_text = null;
 
-				if (graph_type == 2)
+				if (graph_type == (int)SoldPartsTimelineType.Weekly)
 				{
 					// One bucket per week from the week of filter_date_from through the week of
 					// filter_date_to, inclusive.
@@ -1281,10 +1280,9 @@ namespace AuctionManager
 					// Moves back to the first day of the week holding filter_date_from, so that
 					// the first bucket is a whole week. For example, if DayOfWeek returns 3, the
 					// start moves back three days.
-					DateTime last_week = options.reports.filter_date_from.Date.AddDays(-Utilities.Time.DayOfWeek(options.reports.filter_date_from));
-					DateTime current_time = last_week;
+					DateTime first_period_start = options.reports.filter_date_from.Date.AddDays(-Utilities.Time.DayOfWeek(options.reports.filter_date_from));
+					DateTime current_time = first_period_start;
 					Array.Resize<int>(ref sales_quantities, graph_length);
-					current_time = last_week;
 					for (i = 0; i < graph_length; i++)
 					{
 						graph_data[i] = new CustomControls.SmartGraph.GraphValue();
@@ -1309,8 +1307,8 @@ namespace AuctionManager
 					DataRow[] sources = data.databaseDataSet.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text + "'");
 					if (sources.Length != 0) conditions += " AND (Left.Sales.Source = " + sources[0]["ID"] + ")";
 
-					conditions += " AND (Left.Sales.Status <> " + (int)Sale.Status.Cancelled + ") AND (Left.Sales.Status <> " + (int)Sale.Status.Quote + ") AND ((Left.Sales.IsServiceOrder IS NULL) OR (Left.Sales.IsServiceOrder = 0))";
-					if (data_type == 3) conditions += " AND (Stock.AveragePurchasePrice IS NOT NULL)";
+					conditions += " AND (Left.Sales.Status <> " + Sale.Status.Cancelled + ") AND (Left.Sales.Status <> " + Sale.Status.Quote + ") AND ((Left.Sales.IsServiceOrder IS NULL) OR (Left.Sales.IsServiceOrder = 0))";
+					if (data_type == (int)SoldPartsGraphType.AverageProfit) conditions += " AND (Stock.AveragePurchasePrice IS NOT NULL)";
 
 					rws = res.Select(conditions);
 					for (i = 0; i < rws.Length; i++)
@@ -1318,11 +1316,11 @@ namespace AuctionManager
 						if (status_updater != null) this.Invoke(status_updater, new object[2] { "Getting data...", i * 80 / rws.Length + 5 });
 						// Buckets are counted in weeks from the start of the week holding
 						// filter_date_from, which matches how the labels were laid out above.
-						int graph_index = Utilities.Time.DiffWeeks(last_week, (DateTime)rws[i]["Left.Sales.Date"]);
+						int graph_index = Utilities.Time.DiffWeeks(first_period_start, (DateTime)rws[i]["Left.Sales.Date"]);
 						if (graph_data[graph_index].Value == CustomControls.SmartGraph.GraphValue.InvalidValue)
 							graph_data[graph_index].Value = 0.0;
 
-						if (data_type == 0)
+						if (data_type == (int)SoldPartsGraphType.Count)
 						{
 							// Count, turnover and profit are summed directly, while the average
 							// modes also keep a quantity for each bucket so they can be divided in
@@ -1330,22 +1328,22 @@ namespace AuctionManager
 							graph_data[graph_index].Value += (int)rws[i]["Left.SaleParts.Quantity"];
 							total += (int)rws[i]["Left.SaleParts.Quantity"];
 						}
-						else if (data_type == 2)
+						else if (data_type == (int)SoldPartsGraphType.AveragePrice)
 						{
 							graph_data[graph_index].Value += (double)(decimal)rws[i]["Left.Subtotal"] / tax_rate;
 							sales_quantities[graph_index] += (int)rws[i]["Left.SaleParts.Quantity"];
 						}
-						else if (data_type == 3 || data_type == 4)
+						else if (data_type == (int)SoldPartsGraphType.AverageProfit || data_type == (int)SoldPartsGraphType.TotalProfit)
 						{
 							if (rws[i]["PurchaseTotal"] != DBNull.Value)
 							{
 								double sales_subtotal = (double)(decimal)rws[i]["Left.Subtotal"];
 								double purchase_cost = (double)(decimal)rws[i]["PurchaseTotal"];
-								graph_data[graph_index].Value += ((double)sales_subtotal / tax_rate) - purchase_cost;
+								graph_data[graph_index].Value += (sales_subtotal / tax_rate) - purchase_cost;
 								sales_quantities[graph_index] += (int)rws[i]["Left.SaleParts.Quantity"];
 							}
 						}
-						else if (data_type == 1)
+						else if (data_type == (int)SoldPartsGraphType.TotalValue)
 						{
 							graph_data[graph_index].Value += (double)(decimal)rws[i]["Left.Subtotal"] / tax_rate;
 							total += (int)rws[i]["Left.SaleParts.Quantity"];
@@ -1355,15 +1353,15 @@ namespace AuctionManager
 					info_text = "";
 					for (int j = 0; j < graph_data.Length; j++)
 					{
-						if (data_type == 0)
+						if (data_type == (int)SoldPartsGraphType.Count)
 						{
 							info_text = "There were a total of " + graph_data[j].Value + " parts sold ";
 						}
-						else if (data_type == 2)
+						else if (data_type == (int)SoldPartsGraphType.AveragePrice)
 						{
 							// For the average modes, the part total is counted only in this second
 							// pass. Count and turnover already added to total in the first loop.
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							if (sales_quantities[j] > 0)
 							{
 								// Average price
@@ -1377,9 +1375,9 @@ namespace AuctionManager
 								graph_data[j].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
 							}
 						}
-						else if (data_type == 3)
+						else if (data_type == (int)SoldPartsGraphType.AverageProfit)
 						{
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							// In weekly mode, only buckets with a positive total profit are
 							// averaged. A loss-making week becomes an invalid point, unlike
 							// monthly mode, which checks the quantity instead.
@@ -1395,16 +1393,16 @@ namespace AuctionManager
 								graph_data[j].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
 							}
 						}
-						else if (data_type == 1)
+						else if (data_type == (int)SoldPartsGraphType.TotalValue)
 						{
 							if (graph_data[j].Value != CustomControls.SmartGraph.GraphValue.InvalidValue) total_dollars += (decimal)graph_data[j].Value;
 							decimal dollars_in = (decimal)((float)graph_data[j].Value * tax_rate);
 							decimal dollars_ex = (decimal)graph_data[j].Value;
 							info_text = "The turnover was " + Utilities.Strings.Decimal2DollarString(dollars_ex) + " (" + Utilities.Strings.Decimal2DollarString(dollars_in) + " incl GST) ";
 						}
-						else if (data_type == 4)
+						else if (data_type == (int)SoldPartsGraphType.TotalProfit)
 						{
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							if (graph_data[j].Value != CustomControls.SmartGraph.GraphValue.InvalidValue) total_dollars += (decimal)graph_data[j].Value;
 							decimal profit = (decimal)graph_data[j].Value;
 							info_text = "The profit was " + Utilities.Strings.Decimal2DollarString(profit) + " ";
@@ -1424,7 +1422,7 @@ namespace AuctionManager
 					}
 
 				}
-				else if (graph_type == 3)
+				else if (graph_type == (int)SoldPartsTimelineType.Monthly)
 				{
 					// One bucket per calendar month, inclusive of both ends. For example, 15 Jan
 					// to 3 Mar gives 3 buckets.
@@ -1432,10 +1430,9 @@ namespace AuctionManager
 					Array.Resize<CustomControls.SmartGraph.GraphValue>(ref graph_data, graph_length);
 					// Monthly buckets start on the first of the month holding filter_date_from,
 					// even though the query itself starts at filter_date_from.
-					DateTime last_week = new DateTime(options.reports.filter_date_from.Year, options.reports.filter_date_from.Month, 1);
-					DateTime current_time = last_week;
+					DateTime first_period_start = new DateTime(options.reports.filter_date_from.Year, options.reports.filter_date_from.Month, 1);
+					DateTime current_time = first_period_start;
 					Array.Resize<int>(ref sales_quantities, graph_length);
-					current_time = last_week;
 					for (i = 0; i < graph_length; i++)
 					{
 						graph_data[i] = new CustomControls.SmartGraph.GraphValue();
@@ -1456,38 +1453,38 @@ namespace AuctionManager
 					DataRow[] sources = data.databaseDataSet.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text + "'");
 					if (sources.Length != 0) conditions += " AND (Left.Sales.Source = " + sources[0]["ID"] + ")";
 
-					conditions += " AND (Left.Sales.Status <> " + (int)Sale.Status.Cancelled + ") AND (Left.Sales.Status <> " + (int)Sale.Status.Quote + ") AND ((Left.Sales.IsServiceOrder IS NULL) OR (Left.Sales.IsServiceOrder = 0))";
-					if (data_type == 3) conditions += " AND (Stock.AveragePurchasePrice IS NOT NULL)";
+					conditions += " AND (Left.Sales.Status <> " + Sale.Status.Cancelled + ") AND (Left.Sales.Status <> " + Sale.Status.Quote + ") AND ((Left.Sales.IsServiceOrder IS NULL) OR (Left.Sales.IsServiceOrder = 0))";
+					if (data_type == (int)SoldPartsGraphType.AverageProfit) conditions += " AND (Stock.AveragePurchasePrice IS NOT NULL)";
 
 					rws = res.Select(conditions);
 					for (i = 0; i < rws.Length; i++)
 					{
 						if (status_updater != null) this.Invoke(status_updater, new object[2] { "Getting data...", i * 80 / rws.Length + 5 });
-						int graph_index = Utilities.Time.DiffMonths(last_week, (DateTime)rws[i]["Left.Sales.Date"]);
+						int graph_index = Utilities.Time.DiffMonths(first_period_start, (DateTime)rws[i]["Left.Sales.Date"]);
 						if (graph_data[graph_index].Value == CustomControls.SmartGraph.GraphValue.InvalidValue)
 							graph_data[graph_index].Value = 0.0;
 
-						if (data_type == 0)
+						if (data_type == (int)SoldPartsGraphType.Count)
 						{
 							graph_data[graph_index].Value += (int)rws[i]["Left.SaleParts.Quantity"];
 							total += (int)rws[i]["Left.SaleParts.Quantity"];
 						}
-						else if (data_type == 2)
+						else if (data_type == (int)SoldPartsGraphType.AveragePrice)
 						{
 							graph_data[graph_index].Value += (double)(decimal)rws[i]["Left.Subtotal"] / tax_rate;
 							sales_quantities[graph_index] += (int)rws[i]["Left.SaleParts.Quantity"];
 						}
-						else if (data_type == 3 || data_type == 4)
+						else if (data_type == (int)SoldPartsGraphType.AverageProfit || data_type == (int)SoldPartsGraphType.TotalProfit)
 						{
 							if (rws[i]["PurchaseTotal"] != DBNull.Value)
 							{
 								double sales_subtotal = (double)(decimal)rws[i]["Left.Subtotal"];
 								double purchase_cost = (double)(decimal)rws[i]["PurchaseTotal"];
-								graph_data[graph_index].Value += ((double)sales_subtotal / tax_rate) - purchase_cost;
+								graph_data[graph_index].Value += (sales_subtotal / tax_rate) - purchase_cost;
 								sales_quantities[graph_index] += (int)rws[i]["Left.SaleParts.Quantity"];
 							}
 						}
-						else if (data_type == 1)
+						else if (data_type == (int)SoldPartsGraphType.TotalValue)
 						{
 							graph_data[graph_index].Value += (double)(decimal)rws[i]["Left.Subtotal"] / tax_rate;
 							total += (int)rws[i]["Left.SaleParts.Quantity"];
@@ -1497,13 +1494,13 @@ namespace AuctionManager
 					info_text = "";
 					for (int j = 0; j < graph_data.Length; j++)
 					{
-						if (data_type == 0)
+						if (data_type == (int)SoldPartsGraphType.Count)
 						{
 							info_text = "There were a total of " + graph_data[j].Value + " parts sold ";
 						}
-						else if (data_type == 2)
+						else if (data_type == (int)SoldPartsGraphType.AveragePrice)
 						{
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							if (sales_quantities[j] > 0)
 							{
 								// Average price
@@ -1517,9 +1514,9 @@ namespace AuctionManager
 								graph_data[j].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
 							}
 						}
-						else if (data_type == 3)
+						else if (data_type == (int)SoldPartsGraphType.AverageProfit)
 						{
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							if (sales_quantities[j] > 0)
 							{
 								// Average profit (excl. GST)
@@ -1532,16 +1529,16 @@ namespace AuctionManager
 								graph_data[j].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
 							}
 						}
-						else if (data_type == 1)
+						else if (data_type == (int)SoldPartsGraphType.TotalValue)
 						{
 							if (graph_data[j].Value != CustomControls.SmartGraph.GraphValue.InvalidValue) total_dollars += (decimal)graph_data[j].Value;
 							decimal dollars_in = (decimal)((float)graph_data[j].Value * tax_rate);
 							decimal dollars_ex = (decimal)graph_data[j].Value;
 							info_text = "The turnover was " + Utilities.Strings.Decimal2DollarString(dollars_ex) + " (" + Utilities.Strings.Decimal2DollarString(dollars_in) + " incl GST) ";
 						}
-						else if (data_type == 4)
+						else if (data_type == (int)SoldPartsGraphType.TotalProfit)
 						{
-							total += (int)sales_quantities[j];
+							total += sales_quantities[j];
 							if (graph_data[j].Value != CustomControls.SmartGraph.GraphValue.InvalidValue) total_dollars += (decimal)graph_data[j].Value;
 							decimal profit = (decimal)graph_data[j].Value;
 							info_text = "The profit was " + Utilities.Strings.Decimal2DollarString(profit) + " ";
@@ -1574,14 +1571,14 @@ namespace AuctionManager
 				}
 
 				Label_Reports5Total.Text = total + " parts are included";
-				if (data_type == 1)
+				if (data_type == (int)SoldPartsGraphType.TotalValue)
 				{
 					// The total is rounded through float before display, so very large totals lose
 					// precision in cents.
-					decimal inc = (decimal)(float)total_dollars;
-					Label_Reports5Total.Text += " (A total of " + Utilities.Strings.Decimal2DollarString(inc, 0) + " + GST)";
+					decimal turnover = (decimal)(float)total_dollars;
+					Label_Reports5Total.Text += " (A total of " + Utilities.Strings.Decimal2DollarString(turnover, 0) + " + GST)";
 				}
-				else if (data_type == 4)
+				else if (data_type == (int)SoldPartsGraphType.TotalProfit)
 				{
 					decimal profit = (decimal)(float)total_dollars;
 					Label_Reports5Total.Text += " (A profit of " + Utilities.Strings.Decimal2DollarString(profit, 0) + " + GST)";
@@ -1729,19 +1726,18 @@ namespace AuctionManager
 				}
 				// Get the current stock on hand
 				if (data_type == (int)PurchasesGraphType.StockCount)
-					stock_items = (int)Utilities.Ddb.ComputeInt(data.databaseDataSet.Stock, "SUM(Count)", expression_parts);
+					stock_items = Utilities.Ddb.ComputeInt(data.databaseDataSet.Stock, "SUM(Count)", expression_parts);
 			}
 			else
 			{
 				// Without a part filter, stock is summed over all parts. This is needed when the
 				// stock-count walk below starts from the current stock.
-				stock_items = (int)Utilities.Ddb.ComputeInt(data.databaseDataSet.Stock, "SUM(Count)", "");
+				stock_items = Utilities.Ddb.ComputeInt(data.databaseDataSet.Stock, "SUM(Count)", "");
 			}
 
 			DataTable res = null;
 			lock (data.databaseDataSet)
 			{
-				res = null;
 				try
 				{
 					res = Utilities.Ddb.JoinTables(data.databaseDataSet.PurchaseOrders, data.databaseDataSet.PurchaseOrderParts, "ID", "PurchaseOrderID", expression_items);
@@ -1764,10 +1760,9 @@ namespace AuctionManager
 			Array.Resize<CustomControls.SmartGraph.GraphValue>(ref graph_data, 0);
 			graph_length = Utilities.Time.DiffMonths(options.reports.filter_date_from, options.reports.filter_date_to) + 1;
 			Array.Resize<CustomControls.SmartGraph.GraphValue>(ref graph_data, graph_length);
-			DateTime last_week = new DateTime(options.reports.filter_date_from.Year, options.reports.filter_date_from.Month, 1);
-			DateTime current_time = last_week;
+			DateTime first_period_start = new DateTime(options.reports.filter_date_from.Year, options.reports.filter_date_from.Month, 1);
+			DateTime current_time = first_period_start;
 			Array.Resize<int>(ref purchase_quantities, graph_length);
-			current_time = last_week;
 			for (i = 0; i < graph_length; i++)
 			{
 				graph_data[i] = new CustomControls.SmartGraph.GraphValue();
@@ -1786,13 +1781,13 @@ namespace AuctionManager
 			conditions += " AND (PurchaseOrders.Date <= " + Utilities.Expression.DateTime(date_to) + "))";
 
 			// Only orders whose items were received or that are complete count as purchases.
-			conditions += " AND ((PurchaseOrders.Status = " + (int)PurchaseOrder.Status.ItemsReceived + ") OR (PurchaseOrders.Status = " + (int)PurchaseOrder.Status.Complete +  "))";
+			conditions += " AND ((PurchaseOrders.Status = " + PurchaseOrder.Status.ItemsReceived + ") OR (PurchaseOrders.Status = " + PurchaseOrder.Status.Complete +  "))";
 
 			rws = res.Select(conditions);
 			for (i = 0; i < rws.Length; i++)
 			{
 				if (status_updater != null) this.Invoke(status_updater, new object[2] { "Getting data...", i * 80 / rws.Length + 5 });
-				int graph_index = Utilities.Time.DiffMonths(last_week, (DateTime)rws[i]["PurchaseOrders.Date"]);
+				int graph_index = Utilities.Time.DiffMonths(first_period_start, (DateTime)rws[i]["PurchaseOrders.Date"]);
 				if (graph_data[graph_index].Value == CustomControls.SmartGraph.GraphValue.InvalidValue)
 					graph_data[graph_index].Value = 0.0;
 
@@ -1804,7 +1799,7 @@ namespace AuctionManager
 				{
 					decimal price = Utilities.Ddb.GetDecimalValue(rws[i], "Cost");
 					graph_data[graph_index].Value += (double)price * (double)Utilities.Ddb.GetIntValue(rws[i], "PurchaseOrderParts.ReceivedQuantity");
-					total_dollars += (decimal)Utilities.Ddb.GetIntValue(rws[i], "PurchaseOrderParts.ReceivedQuantity") * (decimal)Utilities.Ddb.GetDecimalValue(rws[i], "Cost");
+					total_dollars += (decimal)Utilities.Ddb.GetIntValue(rws[i], "PurchaseOrderParts.ReceivedQuantity") * Utilities.Ddb.GetDecimalValue(rws[i], "Cost");
 				}
 				else if (data_type == (int)PurchasesGraphType.AveragePrice)
 				{
@@ -1904,8 +1899,7 @@ namespace AuctionManager
 				Label_Reports6Total.Text = "A total of " + total + " items are included.";
 			else if (data_type == (int)PurchasesGraphType.PurchaseCost)
 			{
-				decimal dollars = (decimal)total_dollars;
-				Label_Reports6Total.Text = "A total of " + Utilities.Strings.Decimal2DollarString(dollars, 0) + " was spent.";
+				Label_Reports6Total.Text = "A total of " + Utilities.Strings.Decimal2DollarString(total_dollars, 0) + " was spent.";
 			}
 
 			return graph_data;

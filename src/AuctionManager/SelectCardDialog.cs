@@ -89,7 +89,6 @@ namespace AuctionManager
             int i;
             DataRow[] rows = null;
             string search;
-            rows = null;
             // Input is disabled during the refill so that no typing, selection or closing acts on
             // a half-filled table.
             TextBox_Filter.Enabled = false;
@@ -107,13 +106,13 @@ namespace AuctionManager
             // yields decides which cards are listed.
             search = data.Expressions.CardsTextToExpression(TextBox_Filter.Text);
             rows = data.databaseDataSet.Cards.Select(search);
-            // Progress is reported about every hundredth of the rows; for 250 rows, ii = 250 / 100
-            // + 1 = 3, so every third row updates the bar. The +1 keeps ii at least 1 when there
+            // Progress is reported about every hundredth of the rows; for 250 rows, progressStep = 250 / 100
+            // + 1 = 3, so every third row updates the bar. The +1 keeps progressStep at least 1 when there
             // are fewer than 100 rows, so the modulo never divides by zero.
-            int ii = rows.Length / 100 + 1;
+            int progressStep = rows.Length / 100 + 1;
             for (i = 0; i < rows.Length; i++)
             {
-                if (i % ii == 0)
+                if (i % progressStep == 0)
                 {
                     setProgress((i * 100) / (rows.Length));
                 }
@@ -548,7 +547,7 @@ namespace AuctionManager
         }
         #endregion
 
-        private delegate void eventDelegate(object p0, EventArgs p1);
+        private delegate void eventDelegate(object sender, EventArgs e);
         private void filter_timer_function(Object sender, EventArgs e)
         {
             Object[] eventArg = new Object[2];

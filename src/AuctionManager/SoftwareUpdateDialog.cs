@@ -53,7 +53,7 @@ namespace AuctionManager
                 if (download_quit)
                 {
                     WebInterface.Abort();
-                    IDisposable disposable = (object)w as IDisposable;
+                    IDisposable disposable = w as IDisposable;
                     if (disposable != null)
                         disposable.Dispose();
                     return;

@@ -47,8 +47,7 @@ namespace AuctionManager
 		private System.ComponentModel.Container components;
 
 		private string shipping_options_list_item(DataRow row) {
-			string s = Utilities.Strings.Decimal2DollarString((decimal)row["Cost"]) + " " + row["Text"];
-			return s;
+			return Utilities.Strings.Decimal2DollarString((decimal)row["Cost"]) + " " + row["Text"];
 		}
 		private void load_tm_shipping_options_list()
 		{
@@ -349,7 +348,7 @@ namespace AuctionManager
 			new_row["Text"] = "New Shipping Option";
 			new_row["Cost"] = (decimal)0;		// any idea why i'm getting an error if I
 												// do this directly so I need to convert to decimal?!
-			new_row["ShippingMethodID"] = (int)0;
+			new_row["ShippingMethodID"] = 0;
 			new_row["Deleted"] = false;
 
 			this.data.databaseDataSet.TMShippingOptions.Rows.Add (new_row);
@@ -433,7 +432,7 @@ namespace AuctionManager
 			DataRow new_row;
 			string new_text;
 			decimal new_cost;
-			int selection;
+			int top_index;
 
 			new_row = null;
 
@@ -484,17 +483,17 @@ namespace AuctionManager
 					if (this.ComboBox_ShippingMethod.SelectedIndex >= 0)
 						rows[0]["ShippingMethodID"] = (int)this.data.databaseDataSet.ShippingMethods.Rows[this.ComboBox_ShippingMethod.SelectedIndex]["ID"];
 					else
-						rows[0]["ShippingMethodID"] = (int)-1;
+						rows[0]["ShippingMethodID"] = -1;
 
 					this.editing = true;
 
 					// Replacing the item text can scroll the list and raise selection events, so
 					// TopIndex is restored with editing set.
-					selection = this.ListBox_ShippingOptions.TopIndex;
+					top_index = this.ListBox_ShippingOptions.TopIndex;
 
 					this.ListBox_ShippingOptions.Items[this.current_index] = shipping_options_list_item (rows[0]);
 
-					this.ListBox_ShippingOptions.TopIndex = selection;
+					this.ListBox_ShippingOptions.TopIndex = top_index;
 
 					this.editing = false;
 				}

@@ -416,8 +416,8 @@ namespace AuctionManager
 		private void CurrentTMAuctionsTable_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
 		{	
 			int compare_to = 0;
-			decimal c;
-			DateTime listing_date, compare_date, t;
+			decimal bid;
+			DateTime listing_date, compare_date, tomorrow;
 			
 			try
 			{
@@ -433,10 +433,10 @@ namespace AuctionManager
 				}
 				else
 				{
-					c = (decimal)CurrentTMAuctionsTable.Rows[e.RowIndex].Cells[catcinfo.label(CurrentAuctionTableColumns.i_bid)].Value;
+					bid = (decimal)CurrentTMAuctionsTable.Rows[e.RowIndex].Cells[catcinfo.label(CurrentAuctionTableColumns.i_bid)].Value;
 
 					// compare_to is always 0, so any bid above zero gives the bid colour.
-					if (c > compare_to)
+					if (bid > compare_to)
 					{
 						if (options.trademe.colour_currentbid_enabled == true)
 							CurrentTMAuctionsTable.Rows[e.RowIndex].DefaultCellStyle.BackColor = options.trademe.colour_currentbid;
@@ -450,8 +450,8 @@ namespace AuctionManager
 						// The cutoff is midnight at the start of tomorrow. For example, at 15:00
 						// on the 3rd the cutoff is 00:00 on the 4th, so any listing closing before
 						// then counts as closing soon.
-						t = DateTime.Now.AddDays(1);
-						compare_date = new DateTime(t.Year, t.Month, t.Day);
+						tomorrow = DateTime.Now.AddDays(1);
+						compare_date = new DateTime(tomorrow.Year, tomorrow.Month, tomorrow.Day);
 
 						// The closing colour only applies when the row has neither questions nor
 						// bids, because those checks above win first.
@@ -482,13 +482,13 @@ namespace AuctionManager
 			DataRow[] cards;
 			string buyer, address;
 			string sale_string;
-			bool feedback, has_sales;
+			bool feedback_placed, has_sales;
 			DataRow[] dr = null;
 			
 			try
 			{			
 				has_sales = false;
-				feedback = false;
+				feedback_placed = false;
 				address = "";
 				buyer = "";
 				number = "";
@@ -503,7 +503,7 @@ namespace AuctionManager
 
 				if (sales.Length > 0)
 				{
-					feedback = (bool)sales[0]["FBPlaced"];
+					feedback_placed = (bool)sales[0]["FBPlaced"];
 					address = (string)sales[0]["BuyerAddress"];
 					buyer = (string)sales[0]["BuyerName"];
 					number = (string)sales[0]["Number"];
@@ -511,7 +511,7 @@ namespace AuctionManager
 			
 				// The feedback highlight is only looked up while feedback has not been placed.
 				// Once it is placed, the row falls through to the address colouring.
-				if(feedback == false)
+				if(feedback_placed == false)
 				{
 				
 					// The buyer is matched to a card by alias. When no sold listing row is found,
@@ -523,7 +523,7 @@ namespace AuctionManager
 						// Only sales that reached Shipped or later and were not cancelled count.
 						// This is a numeric comparison, so it relies on the order of the
 						// Sale.Status values.
-						sale_string = "(CardID = " +  (int)cards[0]["ID"] + ")" + " AND (Status >= " + (int)Sale.Status.Shipped + ")" + " AND (Status <> " + (int)Sale.Status.Cancelled + ")";
+						sale_string = "(CardID = " +  (int)cards[0]["ID"] + ")" + " AND (Status >= " + Sale.Status.Shipped + ")" + " AND (Status <> " + Sale.Status.Cancelled + ")";
 						// The listing number is matched as a substring inside the sale's Number
 						// field. Quotes are doubled so that the DataTable.Select filter stays well
 						// formed.

@@ -96,7 +96,7 @@ namespace ValteRen
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool OpenPort(bool msg)
+        public bool OpenPort(bool show_message)
         {
             try
             {
@@ -106,19 +106,19 @@ namespace ValteRen
                 port.Open();
             }
             catch(InvalidOperationException) {
-                if(msg) MessageBox.Show("The port '" + port.PortName + "' is in use","COM Error");
+                if(show_message) MessageBox.Show("The port '" + port.PortName + "' is in use","COM Error");
                 return(false);
             }
             catch(UnauthorizedAccessException ex) {
-                if(msg) MessageBox.Show("Access to port '" + port.PortName + "' is denied.\n"+ex.ToString(),"COM Error");
+                if(show_message) MessageBox.Show("Access to port '" + port.PortName + "' is denied.\n"+ex.ToString(),"COM Error");
                 return(false);
             }
             catch(ArgumentException) {
-                if(msg) MessageBox.Show("The port name '" + port.PortName + "' is invalid","COM Error");
+                if(show_message) MessageBox.Show("The port name '" + port.PortName + "' is invalid","COM Error");
                 return(false);
             }
             catch(IOException ex) {
-                if(msg) MessageBox.Show("An error occured while opening " + port.PortName + " (" + ex.Message + ")","COM Error");
+                if(show_message) MessageBox.Show("An error occured while opening " + port.PortName + " (" + ex.Message + ")","COM Error");
                 return(false);
             }
 
@@ -128,7 +128,7 @@ namespace ValteRen
         //
         //  CLOSE PORT
         //
-        public void ClosePort(bool msg)
+        public void ClosePort(bool show_message)
         {
             if(port.IsOpen)
             {
@@ -140,7 +140,7 @@ namespace ValteRen
                     port.Close();
                 }
                 catch(Exception) {
-                    if(msg) MessageBox.Show("An error occured while closing " + port.PortName,"COM Error");
+                    if(show_message) MessageBox.Show("An error occured while closing " + port.PortName,"COM Error");
                 }
             }
         }
@@ -220,7 +220,7 @@ namespace ValteRen
                 data[2] = (byte)'A';
             else
                 data[2] = (byte)'N';
-            data[3] = (byte)0;      // No data
+            data[3] = 0;      // No data
             // The result is ignored; on a write failure only error is set to 5.
             SendPacket(data);
         }
@@ -294,7 +294,6 @@ namespace ValteRen
         [return: MarshalAs(UnmanagedType.U1)]
         public bool WaitForSilence(int timeout)
         {
-            Exception ex=null;
             bool active;
             
             // Each pass sleeps 10 ms but takes only 1 from timeout, and the loop stops when
@@ -320,8 +319,7 @@ namespace ValteRen
                             port.ReadByte();
                     }
                     catch(Exception e) {
-                        ex = e;
-                        MessageBox.Show(ex.ToString(), "COM Error");
+                        MessageBox.Show(e.ToString(), "COM Error");
                         ClosePort(false);
                         return(false);
                     }
@@ -361,7 +359,7 @@ namespace ValteRen
                         for(n = 0; n < packet.subpackets[sp].data.Length; n++)
                         {
                             Array.Resize(ref data, len + 1);
-                            data[len] = (byte)packet.subpackets[sp].data[n];
+                            data[len] = packet.subpackets[sp].data[n];
                             len++;
                         }
                     }
