@@ -237,7 +237,7 @@ namespace AuctionManager
                 int tail_width = (int)g.MeasureString("...\\" + file_name, ComboBox_Attachments.Font).Width;
 
                 new_name = new_name.Replace(file_name, "");   //remove path
-                while ((int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
+                while (new_name.Length > 0 && (int)g.MeasureString(new_name, ComboBox_Attachments.Font).Width >
                     ComboBox_Attachments.Width - tail_width)
                     new_name = new_name.Remove(new_name.Length - 1, 1);
                 new_name += "...\\" + file_name;
