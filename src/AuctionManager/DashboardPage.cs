@@ -33,7 +33,7 @@ namespace AuctionManager {
         public void update() {
             string info = null;
             string filter = null;
-            DataRow[] r, card_rows, site_rows;
+            DataRow[] matching_sales, card_rows, sold_listing_rows;
             string expression;
 
             decimal total = 0;
@@ -51,8 +51,8 @@ namespace AuctionManager {
                     double rate = 1 + (double)options.general.tax_rate / 100;
 
                     // Account that are awaiting payment
-                    int count = Utilities.Ddb.ComputeInt(database.Sales, "Count(ID)", "Status = " + (int)Sale.Status.Pending);
-                    total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", "Status = " + (int)Sale.Status.Pending);
+                    int count = Utilities.Ddb.ComputeInt(database.Sales, "Count(ID)", "Status = " + Sale.Status.Pending);
+                    total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", "Status = " + Sale.Status.Pending);
                     info = "- There ";
                     if (count == 1)
                         info += "is " + count + " sale";
@@ -64,8 +64,8 @@ namespace AuctionManager {
                     info += ".";
 
                     // Sales received but still processing
-                    count = Utilities.Ddb.ComputeInt(database.Sales, "Count(ID)", "Status = " + (int)Sale.Status.FundsReceived);
-                    total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", "Status = " + (int)Sale.Status.FundsReceived);
+                    count = Utilities.Ddb.ComputeInt(database.Sales, "Count(ID)", "Status = " + Sale.Status.FundsReceived);
+                    total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", "Status = " + Sale.Status.FundsReceived);
                     info += Environment.NewLine + "- There ";
                     if (count == 1)
                         info += "is " + count + " sale";
@@ -82,7 +82,7 @@ namespace AuctionManager {
                     filter += " AND (Date < " + Utilities.Expression.DateTime(week_start) + ")";
                     // Cancelled sales, quotes and service orders are left out of every turnover
                     // figure. A null IsServiceOrder counts as a normal sale.
-                    filter += " AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
+                    filter += " AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
                     count = Utilities.Ddb.ComputeInt(database.Sales, "Count(ID)", filter);
                     total = Utilities.Ddb.ComputeDecimal(database.Sales, "Avg(Total)", filter);
                     info += Environment.NewLine + "- The average sale total this week is " + Utilities.Strings.Decimal2DollarString(total) + " incl. GST (" + count + " sale";
@@ -95,11 +95,11 @@ namespace AuctionManager {
                     // A rolling 30 days up to this moment, measured from the current time rather
                     // than from midnight.
                     filter = "(Date >= " + Utilities.Expression.DateTime(now.AddDays(-30)) + ") AND (Date < " + Utilities.Expression.DateTime(now) + ")";
-                    filter += " AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
+                    filter += " AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
                     total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", filter);
 
                     filter = "(Date >= " + Utilities.Expression.DateTime(now.AddDays(-60)) + ") AND (Date < " + Utilities.Expression.DateTime(now.AddDays(-30)) + ")";
-                    filter += " AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
+                    filter += " AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
                     decimal previous_total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", filter);
 
                     info += Environment.NewLine + "- Turnover for the last 30 days is " + Utilities.Strings.Decimal2DollarString((decimal)((double)total / rate)) + " excl. GST";
@@ -129,7 +129,7 @@ namespace AuctionManager {
                     DateTime year_start = new DateTime(today.Year, today.Month, 1).AddYears(-1);
                     filter = "(Date >= " + Utilities.Expression.DateTime(year_start) + ")";
                     filter += " AND (Date < " + Utilities.Expression.DateTime(year_start.AddYears(1)) + ")";
-                    filter += " AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
+                    filter += " AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
                     double monthly_average = 0;
                     // Sum over no matching rows returns DBNull, which would fail the decimal cast,
                     // so the count is checked first.
@@ -154,7 +154,7 @@ namespace AuctionManager {
                     // Turnover for the fiscal year so far
                     DateTime fiscal_start = Utilities.Time.StartOfFinancialYear();
                     filter = "(Date >= " + Utilities.Expression.DateTime(fiscal_start) + ") AND (Date < " + Utilities.Expression.DateTime(DateTime.Now) + ")";
-                    filter += " AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
+                    filter += " AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ") AND ((IsServiceOrder IS NULL) OR (IsServiceOrder = 0))";
                     total = Utilities.Ddb.ComputeDecimal(database.Sales, "Sum(Total)", filter);
                     info += Environment.NewLine + "- The turnover so far this fiscal year is " + Utilities.Strings.Decimal2DollarString((decimal)((double)total / rate)) + " excl. GST.";
 
@@ -169,28 +169,28 @@ namespace AuctionManager {
 
             // Tasks
             string tasks = "";
-            site_rows = database.TMSoldListings.Select("FBPlaced = false");
-            int count1 = 0;
-            for (int i = 0; i < site_rows.Length; i++) {
+            sold_listing_rows = database.TMSoldListings.Select("FBPlaced = false");
+            int feedback_count = 0;
+            for (int i = 0; i < sold_listing_rows.Length; i++) {
                 // Single quotes in the buyer alias are doubled so they stay inside the filter's
                 // string literal. Only the first matching card is used.
-                card_rows = database.Cards.Select("(Alias = '" + site_rows[i]["BuyerName"].ToString().Replace("'", "''") + "')");
+                card_rows = database.Cards.Select("(Alias = '" + sold_listing_rows[i]["BuyerName"].ToString().Replace("'", "''") + "')");
                 if (card_rows.Length != 0) {
                     // Only shipped or later statuses are counted, so feedback is prompted only
                     // after the sale has gone out.
-                    expression = "(CardID = " + (int)card_rows[0]["ID"] + ") AND (Status >= " + (int)Sale.Status.Shipped + ") AND (Status <> " + (int)Sale.Status.Cancelled + ") AND (Status <> " + (int)Sale.Status.Quote + ")";
+                    expression = "(CardID = " + (int)card_rows[0]["ID"] + ") AND (Status >= " + Sale.Status.Shipped + ") AND (Status <> " + Sale.Status.Cancelled + ") AND (Status <> " + Sale.Status.Quote + ")";
                     // '*' is the DataTable LIKE wildcard, so this matches the listing number
                     // anywhere in the sale's Number field.
-                    expression += " AND (Number LIKE '*" + site_rows[i]["Number"] + "*')";
-                    r = database.Sales.Select(expression);
-                    if (r.Length > 0)
-                        count1++;
+                    expression += " AND (Number LIKE '*" + sold_listing_rows[i]["Number"] + "*')";
+                    matching_sales = database.Sales.Select(expression);
+                    if (matching_sales.Length > 0)
+                        feedback_count++;
 
                 }
             }
-            if (count1 > 0) {
-                tasks += "- Place feedback on " + count1 + " sold Trademe listing";
-                if (count1 > 1)
+            if (feedback_count > 0) {
+                tasks += "- Place feedback on " + feedback_count + " sold Trademe listing";
+                if (feedback_count > 1)
                     tasks += "s";
                 tasks += "." + Environment.NewLine;
             }
@@ -216,8 +216,8 @@ namespace AuctionManager {
         }
 
         public void update_sales_sales_graph() {
-            CustomControls.SmartGraph.GraphValue[] data = new CustomControls.SmartGraph.GraphValue[0];
-            Array.Resize(ref data, 12);
+            CustomControls.SmartGraph.GraphValue[] points = new CustomControls.SmartGraph.GraphValue[0];
+            Array.Resize(ref points, 12);
 
             DateTime graph_start_date;
             DateTime chart_end;
@@ -225,23 +225,23 @@ namespace AuctionManager {
             object answer;
 
             chart_end = DateTime.Now;
-            DateTime x = new DateTime(chart_end.Year, chart_end.Month, chart_end.Day);
+            DateTime today = new DateTime(chart_end.Year, chart_end.Month, chart_end.Day);
 
             // Roll back a couple of months so that we only have complete months - current month isn't counted.
-            graph_start_date = x.AddDays(-60 - data.Length * 30);
+            graph_start_date = today.AddDays(-60 - points.Length * 30);
 
-            for (int i = 0; i < data.Length; i++) {
+            for (int i = 0; i < points.Length; i++) {
                 DateTime graph_end_date = graph_start_date.AddDays(90); // Need more than 30 days to allow for when the month starts on d.31
                 filter = "(Date >= " + Utilities.Expression.DateTime(graph_start_date) + ")";
                 filter += " AND (Date < " + Utilities.Expression.DateTime(graph_end_date) + ")";
                 answer = database.Sales.Compute("Sum(Total)", filter);
                 if (answer == DBNull.Value) {
                     // months with no sales are not included
-                    Array.Resize(ref data, data.Length - 1);
+                    Array.Resize(ref points, points.Length - 1);
                     i--;
                 }
                 else
-                    data[i] = new CustomControls.SmartGraph.GraphValue((double)(decimal)answer);
+                    points[i] = new CustomControls.SmartGraph.GraphValue((double)(decimal)answer);
 
                 graph_start_date = graph_start_date.AddDays(30);
             }
@@ -252,22 +252,22 @@ namespace AuctionManager {
             salesGraph1.LineColor = lineColor;
             // Red only when the newest point is below 90% of the oldest. For example, 10000 then
             // 8999 is red, but 9000 stays blue.
-            if (data.Length != 0)
-                if (data[data.Length - 1].Value < (data[0].Value * 0.9)) {
+            if (points.Length != 0)
+                if (points[points.Length - 1].Value < (points[0].Value * 0.9)) {
                     lineColor = Color.IndianRed;
                     salesGraph1.LineColor = lineColor;
                 }
 
 
-            salesGraph1.Draw(data);
+            salesGraph1.Draw(points);
         }
         /// <summary>
         /// Plots how much each rolling 90-day total differs from the one before it, using the same
         /// 420-day start and 30-day steps as the sales graph.
         /// </summary>
         public void update_sales_growth_graph() {
-            CustomControls.SmartGraph.GraphValue[] data = new CustomControls.SmartGraph.GraphValue[0];
-            Array.Resize(ref data, 12);
+            CustomControls.SmartGraph.GraphValue[] points = new CustomControls.SmartGraph.GraphValue[0];
+            Array.Resize(ref points, 12);
 
 
             DateTime graph_start_date;
@@ -275,17 +275,17 @@ namespace AuctionManager {
             string filter;
 
             chart_end = DateTime.Now;
-            DateTime x = new DateTime(chart_end.Year, chart_end.Month, chart_end.Day);
+            DateTime today = new DateTime(chart_end.Year, chart_end.Month, chart_end.Day);
 
 
             // Roll back a couple of months so that we only have complete months - current month isn't counted.
-            graph_start_date = x.AddDays(-60 - data.Length * 30);
+            graph_start_date = today.AddDays(-60 - points.Length * 30);
 
             object answer;
 
             int value = 0, value_last = 0;
 
-            for (int i = 0; i < data.Length; i++) {
+            for (int i = 0; i < points.Length; i++) {
                 DateTime graph_end_date = graph_start_date.AddDays(90); // Need more than 30 days to allow for when the month starts on d.31
                 filter = "(Date >= " + Utilities.Expression.DateTime(graph_start_date) + ")";
                 filter += " AND (Date < " + Utilities.Expression.DateTime(graph_end_date) + ")";
@@ -293,7 +293,7 @@ namespace AuctionManager {
                 if (answer == DBNull.Value) {
                     // months with no sales are not included
                     if (i == 0) {
-                        Array.Resize(ref data, data.Length - 1);
+                        Array.Resize(ref points, points.Length - 1);
                         i--;
                     }
                     else {
@@ -311,13 +311,13 @@ namespace AuctionManager {
                 // i is -1 here after a leading window was dropped, so nothing is stored and
                 // value_last stays 0.
                 if (i >= 0) {
-                    data[i] = new CustomControls.SmartGraph.GraphValue(value - value_last);
+                    points[i] = new CustomControls.SmartGraph.GraphValue(value - value_last);
 
                     // At i == 0 the stored point is the raw total, because value_last is still 0.
                     // This copies the second difference over it, so the line starts flat instead
                     // of jumping from zero.
                     if (i == 1)
-                        data[0] = new CustomControls.SmartGraph.GraphValue(value - value_last);
+                        points[0] = new CustomControls.SmartGraph.GraphValue(value - value_last);
 
                 }
 
@@ -326,7 +326,7 @@ namespace AuctionManager {
                 graph_start_date = graph_start_date.AddDays(30);
             }
 
-            salesGraph2.Draw(data);
+            salesGraph2.Draw(points);
         }
 
         public DashboardPage() {

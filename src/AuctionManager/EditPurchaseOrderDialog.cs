@@ -207,7 +207,7 @@ namespace AuctionManager
                 column.Visible = true;
                 // purchase_order is not yet assigned when the constructor runs. Whatever this
                 // returns here, the Status combo handler resets ReadOnly on load.
-                column.ReadOnly = Ddb.GetIntValue(purchase_order, "Status") < (int)PurchaseOrder.Status.ItemsReceived;
+                column.ReadOnly = Ddb.GetIntValue(purchase_order, "Status") < PurchaseOrder.Status.ItemsReceived;
                 PartsTable.Columns.Add(column);
 
                 column = new DataGridViewTextBoxColumn();
@@ -922,40 +922,40 @@ namespace AuctionManager
 
         private void addHistory_Added(string text)
         {
-            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.Added, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, (decimal)0, false);
+            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.Added, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, 0, false);
         }
 
         private void addHistory_Edited(string text)
         {
-            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.Edited, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, (decimal)0, false);
+            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.Edited, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, 0, false);
         }
 
         private void addHistory_StatusChanged(string text, int status)
         {
-            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.StatusChange, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), status, (decimal)0, false);
+            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.StatusChange, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), status, 0, false);
         }
 
         private void addHistory_ItemsReceived(string text, int percent)
         {
-            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.ItemsReceived, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, (decimal)percent, false);
+            data.AddPurchaseOrderHistory(PurchaseOrderHistory.Type.ItemsReceived, options.general.current_user_id, text, Ddb.GetIntValue(purchase_order, "ID"), -1, percent, false);
         }
 
         private void set_tool_tips(string pn)
         {
-            DataRow[] part;
+            DataRow[] part_rows;
             int count;
             string tip_text;
 
             count = 0;
             // Quotes in the part number are doubled so they fit inside the filter's string
             // literal.
-            part = data.databaseDataSet.Stock.Select("PartNumber = '" + ("" + pn).Replace("'", "''") + "'");
+            part_rows = data.databaseDataSet.Stock.Select("PartNumber = '" + ("" + pn).Replace("'", "''") + "'");
 
-            if (part.Length == 1)
-                count = (int)part[0]["Count"];
+            if (part_rows.Length == 1)
+                count = (int)part_rows[0]["Count"];
 
-            // part[0] is read even when the lookup found no row, whereas count falls back to 0.
-            tip_text = pn + " (" + count + " On Hand, " + data.Functions.GetPartOnOrderQuantity(part[0]) + " on Order)";
+            // part_rows[0] is read even when the lookup found no row, whereas count falls back to 0.
+            tip_text = pn + " (" + count + " On Hand, " + data.Functions.GetPartOnOrderQuantity(part_rows[0]) + " on Order)";
 
             // Every grid row with this part number gets the same tip, so duplicate lines of one
             // part stay consistent.
@@ -987,7 +987,7 @@ namespace AuctionManager
             // Received starts at 0 only while the order is in the received state. Otherwise it
             // starts blank.
             if (Button_ReceiveAll.Enabled)
-                newLine["Received"] = (int)0;
+                newLine["Received"] = 0;
             else
                 newLine["Received"] = DBNull.Value;
 
@@ -996,7 +996,7 @@ namespace AuctionManager
             newLine["Price"] = Strings.Decimal2DollarString(supplier_price, 4);
 
             decimal subtotal;
-            decimal quantity = (decimal)Ddb.GetIntValue(part, "MOQ");
+            decimal quantity = Ddb.GetIntValue(part, "MOQ");
             subtotal = supplier_price * quantity;
             newLine["Subtotal"] = Strings.Decimal2DollarString(subtotal, 2);
 
@@ -1022,8 +1022,7 @@ namespace AuctionManager
 
             for (int i = 0; i < PartsTable.Rows.Count; i++)
             {
-                decimal temp = Strings.DollarString2Decimal("" + PartsTable.Rows[i].Cells["Subtotal"].Value);
-                subtotal += temp;
+                subtotal += Strings.DollarString2Decimal("" + PartsTable.Rows[i].Cells["Subtotal"].Value);
             }
 
             TextBox_Subtotal.Text = Strings.Decimal2DollarString(subtotal, 4);
@@ -1091,19 +1090,16 @@ namespace AuctionManager
             TextBox_SupplierInvoiceNumber.Text = Ddb.GetStrValue(purchase_order, "SupplierInvoiceNo");
             TextBox_PurchaseOrderNumber.Text = Ddb.GetStrValue(purchase_order, "PurchaseNo");
 
-            decimal er = Ddb.GetDecimalValue(purchase_order, "ExchangeRate");
-            TextBox_ExchangeRate.Text = "" + er;
+            TextBox_ExchangeRate.Text = "" + Ddb.GetDecimalValue(purchase_order, "ExchangeRate");
 
             if (Ddb.GetDateTimeValue(purchase_order, "EstDeliveryDate") == DateTime.MinValue)
             {
-                DateTime nowDtm = DateTime.Now;
                 // A missing delivery date defaults to now. This writes into purchase_order itself,
                 // and a cancelled close rolls it back with RejectChanges.
-                purchase_order["EstDeliveryDate"] = nowDtm;
+                purchase_order["EstDeliveryDate"] = DateTime.Now;
             }
 
-            DateTime dtm = Ddb.GetDateTimeValue(purchase_order, "EstDeliveryDate");
-            dateTimePicker_EstDelivery.Value = dtm;
+            dateTimePicker_EstDelivery.Value = Ddb.GetDateTimeValue(purchase_order, "EstDeliveryDate");
 
             CheckBox_GST.Checked = Ddb.GetBoolValue(purchase_order, "GST");
 
@@ -1159,7 +1155,7 @@ namespace AuctionManager
 
                         // Received quantities are shown only at the ItemsReceived status or
                         // higher. Below that the cell stays blank.
-                        if (Ddb.GetIntValue(purchase_order, "Status") >= (int)PurchaseOrder.Status.ItemsReceived)
+                        if (Ddb.GetIntValue(purchase_order, "Status") >= PurchaseOrder.Status.ItemsReceived)
                             newLine["Received"] = Ddb.GetIntValue(purchaseOrderParts[i], "ReceivedQuantity", 0);
                         else
                             newLine["Received"] = DBNull.Value;
@@ -1167,10 +1163,10 @@ namespace AuctionManager
                         decimal price = Ddb.GetDecimalValue(purchaseOrderParts[i], "Price");
                         newLine["Price"] = Strings.Decimal2DollarString(price, 4);
 
-                        decimal subtotal2;
-                        decimal quantity = (decimal)Ddb.GetIntValue(purchaseOrderParts[i], "Quantity");
-                        subtotal2 = Ddb.GetDecimalValue(purchaseOrderParts[i], "Price") * quantity;
-                        newLine["Subtotal"] = Strings.Decimal2DollarString(subtotal2, 2);
+                        decimal lineSubtotal;
+                        decimal quantity = Ddb.GetIntValue(purchaseOrderParts[i], "Quantity");
+                        lineSubtotal = Ddb.GetDecimalValue(purchaseOrderParts[i], "Price") * quantity;
+                        newLine["Subtotal"] = Strings.Decimal2DollarString(lineSubtotal, 2);
 
                         tablesDataSet.Tables["Parts"].Rows.Add(newLine);
 
@@ -1253,7 +1249,7 @@ namespace AuctionManager
             decimal price;
             bool update_stock = false;
             bool status_only = false;
-            string received_ids = "";
+            string kept_ids = "";
 
             // When nothing was edited, the result is forced to Cancel even if Done was pressed.
             // This lets the caller treat OK as meaning "something was saved".
@@ -1314,8 +1310,7 @@ namespace AuctionManager
                         purchase_order["SupplierInvoiceNo"] = TextBox_SupplierInvoiceNumber.Text;
                         purchase_order["PurchaseNo"] = TextBox_PurchaseOrderNumber.Text;
 
-                        decimal er = Strings.DollarString2Decimal(TextBox_ExchangeRate.Text);
-                        purchase_order["ExchangeRate"] = er;
+                        purchase_order["ExchangeRate"] = Strings.DollarString2Decimal(TextBox_ExchangeRate.Text);
 
                         DateTime date = dateTimePicker_EstDelivery.Value;
                         // Only the day part is stored, which drops the time of day the picker
@@ -1330,8 +1325,7 @@ namespace AuctionManager
                         purchase_order["Date"] = date;
                         purchase_order["Status"] = newStatus;
 
-                        decimal value = Strings.DollarString2Decimal(TextBox_Subtotal.Text);
-                        purchase_order["Subtotal"] = value;
+                        purchase_order["Subtotal"] = Strings.DollarString2Decimal(TextBox_Subtotal.Text);
 
                         decimal shipping = Strings.DollarString2Decimal(TextBox_ShippingCost.Text);
                         purchase_order["Shipping"] = shipping;
@@ -1428,13 +1422,13 @@ namespace AuctionManager
                                 if (partID != oldPartID)
                                 {
                                     // adjust the stock
-                                    if (newStatus >= (int)PurchaseOrder.Status.ItemsReceived && received > 0)
+                                    if (newStatus >= PurchaseOrder.Status.ItemsReceived && received > 0)
                                     {
                                         this.Invoke(delegate_adjust_stock_count, new object[] { partID, received, false });
                                         update_stock = true;
                                     }
 
-                                    if (status >= (int)PurchaseOrder.Status.ItemsReceived && oldReceived > 0)
+                                    if (status >= PurchaseOrder.Status.ItemsReceived && oldReceived > 0)
                                     {
                                         this.Invoke(delegate_adjust_stock_count, new object[] { oldPartID, 0 - oldReceived, false });
                                         update_stock = true;
@@ -1456,24 +1450,24 @@ namespace AuctionManager
                                 this.Invoke(delegate_update_table_part, new object[] { partID });
                             }
 
-                            // add to the received_ids string
+                            // add to the kept_ids string
                             if (i > 0)
-                                received_ids += ",";
+                                kept_ids += ",";
 
-                            received_ids += parts[i]["ID"];
+                            kept_ids += parts[i]["ID"];
                         }
 
-                        if (received_ids.Length > 0)
-                            received_ids = " AND (ID NOT IN (" + received_ids + "))";
+                        if (kept_ids.Length > 0)
+                            kept_ids = " AND (ID NOT IN (" + kept_ids + "))";
 
                         // find the lines removed from the parts table.
-                        lines = data.databaseDataSet.PurchaseOrderParts.Select("(PurchaseOrderID = " + purchase_order["ID"] + ")" + received_ids);
+                        lines = data.databaseDataSet.PurchaseOrderParts.Select("(PurchaseOrderID = " + purchase_order["ID"] + ")" + kept_ids);
 
                         for (int i = 0; i < lines.Length; i++)
                         {
                             // A removed line gives back its received quantity, but only if the old
                             // status had already counted it into stock.
-                            if ((status >= (int)PurchaseOrder.Status.ItemsReceived) && (Ddb.GetIntValue(lines[i], "ReceivedQuantity") != 0))
+                            if ((status >= PurchaseOrder.Status.ItemsReceived) && (Ddb.GetIntValue(lines[i], "ReceivedQuantity") != 0))
                             {
                                 this.Invoke(delegate_adjust_stock_count, new object[] { lines[i]["PartID"], 0 - Ddb.GetIntValue(lines[i], "ReceivedQuantity", 0), false });
                                 update_stock = true;
@@ -1509,7 +1503,7 @@ namespace AuctionManager
 
                             data.databaseDataSet.PurchaseOrderParts.Rows.Add(newLine);
 
-                            if (newStatus >= (int)PurchaseOrder.Status.ItemsReceived && Ddb.GetIntValue(matches[i], "Received") != 0)
+                            if (newStatus >= PurchaseOrder.Status.ItemsReceived && Ddb.GetIntValue(matches[i], "Received") != 0)
                             {
                                 this.Invoke(delegate_adjust_stock_count, new object[] { Ddb.GetIntValue(matches[i], "PartID"), received, false });
                                 update_stock = true;
@@ -1524,7 +1518,7 @@ namespace AuctionManager
                             // The status-change entry is skipped only when the new status is
                             // ItemsReceived and stock actually moved. In that case the
                             // ItemsReceived entry written below records the change.
-                            if ((newStatus == (int)PurchaseOrder.Status.ItemsReceived && update_stock == false) || (newStatus != (int)PurchaseOrder.Status.ItemsReceived))
+                            if ((newStatus == PurchaseOrder.Status.ItemsReceived && update_stock == false) || (newStatus != PurchaseOrder.Status.ItemsReceived))
                             {
                                 // items have not been marked as received yet...
                                 addHistory_StatusChanged("", newStatus);
@@ -1598,12 +1592,9 @@ namespace AuctionManager
 
         private void TextBox_ExchangeRate_Leave(object sender, EventArgs e)
         {
-            // convert to a number value
-            int val = 0;
-
             // Rejects rates of zero or below, and anything Strings.ToDecimal treats as zero. Focus
             // returns to the box, but the text is left as entered.
-            if (Strings.ToDecimal(TextBox_ExchangeRate.Text) <= val)
+            if (Strings.ToDecimal(TextBox_ExchangeRate.Text) <= 0)
             {
                 MessageBox.Show("Please enter a valid exchange rate value.", "Data Error");
                 TextBox_ExchangeRate.Focus();
@@ -1827,7 +1818,7 @@ namespace AuctionManager
                             foundRows[0]["Price"] = Strings.Decimal2DollarString(price, 4);
 
                             decimal subtotal;
-                            decimal quantity = (decimal)Strings.ToInt(""+foundRows[0]["Quantity"]);
+                            decimal quantity = Strings.ToInt(""+foundRows[0]["Quantity"]);
                             subtotal = price * quantity;
                             foundRows[0]["Subtotal"] = Strings.Decimal2DollarString(subtotal, 4);
 
@@ -1867,11 +1858,10 @@ namespace AuctionManager
         private void PartsTable_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int quantity;
-            DataGridView pDataGridView = null;
+            DataGridView dataGridView = null;
             decimal subtotal;
             decimal price;
-            int OldSubtotal = 0, OldPrice = 0;
-            string Quantity = null, Subtotal = null, Price = null;
+            string quantityText = null, subtotalText = null, priceText = null;
 
             if (e.RowIndex == -1)
                 return;
@@ -1879,7 +1869,7 @@ namespace AuctionManager
             if (e.ColumnIndex == -1)
                 return;
 
-            pDataGridView = (DataGridView)sender;
+            dataGridView = (DataGridView)sender;
 
             if (e.ColumnIndex == 3 || e.ColumnIndex == 5 || e.ColumnIndex == 6)
             {
@@ -1887,10 +1877,10 @@ namespace AuctionManager
 
                 try
                 {
-                    Quantity = (string)pDataGridView.Rows[e.RowIndex].Cells["Quantity"].Value;
+                    quantityText = (string)dataGridView.Rows[e.RowIndex].Cells["Quantity"].Value;
                     // The cast to int truncates any fraction the calculation returns, so 2.7
                     // becomes 2.
-                    quantity = (int)Strings.Calculation(Quantity);
+                    quantity = (int)Strings.Calculation(quantityText);
                 }
                 catch (Exception)
                 {
@@ -1901,53 +1891,49 @@ namespace AuctionManager
 
                 if (e.ColumnIndex == 6)
                 {
-                    subtotal = OldSubtotal;
+                    subtotal = 0;
 
                     try
                     {
-                        Subtotal = (string)pDataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value;
-                        subtotal = Strings.Calculation(Subtotal);
+                        subtotalText = (string)dataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value;
+                        subtotal = Strings.Calculation(subtotalText);
                     }
                     catch (Exception)
                     {
                     }
 
-                    price = OldPrice;
+                    price = 0;
 
                     // With quantity 0, the price stays 0 rather than dividing by zero.
                     if (quantity > 0)
                     {
-                        decimal divide;
-                        divide = (decimal)quantity;
-                        price = subtotal / divide;
+                        price = subtotal / quantity;
                     }
 
                     // update the textboxes
-                    pDataGridView.Rows[e.RowIndex].Cells["Quantity"].Value = "" + quantity;
-                    pDataGridView.Rows[e.RowIndex].Cells["Price"].Value = Strings.Decimal2DollarString(price, 4);
-                    pDataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString(subtotal, 2);
+                    dataGridView.Rows[e.RowIndex].Cells["Quantity"].Value = "" + quantity;
+                    dataGridView.Rows[e.RowIndex].Cells["Price"].Value = Strings.Decimal2DollarString(price, 4);
+                    dataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString(subtotal, 2);
                 }
                 else
                 {
-                    price = OldPrice;
+                    price = 0;
 
                     try
                     {
-                        Price = (string)pDataGridView.Rows[e.RowIndex].Cells["Price"].Value;
-                        price = Strings.Calculation(Price);
+                        priceText = (string)dataGridView.Rows[e.RowIndex].Cells["Price"].Value;
+                        price = Strings.Calculation(priceText);
                     }
                     catch (Exception)
                     {
                     }
 
-                    decimal multiply;
-                    multiply = (decimal)quantity;
-                    subtotal = multiply * price;
+                    subtotal = quantity * price;
 
                     // update the textboxes
-                    pDataGridView.Rows[e.RowIndex].Cells["Quantity"].Value = "" + quantity;
-                    pDataGridView.Rows[e.RowIndex].Cells["Price"].Value = Strings.Decimal2DollarString(price, 4);
-                    pDataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString(subtotal, 2);
+                    dataGridView.Rows[e.RowIndex].Cells["Quantity"].Value = "" + quantity;
+                    dataGridView.Rows[e.RowIndex].Cells["Price"].Value = Strings.Decimal2DollarString(price, 4);
+                    dataGridView.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString(subtotal, 2);
                 }
 
                 update_totals();
@@ -1976,18 +1962,18 @@ namespace AuctionManager
         {
             // Once Receive All is enabled (status ItemsReceived), choosing a lower status is
             // refused and the selection snaps back to ItemsReceived.
-            if (Button_ReceiveAll.Enabled == true && Button_ReceiveAll.Enabled == true && ComboBox_Status.SelectedIndex < (int)PurchaseOrder.Status.ItemsReceived)
+            if (Button_ReceiveAll.Enabled == true && Button_ReceiveAll.Enabled == true && ComboBox_Status.SelectedIndex < PurchaseOrder.Status.ItemsReceived)
             {
                 MessageBox.Show("You cannot reduce the status once items have already been received.", "Status Error");
                 // Setting SelectedIndex here re-enters this handler with ItemsReceived, which
                 // passes the check.
-                ComboBox_Status.SelectedIndex = (int)PurchaseOrder.Status.ItemsReceived;
+                ComboBox_Status.SelectedIndex = PurchaseOrder.Status.ItemsReceived;
 
                 return;
             }
 
             // if the new status is Received, enable/disable the "Receive All" button on/off accordingly
-            if (ComboBox_Status.SelectedIndex == (int)PurchaseOrder.Status.ItemsReceived)
+            if (ComboBox_Status.SelectedIndex == PurchaseOrder.Status.ItemsReceived)
             {
                 Button_ReceiveAll.Enabled = true;
                 PartsTable.Columns["Received"].ReadOnly = false;
@@ -1999,7 +1985,7 @@ namespace AuctionManager
                 PartsTable.Columns["Received"].ReadOnly = true;
 
                 // if the new status is complete, change all the received 
-                if (ComboBox_Status.SelectedIndex >= (int)PurchaseOrder.Status.Complete)
+                if (ComboBox_Status.SelectedIndex >= PurchaseOrder.Status.Complete)
                 {
                     Button_ReceiveAll_Click(null, null);
                     dateTimePicker_EstDelivery.Enabled = false;

@@ -98,11 +98,11 @@ namespace AuctionManager
 
 		private void load_feedback_data()
 		{	if (feedback_index<0) return;
-			int b=feedback_list_map[feedback_index];
-		if (feedback_type_buffer[b]==Trademe.Feedback.Negative)	RadioButton_FBBad.Checked=true;
-		else if (feedback_type_buffer[b]==Trademe.Feedback.Neutral) RadioButton_FBNeutral.Checked=true;
+			int buffer_index=feedback_list_map[feedback_index];
+		if (feedback_type_buffer[buffer_index]==Trademe.Feedback.Negative)	RadioButton_FBBad.Checked=true;
+		else if (feedback_type_buffer[buffer_index]==Trademe.Feedback.Neutral) RadioButton_FBNeutral.Checked=true;
 		else RadioButton_FBGood.Checked=true;
-			TextBox_FeedbackText.Text=feedback_text_buffer[b];
+			TextBox_FeedbackText.Text=feedback_text_buffer[buffer_index];
 		}
 
 		public FeedbackDialog()
@@ -465,11 +465,11 @@ namespace AuctionManager
 			if (ListBox_Feedback.SelectedIndex<0) return; // no index was selected
 			loading=true;
 			if (feedback_index>=0)
-			{	int b=feedback_list_map[feedback_index];
-				feedback_text_buffer[b]=TextBox_FeedbackText.Text;
-			if (RadioButton_FBBad.Checked) feedback_type_buffer[b]=Trademe.Feedback.Negative;
-			else if (RadioButton_FBNeutral.Checked) feedback_type_buffer[b]=Trademe.Feedback.Neutral;
-			else feedback_type_buffer[b]=Trademe.Feedback.Positive;
+			{	int buffer_index=feedback_list_map[feedback_index];
+				feedback_text_buffer[buffer_index]=TextBox_FeedbackText.Text;
+			if (RadioButton_FBBad.Checked) feedback_type_buffer[buffer_index]=Trademe.Feedback.Negative;
+			else if (RadioButton_FBNeutral.Checked) feedback_type_buffer[buffer_index]=Trademe.Feedback.Neutral;
+			else feedback_type_buffer[buffer_index]=Trademe.Feedback.Positive;
 			}
 			feedback_index=ListBox_Feedback.SelectedIndex;
 			load_feedback_data();

@@ -274,8 +274,8 @@ namespace AuctionManager
 			string username;
 			string firstname;
 			string lastname;
-			string fullname;
-			string s;
+			string lastname_part;
+			string name_suffix;
 			int i;
 
 			DataRow[] rows = null;
@@ -308,19 +308,19 @@ namespace AuctionManager
 					{
 						if (lastname.Length > 0)
 						{
-							fullname = " " + lastname;
+							lastname_part = " " + lastname;
 						}
 						else
 						{
-							fullname = "";
+							lastname_part = "";
 						}
-						s = " (" + firstname + fullname + ")";
+						name_suffix = " (" + firstname + lastname_part + ")";
 					}
 					else
 					{
-						s = "";
+						name_suffix = "";
 					}
-					this.ComboBox_User.Items.Add(username + s);
+					this.ComboBox_User.Items.Add(username + name_suffix);
 				}
 			}
 			else
@@ -343,7 +343,7 @@ namespace AuctionManager
 
 		private void InternalMessageDialog_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			string s;
+			string username;
 			DataRow[] rows = null;
 
 			// Runs for every close except Cancel, so the Done button and the Retry result set by
@@ -370,16 +370,16 @@ namespace AuctionManager
 				// Combo entries read "username (First Last)"; cutting at the first " (" gets back
 				// the username, e.g. "jsmith (John Smith)" gives "jsmith". An entry with no name
 				// part is kept whole.
-				s = this.ComboBox_User.Text;
+				username = this.ComboBox_User.Text;
 				int pos;
-				pos = s.IndexOf(" (");
+				pos = username.IndexOf(" (");
 				if (pos > 0)
 				{
-					s = s.Substring(0, pos).Trim();
+					username = username.Substring(0, pos).Trim();
 				}
 				// The username is escaped before it goes into the filter expression; exactly one
 				// matching row is required, and zero or several rows block the close.
-				rows = this.data.databaseDataSet.Users.Select("Username = '" + Utilities.Expression.EscapeChars(s) + "'");
+				rows = this.data.databaseDataSet.Users.Select("Username = '" + Utilities.Expression.EscapeChars(username) + "'");
 				if (rows.Length == 1)
 				{
 					// Match found, set userID

@@ -65,7 +65,7 @@ namespace AuctionManager {
         private Control cloneControl(Control In) {
 
 
-            var OutCont = (Control)null;
+            Control OutCont = null;
             Type t = null;
 
             t = In.GetType();
@@ -274,7 +274,7 @@ namespace AuctionManager {
         }
 
         private void ListingQuestions_Load(object sender, EventArgs e) {
-            DataRow[] data_row = null;
+            DataRow[] answer_rows = null;
             DataRow[] rows = null;
             Panel temp_panel = null;
 
@@ -282,10 +282,10 @@ namespace AuctionManager {
 
                 // Select returns an empty array when no row has this ID, and then the designer
                 // text stays.
-                data_row = data.databaseDataSet.ListingQuestions.Select("ID = " + listingAnswerID);
+                answer_rows = data.databaseDataSet.ListingQuestions.Select("ID = " + listingAnswerID);
 
-                if (data_row.Length > 0)
-                    populate_question_panel(Panel_Question, data_row[0]);
+                if (answer_rows.Length > 0)
+                    populate_question_panel(Panel_Question, answer_rows[0]);
             }
             else {
                 Panel_Question.SuspendLayout();

@@ -39,14 +39,14 @@ namespace AuctionManager
 
 		string NodeToString(Node value)
 		{
-			Object[] array = null;
+			Object[] attributes = null;
 
 			// Returns the enum field's first custom attribute, read as a DescriptionAttribute, as
 			// the menu text; a field with no attributes falls back to its enum name.
 			System.Reflection.FieldInfo fieldInfo = value.GetType().GetField(value.ToString());
-			array = fieldInfo.GetCustomAttributes(false);
-			if (array.Length > 0) {
-				return ((System.ComponentModel.DescriptionAttribute)array[0]).Description;
+			attributes = fieldInfo.GetCustomAttributes(false);
+			if (attributes.Length > 0) {
+				return ((System.ComponentModel.DescriptionAttribute)attributes[0]).Description;
 			} else {
 				return value.ToString();
 			}

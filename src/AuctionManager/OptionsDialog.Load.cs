@@ -188,19 +188,19 @@ namespace AuctionManager
                     ListBox_Users.SelectedIndex = 0;
                 }
                 // General
-                int current = options.general.inactivity_timeout;
-                string s;
+                int timeout_minutes = options.general.inactivity_timeout;
+                string plural_suffix;
                 // Only values above 1 get a plural. For example, 5 gives "5 Minutes", while 1 and
                 // 0 give "1 Minute" and "0 Minute".
-                if (current > 1)
+                if (timeout_minutes > 1)
                 {
-                    s = "s";
+                    plural_suffix = "s";
                 }
                 else
                 {
-                    s = "";
+                    plural_suffix = "";
                 }
-                ComboBox_InactivityTimeout.Text = ("" + current + " Minute" + s);
+                ComboBox_InactivityTimeout.Text = ("" + timeout_minutes + " Minute" + plural_suffix);
                 CheckBox_GeneralTestMode.Checked = options.general.test_mode;
                 CheckBox_GeneralLearnerMode.Checked = options.help.walkthrough_enabled;
                 // Database
@@ -463,8 +463,7 @@ namespace AuctionManager
                 TextBox_TrademePassword.Text = data.Configuration.TradeMePassword;
                 CheckBox_TrademeStartupLogin.Checked = options.trademe.startup_login;
                 CheckBox_TrademeCleanUnsold.Checked = options.trademe.auto_clean_unsold;
-                decimal balance = data.Configuration.TradeMeBalanceWarning;
-                TextBox_TrademeWarnBalance.Text = Utilities.Strings.Decimal2DollarString(balance);
+                TextBox_TrademeWarnBalance.Text = Utilities.Strings.Decimal2DollarString(data.Configuration.TradeMeBalanceWarning);
                 CheckBox_TrademeWarnBalance.Checked = data.Configuration.TradeMeBalanceWarningEnable;
                 // The two radio buttons are set as a complementary pair, so exactly one is
                 // checked.
@@ -554,14 +553,14 @@ namespace AuctionManager
                 CheckBox_WebshopProductSlaveLocal.Checked = options.webshop.slave_local_quantities;
                 CheckBox_WebshopUpdateOrderStatus.Checked = options.webshop.update_order_status;
                 CheckBox_WebshopSetSaleStatus.Checked = options.webshop.set_sale_status;
-                DataRow[] ds = data.databaseDataSet.WebshopOrderStatus.Select("");
+                DataRow[] status_rows = data.databaseDataSet.WebshopOrderStatus.Select("");
                 // The list is cleared before refilling, with "-None-" kept at index 0. Order
                 // statuses therefore start at index 1.
                 ComboBox_WebshopOrderStatus.Items.Clear();
                 ComboBox_WebshopOrderStatus.Items.Add("-None-");
-                for (int i = 0; i < ds.Length; i++)
+                for (int i = 0; i < status_rows.Length; i++)
                 {
-                    ComboBox_WebshopOrderStatus.Items.Add("" + ds[i]["Name"]);
+                    ComboBox_WebshopOrderStatus.Items.Add("" + status_rows[i]["Name"]);
                 }
                 // As in the other colour blocks, editing is false while these values are assigned.
                 editing = false;
@@ -715,8 +714,7 @@ namespace AuctionManager
                 TextBox_SaleColourServiceOrder.BackColor = options.sales.colour_service_order;
                 editing = true;
                 CheckBox_SaleAutoWebshop.Checked = data.Configuration.AddWebshopBonusPart;
-                decimal total = data.Configuration.WebshopBonusTotal;
-                TextBox_SaleAutoWebshopTotal.Text = Utilities.Strings.Decimal2DollarString(total);
+                TextBox_SaleAutoWebshopTotal.Text = Utilities.Strings.Decimal2DollarString(data.Configuration.WebshopBonusTotal);
                 TextBox_SaleAutoWebshopParts.Text = data.Configuration.WebshopBonusPartList;
                 CheckBox_SaleAutoTMBuyNow.Checked = data.Configuration.AddTradeMeBonusPart;
                 TextBox_SaleAutoTMBuyNowParts.Text = data.Configuration.TradeMeBonusPartList;
@@ -761,14 +759,14 @@ namespace AuctionManager
             if (TreeView_Menu.SelectedNode.Text == NodeToString(Node.StockNode) || TreeView_Menu.Enabled)
             {
                 // Stock
-                int current;
-                current = data.Configuration.StockCountCheckMethod;
+                int count_method;
+                count_method = data.Configuration.StockCountCheckMethod;
                 // 1 means sum, 2 means average, and any other value means lowest.
-                if (current == 1)
+                if (count_method == 1)
                 {
                     RadioButton_StockCountSum.Checked = true;
                 }
-                else if (current == 2)
+                else if (count_method == 2)
                 {
                     RadioButton_StockCountAverage.Checked = true;
                 }
@@ -856,15 +854,15 @@ namespace AuctionManager
                 // The alignment button handler is called directly so the same code that handles a
                 // click applies the stored value. Values other than 0, 1 and 2 leave no alignment
                 // button applied.
-                if (label_alignment == 0)
+                if (label_alignment == (int)StringAlignment.Near)
                 {
                     Button_LabelAlign_Clicked(Button_LabelAlignLeft, null);
                 }
-                else if (label_alignment == 1)
+                else if (label_alignment == (int)StringAlignment.Center)
                 {
                     Button_LabelAlign_Clicked(Button_LabelAlignCenter, null);
                 }
-                else if (label_alignment == 2)
+                else if (label_alignment == (int)StringAlignment.Far)
                 {
                     Button_LabelAlign_Clicked(Button_LabelAlignRight, null);
                 }

@@ -50,8 +50,8 @@ namespace AuctionManager
         private void load_auction( ListingAnswerData laData )
         {
             const int ZERO = 0;
-            DataRow [] dra  = null;
-            DataRow [] dra2 = null;
+            DataRow [] listingRows = null;
+            DataRow [] auctionRows = null;
             int     cardNamePos;
             string  cardName = null;
             DataRow [] cardRow    = null;
@@ -63,27 +63,27 @@ namespace AuctionManager
                 // Every DataTable lookup below runs while holding this lock; the finally releases
                 // it on every path, including the early return when no listing row is found.
                 Monitor.Enter(data.databaseDataSet);
-                dra = data.databaseDataSet.TMCurrentListings.Select("ID = "+laData.listingCopy["ID"]);
-                if (dra.Length == ZERO)
+                listingRows = data.databaseDataSet.TMCurrentListings.Select("ID = "+laData.listingCopy["ID"]);
+                if (listingRows.Length == ZERO)
                 {
                     TextBox_Question.Text   = laData.question;
                     TextBox_Answer.Text = laData.answer;
                     MessageBox.Show("No listing data was found for listing '"+laData.listingCopy["Number"]+"'", "Load Listing Details Error");
                     return;
                 }
-                Label_Auction.Text = "Auction ("+laData.listingCopy["Number"]+"): "+dra[0]["Title"];
+                Label_Auction.Text = "Auction ("+laData.listingCopy["Number"]+"): "+listingRows[0]["Title"];
                 Label_Pricing.Text = "";
                 // When there is a bid, the start, reserve and buy-now prices are wrapped in
                 // parentheses after it, e.g. "Current Bid: $12.00 (Start: $1.00  Reserve: ...)".
                 // The check is repeated further down to close the bracket.
-                if (Utilities.Ddb.GetDecimalValue(dra[0], "Bid") > ZERO)
+                if (Utilities.Ddb.GetDecimalValue(listingRows[0], "Bid") > ZERO)
                 {
-                    Label_Pricing.Text += "Current Bid: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(dra[0], "Bid"))+" (";
+                    Label_Pricing.Text += "Current Bid: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(listingRows[0], "Bid"))+" (";
                 }
-                Label_Pricing.Text += "Start: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(dra[0], "Start"));
-                Label_Pricing.Text += "  Reserve: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(dra[0], "Reserve"));
-                Label_Pricing.Text += "  Buy Now: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(dra[0], "Buynow"));
-                if (Utilities.Ddb.GetDecimalValue(dra[0], "Bid") > ZERO)
+                Label_Pricing.Text += "Start: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(listingRows[0], "Start"));
+                Label_Pricing.Text += "  Reserve: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(listingRows[0], "Reserve"));
+                Label_Pricing.Text += "  Buy Now: "+Utilities.Strings.Decimal2DollarString(Utilities.Ddb.GetDecimalValue(listingRows[0], "Buynow"));
+                if (Utilities.Ddb.GetDecimalValue(listingRows[0], "Bid") > ZERO)
                 {
                     Label_Pricing.Text += ")";
                 }
@@ -91,15 +91,15 @@ namespace AuctionManager
                 // The listing is linked to its auction row only through an exact title match, and
                 // the first match is used. If no auction has that title, the parts button keeps
                 // whatever enabled state it had for the previous question.
-                sqlExpression = "Title = '" + Utilities.Expression.EscapeChars(dra[0]["Title"] + "") + "'";
-                dra2 = this.data.databaseDataSet.Auctions.Select(sqlExpression);
-                if (dra2.Length > 0)
+                sqlExpression = "Title = '" + Utilities.Expression.EscapeChars(listingRows[0]["Title"] + "") + "'";
+                auctionRows = this.data.databaseDataSet.Auctions.Select(sqlExpression);
+                if (auctionRows.Length > 0)
                 {
                     try
                     {
                         // An error here only affects the parts button. It is reported separately
                         // so the question and card details still load.
-                        Button_ViewParts.Enabled = (Utilities.Ddb.ComputeInt(data.databaseDataSet.AuctionParts, "Count (ID)", "AuctionID = "+dra2[0]["ID"]) > 0);
+                        Button_ViewParts.Enabled = (Utilities.Ddb.ComputeInt(data.databaseDataSet.AuctionParts, "Count (ID)", "AuctionID = "+auctionRows[0]["ID"]) > 0);
                     }
                     catch (Exception e)
                     {
@@ -152,16 +152,16 @@ namespace AuctionManager
         //------------------------------------------------------------------------
         public ProcessQuestionsDialog()
         {
-            bool bQualify=false;
+            bool initialized=false;
             try
             {
                 InitializeComponent();
                 // Starts with an empty array rather than null. The caller must assign at least one
                 // entry before showing the dialog, because Load indexes element 0.
                 System.Array.Resize(ref plaDataArray, 0);
-                bQualify=true;
+                initialized=true;
             } finally {
-                if(!bQualify){Dispose();}
+                if(!initialized){Dispose();}
             }
         }
 
@@ -247,17 +247,16 @@ namespace AuctionManager
         private void Button_ViewParts_Click(object sender, System.EventArgs e)
         {
             string           parts;
-            DataRow [] dra = null;
+            DataRow [] auctionRows = null;
             SelectPartDialog dlg = null;
 
             parts  = null;
-            dlg    = null;
             // This repeats the title-based auction lookup used in load_auction, so the parts shown
             // belong to the same auction that enabled the button.
-            dra = this.data.databaseDataSet.Auctions.Select("Title = '"+Utilities.Expression.EscapeChars(plaDataArray[index].listingCopy["Title"] + "")+"'");
-            if (dra.Length > 0)
+            auctionRows = this.data.databaseDataSet.Auctions.Select("Title = '"+Utilities.Expression.EscapeChars(plaDataArray[index].listingCopy["Title"] + "")+"'");
+            if (auctionRows.Length > 0)
             {
-                parts = data.GetAuctionPartNumbers(dra[0]);
+                parts = data.GetAuctionPartNumbers(auctionRows[0]);
                 if (parts.Length > 0)
                 {
                     dlg     = new SelectPartDialog();
@@ -283,9 +282,6 @@ namespace AuctionManager
             DataRow [] cardRow    = null;
 
             CardDialog dlg = null;
-
-            cardRow    = null;
-            dlg        = null;
 
             // This parses the alias the same way load_auction does, so the card opened matches the
             // customer line shown on screen.

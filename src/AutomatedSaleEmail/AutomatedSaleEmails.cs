@@ -10,10 +10,10 @@ namespace AutomatedSaleEmail
         public string Label;
         public string Description;
 
-        public TriggerTypeStructure(string l, string d)
+        public TriggerTypeStructure(string label, string description)
         {
-            Label = l;
-            Description = d;
+            Label = label;
+            Description = description;
         }
     }
 

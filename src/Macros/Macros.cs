@@ -128,14 +128,14 @@ namespace Macros
         /// </summary>
         static int find_closing_brace(string str, int start)
         {
-            int i, j, objects = 1;
+            int i, j, depth = 1;
 
-            while (objects != 0)
+            while (depth != 0)
             {
                 j = str.IndexOf("[", start);
                 i = str.IndexOf("]", start);
-                if (j < i && j >= 0) { start = j + 1; objects++; }
-                else if (i >= 0) { start = i + 1; objects--; }
+                if (j < i && j >= 0) { start = j + 1; depth++; }
+                else if (i >= 0) { start = i + 1; depth--; }
                 else
                 {
                     return -1;
