@@ -1939,7 +1939,7 @@ namespace AuctionManager
                 update_totals();
 
                 if (e.ColumnIndex == 3)
-                    set_tool_tips((string)tablesDataSet.Tables["Parts"].Rows[e.RowIndex]["PartNumber"]);
+                    set_tool_tips((string)dataGridView.Rows[e.RowIndex].Cells["PartNumber"].Value);
             }
 
             // set the "changed" flag
