@@ -20,8 +20,7 @@ public delegate void AddTrafficEventHandler(int bytes);
 
  public HtmlDocument Document {
   get {
-   HtmlDocument ret = _webBrowser.Document;
-   return ret;
+   return _webBrowser.Document;
   }
  }
  public string DocumentUrl {
@@ -48,8 +47,7 @@ public delegate void AddTrafficEventHandler(int bytes);
   _webBrowser.Navigate(url);
 
   while (_browserLoading) Application.DoEvents();
-  HtmlDocument ret = _webBrowser.Document;
-  return ret;
+  return _webBrowser.Document;
  }
 
  public HtmlDocument GetDocument(string text) {
@@ -57,8 +55,7 @@ public delegate void AddTrafficEventHandler(int bytes);
   _webBrowser.DocumentText = text;
 
   while (_browserLoading) Application.DoEvents();
-  HtmlDocument ret = _webBrowser.Document;
-  return ret;
+  return _webBrowser.Document;
  }
 
  public void InvokeMember(HtmlElement element, string member) {

@@ -67,8 +67,7 @@ public class TrademeOptions : IDisposable
 		update_categories_interval = 14;
 		// Starting the last update time at now holds back the first category refresh until a full
 		// interval has passed.
-		DateTime placeholder_1 = DateTime.Now;
-		last_categories_update = placeholder_1;
+		last_categories_update = DateTime.Now;
 
 		auto_clean_unsold = false;
 

@@ -280,8 +280,6 @@ namespace AuctionManager {
 		// part is the DataRow that is the part
 		// quantity_multiplyer is the amount of boxes the part has
 		private void add_part(DataRow part, int quantity_multiplyer, decimal priceOverride, int rowIndex) {
-			int holdPrice;
-			holdPrice = 0;
 			object[] row;
 			int group_number;
 			int p;
@@ -310,9 +308,9 @@ namespace AuctionManager {
 				row[0] = part["PartNumber"];
 				row[1] = part["Description"];
 				row[2] = Utilities.Ddb.GetIntValue(part, "SellQuantity");
-				// holdPrice is 0. Callers pass -1 to mean "look up the shop price", and any value
+				// Callers pass -1 to mean "look up the shop price", and any value
 				// of 0 or more overrides it.
-				if (priceOverride >= holdPrice) {
+				if (priceOverride >= 0) {
 					row[3] = priceOverride;
 				} else {
 					row[3] = data.Functions.GetWebshopPrice("" + part["PartNumber"], quantity_multiplyer);
@@ -341,15 +339,13 @@ namespace AuctionManager {
 		/// </summary>
 		private void update_part_balance() {
 			if (!editing_multiple) {
-				int holdPrice;
-				holdPrice = 0;
 				decimal subtotals;
-				subtotals = holdPrice;
+				subtotals = 0;
 				int p;
 				for (p = 0; p < PartsTable.Rows.Count; p++) {
-					decimal currentRow;
-					currentRow = Utilities.Strings.DollarString2Decimal("" + PartsTable.Rows[p].Cells["Subtotal"].Value);
-					subtotals += currentRow;
+					decimal rowSubtotal;
+					rowSubtotal = Utilities.Strings.DollarString2Decimal("" + PartsTable.Rows[p].Cells["Subtotal"].Value);
+					subtotals += rowSubtotal;
 				}
 				decimal balance;
 				balance = Utilities.Strings.DollarString2Decimal(TextBox_ReservePrice.Text) - subtotals;
@@ -1792,13 +1788,12 @@ namespace AuctionManager {
 		/// </summary>
 		private void EditAuctionDialog_Load(object sender, System.EventArgs e) {
 			int i;
-			i = 0;
 			DataRow[] dr;
 			DataRow[] drs;
 			object[] row;
 			DataRow[] drp;
 			int p2;
-			int x;
+			int categoryId;
 			DataGridViewComboBoxCell cmb;
 			int h;
 			int found;
@@ -1806,31 +1801,28 @@ namespace AuctionManager {
 			drp = null;
 			row = null;
 			cmb = null;
-			stockresult = null;
 			drs = null;
 			dr = null;
-			decimal shipDollars;
-			decimal reserveMin;
-			string rfeeMin;
-			decimal subtMin;
-			string subfeeMin;
-			decimal multiMin;
-			string multifeeMin;
-			decimal galMin;
-			string fgMin;
-			decimal boldM;
-			string fbMin;
-			decimal featM;
-			string ffMin;
-			decimal bundM;
-			string fbdMin;
-			decimal homeM;
-			string hmMin;
-			string shipList;
-			byte chkShipping;
-			TimeSpan scheduledTime;
-			TimeSpan scheduledFrequency;
-			int shipStatic;
+			decimal tenDaysFee;
+			decimal reserveFee;
+			string reserveFeeText;
+			decimal subtitleFee;
+			string subtitleFeeText;
+			decimal multiPhotoFee;
+			string multiPhotoFeeText;
+			decimal galleryFee;
+			string galleryFeeText;
+			decimal boldFee;
+			string boldFeeText;
+			decimal featureFee;
+			string featureFeeText;
+			decimal bundleFee;
+			string bundleFeeText;
+			decimal homepageFee;
+			string homepageFeeText;
+			string tenDaysFeeText;
+			byte pauseFlag;
+			int relistCount;
 			string parseCategory;
 
 			resources = new AuctionManagerResources.Images();
@@ -1863,79 +1855,79 @@ namespace AuctionManager {
 			ComboBox_Duration.Items.Add ("5 Days");
 			ComboBox_Duration.Items.Add ("6 Days");
 			ComboBox_Duration.Items.Add ("7 Days");
-			// The fee is shown next to "10 Days" only when it is above zero (i is 0 here). The
+			// The fee is shown next to "10 Days" only when it is above zero. The
 			// same pattern is used for the fee labels below.
-			shipDollars = data.Configuration.TradeMeFees.TenDays;
-			if (shipDollars > i) {
-				shipList = " (" + Utilities.Strings.Decimal2DollarString (shipDollars) + ")";
+			tenDaysFee = data.Configuration.TradeMeFees.TenDays;
+			if (tenDaysFee > 0) {
+				tenDaysFeeText = " (" + Utilities.Strings.Decimal2DollarString (tenDaysFee) + ")";
 			} else {
-				shipList = "";
+				tenDaysFeeText = "";
 			}
-			ComboBox_Duration.Items.Add ("10 Days" + shipList);
+			ComboBox_Duration.Items.Add ("10 Days" + tenDaysFeeText);
 
             //Allow Bids from
             ComboBox_BidsFrom.Items.Add("Anyone");
             ComboBox_BidsFrom.Items.Add("Authenticated Members Only");
 
-			reserveMin = data.Configuration.TradeMeFees.Reserve;
-			if (reserveMin > i) {
-				rfeeMin = "(" + Utilities.Strings.Decimal2DollarString (reserveMin) + ")";
+			reserveFee = data.Configuration.TradeMeFees.Reserve;
+			if (reserveFee > 0) {
+				reserveFeeText = "(" + Utilities.Strings.Decimal2DollarString (reserveFee) + ")";
 			} else {
-				rfeeMin = "";
+				reserveFeeText = "";
 			}
-			Label_ReservePriceFee.Text = rfeeMin;
+			Label_ReservePriceFee.Text = reserveFeeText;
 
-			subtMin = data.Configuration.TradeMeFees.Subtitle;
-			if (subtMin > i) {
-				subfeeMin = "(" + Utilities.Strings.Decimal2DollarString (subtMin) + ")";
+			subtitleFee = data.Configuration.TradeMeFees.Subtitle;
+			if (subtitleFee > 0) {
+				subtitleFeeText = "(" + Utilities.Strings.Decimal2DollarString (subtitleFee) + ")";
 			} else {
-				subfeeMin = "";
+				subtitleFeeText = "";
 			}
-			Label_SubtitleFee.Text = subfeeMin;
+			Label_SubtitleFee.Text = subtitleFeeText;
 
-			multiMin = data.Configuration.TradeMeFees.MultiPhoto;
-			if (multiMin > i) {
-				multifeeMin = "Multiple images cost " + Utilities.Strings.Decimal2DollarString (multiMin) + " ea";
+			multiPhotoFee = data.Configuration.TradeMeFees.MultiPhoto;
+			if (multiPhotoFee > 0) {
+				multiPhotoFeeText = "Multiple images cost " + Utilities.Strings.Decimal2DollarString (multiPhotoFee) + " ea";
 			} else {
-				multifeeMin = "";
+				multiPhotoFeeText = "";
 			}
-			Label_MultiPhotoFee.Text = multifeeMin;
+			Label_MultiPhotoFee.Text = multiPhotoFeeText;
 
-			galMin = data.Configuration.TradeMeFees.Gallery;
-			if (galMin > i) {
-				fgMin = " (" + Utilities.Strings.Decimal2DollarString (galMin) + ")";
+			galleryFee = data.Configuration.TradeMeFees.Gallery;
+			if (galleryFee > 0) {
+				galleryFeeText = " (" + Utilities.Strings.Decimal2DollarString (galleryFee) + ")";
 			} else {
-				fgMin = "";
+				galleryFeeText = "";
 			}
-			CheckBox_Promotions1.Text = "Gallery " + fgMin;
-			boldM = data.Configuration.TradeMeFees.Bold;
-			if (boldM > i) {
-				fbMin = " (" + Utilities.Strings.Decimal2DollarString (boldM) + ")";
+			CheckBox_Promotions1.Text = "Gallery " + galleryFeeText;
+			boldFee = data.Configuration.TradeMeFees.Bold;
+			if (boldFee > 0) {
+				boldFeeText = " (" + Utilities.Strings.Decimal2DollarString (boldFee) + ")";
 			} else {
-				fbMin = "";
+				boldFeeText = "";
 			}
-			CheckBox_Promotions2.Text = "Bold " + fbMin;
-			featM = data.Configuration.TradeMeFees.Feature;
-			if (featM > i) {
-				ffMin = " (" + Utilities.Strings.Decimal2DollarString (featM) + ")";
+			CheckBox_Promotions2.Text = "Bold " + boldFeeText;
+			featureFee = data.Configuration.TradeMeFees.Feature;
+			if (featureFee > 0) {
+				featureFeeText = " (" + Utilities.Strings.Decimal2DollarString (featureFee) + ")";
 			} else {
-				ffMin = "";
+				featureFeeText = "";
 			}
-			CheckBox_Promotions3.Text = "Feature" + ffMin;
-			bundM = data.Configuration.TradeMeFees.Bundle;
-			if (bundM > i) {
-				fbdMin = " (" + Utilities.Strings.Decimal2DollarString (bundM) + ")";
+			CheckBox_Promotions3.Text = "Feature" + featureFeeText;
+			bundleFee = data.Configuration.TradeMeFees.Bundle;
+			if (bundleFee > 0) {
+				bundleFeeText = " (" + Utilities.Strings.Decimal2DollarString (bundleFee) + ")";
 			} else {
-				fbdMin = "";
+				bundleFeeText = "";
 			}
-			CheckBox_Promotions4.Text = "Combo (Gallery, Bold & Feature)" + fbdMin;
-			homeM = data.Configuration.TradeMeFees.Homepage;
-			if (homeM > i) {
-				hmMin = " (" + Utilities.Strings.Decimal2DollarString (homeM) + ")";
+			CheckBox_Promotions4.Text = "Combo (Gallery, Bold & Feature)" + bundleFeeText;
+			homepageFee = data.Configuration.TradeMeFees.Homepage;
+			if (homepageFee > 0) {
+				homepageFeeText = " (" + Utilities.Strings.Decimal2DollarString (homepageFee) + ")";
 			} else {
-				hmMin = "";
+				homepageFeeText = "";
 			}
-			CheckBox_Promotions5.Text = "Homepage Feature" + hmMin;
+			CheckBox_Promotions5.Text = "Homepage Feature" + homepageFeeText;
 
 			if (data.Configuration.PayNowActive) {
 				CheckBox_Payment2.Text = "Pay Now";
@@ -2103,10 +2095,10 @@ namespace AuctionManager {
 			}
 			set_textbox (TextBox_RelistMaxListings, auction, "RelistMaxListings");
 			if (!editing_multiple) {
-				string[] rowFilter = { "AuctionID", "GroupIndex" };
+				string[] distinctColumns = { "AuctionID", "GroupIndex" };
 				// Takes the distinct (AuctionID, GroupIndex) pairs, which gives one grid row per
 				// group. Each group lists its alternatives as combo items.
-				drs = data.databaseDataSet.AuctionParts.DefaultView.ToTable(true, rowFilter).Select("AuctionID = " + auction["ID"], "GroupIndex ASC");
+				drs = data.databaseDataSet.AuctionParts.DefaultView.ToTable(true, distinctColumns).Select("AuctionID = " + auction["ID"], "GroupIndex ASC");
 				for (i = 0; i < drs.Length; i++) {
 					drp = data.databaseDataSet.AuctionParts.Select("(AuctionID = " + auction["ID"] + ") AND (GroupIndex = " + drs[i]["GroupIndex"] + ")");
 					if (drp.Length > 0) {
@@ -2189,12 +2181,10 @@ namespace AuctionManager {
 				// interval in minutes; for example, 1440 repeats daily.
 				if ((int)drs[i]["Frequency"] < 0) {
 					scheduled_times[i].recurring = false;
-					scheduledFrequency = new TimeSpan(0, 0, 0);
-					scheduled_times[i].frequency = scheduledFrequency;
+					scheduled_times[i].frequency = new TimeSpan(0, 0, 0);
 				} else {
 					scheduled_times[i].recurring = true;
-					scheduledTime = new TimeSpan(0, (int)drs[i]["Frequency"], 0);
-					scheduled_times[i].frequency = scheduledTime;
+					scheduled_times[i].frequency = new TimeSpan(0, (int)drs[i]["Frequency"], 0);
 				}
 				scheduled_times[i].enabled = (bool)drs[i]["Enabled"];
 				CheckedListBox_ScheduledTimes.Items.Add(scheduled_times[i].totext(), scheduled_times[i].enabled);
@@ -2204,24 +2194,24 @@ namespace AuctionManager {
 			}
 			// RelistCount -1 means schedules are never paused. Zero or more turns the pause on and
 			// is shown as the count.
-			shipStatic = Utilities.Ddb.GetIntValue(auction, "RelistCount", -1);
-			if (shipStatic >= 0) {
-				chkShipping = 1;
+			relistCount = Utilities.Ddb.GetIntValue(auction, "RelistCount", -1);
+			if (relistCount >= 0) {
+				pauseFlag = 1;
 			} else {
-				chkShipping = 0;
+				pauseFlag = 0;
 			}
-			CheckBox_PauseScheduledTimes.Checked = ((chkShipping == 1) ? true : false);
+			CheckBox_PauseScheduledTimes.Checked = pauseFlag == 1;
 			if (editing_multiple && auction["RelistCount"] == DBNull.Value) {
 				CheckBox_PauseScheduledTimes.CheckState = CheckState.Indeterminate;
 			}
 			TextBox_ScheduledTimesCount.Enabled = CheckBox_PauseScheduledTimes.Checked;
-			string stockPart;
-			if (shipStatic >= 0) {
-				stockPart = shipStatic.ToString();
+			string relistCountText;
+			if (relistCount >= 0) {
+				relistCountText = relistCount.ToString();
 			} else {
-				stockPart = "";
+				relistCountText = "";
 			}
-			TextBox_ScheduledTimesCount.Text = stockPart;
+			TextBox_ScheduledTimesCount.Text = relistCountText;
 			// Each level starts empty. Only level 0 is filled here, from the rows with ParentID 0,
 			// and the level handlers fill the rest.
 			Array.Resize(ref category_ids, 4);
@@ -2253,9 +2243,9 @@ namespace AuctionManager {
 				if (found < 0) {
 					found = parseCategory.Length;
 				}
-				x = Utilities.Strings.ToInt (parseCategory.Substring (0, found));
+				categoryId = Utilities.Strings.ToInt (parseCategory.Substring (0, found));
 				for (h = 0; h < category_ids[p2].Length; h++) {
-					if (category_ids[p2][h] == x) {
+					if (category_ids[p2][h] == categoryId) {
 						if (p2 == 0) {
 							ListBox_Category0.SelectedIndex = h;
 						} else {
@@ -2296,35 +2286,32 @@ namespace AuctionManager {
 		/// so callers skip saving. The window position is stored in every case.
 		/// </summary>
 		private void EditAuctionDialog_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
-			int stockrowcount = 0;
 			string sql;
-			int i, j, p;
+			int i, j, groupIndex;
 			DataRow dr;
 			DataRow[] drs;
 			SqlDatabase.databaseDataSet.AuctionPartsRow part;
-			int p1;
-			DataRow[] apart;
-			DataRow drsp;
-			int h, pStatic;
+			int quantity;
+			DataRow[] auctionPartRows;
+			DataRow newShippingOption;
+			int h, relistCount;
 			DataRow[] stockresult;
 			MemoryStream ms;
-			DataRow[] drvx;
+			DataRow[] existingRows;
 			DataRow[] drv;
-			string stockdec;
+			string description;
 			int rowID;
 			DataGridViewComboBoxCell cmb = null;
-			stockdec = null;
+			description = null;
 			stockresult = null;
-			drsp = null;
+			newShippingOption = null;
 			part = null;
 			drv = null;
 			sql = null;
-			drvx = null;
+			existingRows = null;
 			drs = null;
 			dr = null;
-			decimal holdPrice;
-			decimal stockrow;
-			Exception upEx = null;
+			decimal price;
 			if (changed) {
 				if (DialogResult == DialogResult.Cancel) {
 					if (MessageBox.Show ("You will lose your changes. Are you sure?", "Cancel Changes", MessageBoxButtons.OKCancel) == DialogResult.Cancel) {
@@ -2333,15 +2320,10 @@ namespace AuctionManager {
 				} else {
 					try {
 						// Check the auction prices for invalid data
-						decimal shippingCost, moreshippingCost, suffixShipping;
-						decimal holdShipping, wtfShipping;
-						// Both thresholds are zero. The start price and the fixed price must be
-						// above zero.
-						holdShipping = stockrowcount;
-						wtfShipping = stockrowcount;
+						// The start price and the fixed price must be above zero.
 						// "***" means the templates differ and the field is untouched, so it is
 						// not validated.
-						if ((Utilities.Strings.DollarString2Decimal (TextBox_StartPrice.Text) <= holdShipping) && (TextBox_StartPrice.Text != "***")) {
+						if ((Utilities.Strings.DollarString2Decimal (TextBox_StartPrice.Text) <= 0) && (TextBox_StartPrice.Text != "***")) {
 							MessageBox.Show ("The start price is invalid. Please enter a valid start price.", "Auction Value Check Error");
 							e.Cancel = true;
 							return;
@@ -2354,7 +2336,7 @@ namespace AuctionManager {
 							e.Cancel = true;
 							return;
 						}
-						if ((Utilities.Strings.DollarString2Decimal (TextBox_FPO.Text) <= wtfShipping) && CheckBox_OfferFPO.Checked && (TextBox_FPO.Text != "***")) {
+						if ((Utilities.Strings.DollarString2Decimal (TextBox_FPO.Text) <= 0) && CheckBox_OfferFPO.Checked && (TextBox_FPO.Text != "***")) {
 							MessageBox.Show ("The fixed price offer is invalid. Please enter a valid fixed price offer.", "Auction Value Check Error");
 							e.Cancel = true;
 							return;
@@ -2373,16 +2355,13 @@ namespace AuctionManager {
 							auction.SubtitleEnabled = CheckBox_Subtitle.Checked;
 						}
 						if (TextBox_StartPrice.Text != "***") {
-							suffixShipping = Utilities.Strings.Calculation (TextBox_StartPrice.Text);
-							auction.StartPrice = suffixShipping;
+							auction.StartPrice = Utilities.Strings.Calculation (TextBox_StartPrice.Text);
 						}
 						if (TextBox_ReservePrice.Text != "***") {
-							shippingCost = Utilities.Strings.Calculation (TextBox_ReservePrice.Text);
-							auction.ReservePrice = shippingCost;
+							auction.ReservePrice = Utilities.Strings.Calculation (TextBox_ReservePrice.Text);
 						}
 						if (TextBox_BuyNowPrice.Text != "***") {
-							moreshippingCost = Utilities.Strings.Calculation (TextBox_BuyNowPrice.Text);
-							auction.BuyNowPrice = moreshippingCost;
+							auction.BuyNowPrice = Utilities.Strings.Calculation (TextBox_BuyNowPrice.Text);
 						}
 						if (CheckBox_BrandNew.CheckState != CheckState.Indeterminate) {
 							auction.BrandNew = CheckBox_BrandNew.Checked;
@@ -2458,8 +2437,7 @@ namespace AuctionManager {
 							auction.FixedPriceEnabled = CheckBox_OfferFPO.Checked;
 						}
 						if (TextBox_FPO.Text != "***") {
-							stockrow = Utilities.Strings.Calculation (TextBox_FPO.Text);
-							auction.FixedPrice = stockrow;
+							auction.FixedPrice = Utilities.Strings.Calculation (TextBox_FPO.Text);
 						}
 						if (ComboBox_FPOLength.SelectedIndex >= 0) {
 							// Indexes 0, 1 and 2 map to 1, 3 and 7 days, matching the
@@ -2497,28 +2475,28 @@ namespace AuctionManager {
 								// Assumes the ID and GroupIndex cells hold ints, as set by
 								// add_part and the load step.
 								rowID = ((int)(PartsTable.Rows[j].Cells["ID"].Value));
-								p = ((int)(PartsTable.Rows[j].Cells["GroupIndex"].Value));
-								p1 = (int)Utilities.Strings.Calculation(("" + PartsTable.Rows[j].Cells["Quantity"].Value));
-								holdPrice = Utilities.Strings.DollarString2Decimal ("" + PartsTable.Rows[j].Cells["Price"].Value);
-								stockdec = "" + PartsTable.Rows[j].Cells["Description"].Value;
+								groupIndex = ((int)(PartsTable.Rows[j].Cells["GroupIndex"].Value));
+								quantity = (int)Utilities.Strings.Calculation(("" + PartsTable.Rows[j].Cells["Quantity"].Value));
+								price = Utilities.Strings.DollarString2Decimal ("" + PartsTable.Rows[j].Cells["Price"].Value);
+								description = "" + PartsTable.Rows[j].Cells["Description"].Value;
 								for (h = 0; h < cmb.Items.Count; h++) {
 									stockresult = data.databaseDataSet.Stock.Select ("PartNumber = '" + cmb.Items[h].ToString ().Replace ("'", "''") + "'");
 									if (stockresult.Length == 1) {
 										// The string form of auction["ID"] is used in the filter,
 										// which assumes an integer ID.
-										apart = data.databaseDataSet.AuctionParts.Select ("(AuctionID = " + auction["ID"] + ") AND (GroupIndex = " + p + ") AND (PartID = " + stockresult[0]["ID"] + ")");
-										if (apart.Length >= 1) {
-											apart[0]["Quantity"] = p1;
-											apart[0]["Price"] = holdPrice;
-											apart[0]["Description"] = stockdec;
+										auctionPartRows = data.databaseDataSet.AuctionParts.Select ("(AuctionID = " + auction["ID"] + ") AND (GroupIndex = " + groupIndex + ") AND (PartID = " + stockresult[0]["ID"] + ")");
+										if (auctionPartRows.Length >= 1) {
+											auctionPartRows[0]["Quantity"] = quantity;
+											auctionPartRows[0]["Price"] = price;
+											auctionPartRows[0]["Description"] = description;
 										} else {
 											part = data.databaseDataSet.AuctionParts.NewAuctionPartsRow ();
 											part.AuctionID = Utilities.Ddb.GetIntValue (auction, "ID");
 											part.PartID = Utilities.Ddb.GetIntValue (stockresult[0], "ID");
-											part.Quantity = p1;
-											part.Price = holdPrice;
-											part.GroupIndex = p;
-											part.Description = stockdec;
+											part.Quantity = quantity;
+											part.Price = price;
+											part.GroupIndex = groupIndex;
+											part.Description = description;
 											data.databaseDataSet.AuctionParts.Rows.Add (part);
 										}
 									}
@@ -2550,26 +2528,26 @@ namespace AuctionManager {
 								if (i == 0) {
 									sql = "(";
 								}
-								drvx = data.databaseDataSet.AuctionShippingOptions.Select ("(ShippingOptionID = " + shipping_option_ids[i] + ") AND (AuctionID = " + auction.ID + ")");
-								if (drvx.Length > 0) {
+								existingRows = data.databaseDataSet.AuctionShippingOptions.Select ("(ShippingOptionID = " + shipping_option_ids[i] + ") AND (AuctionID = " + auction.ID + ")");
+								if (existingRows.Length > 0) {
 									if (sql.Length > 1) {
 										sql += " AND ";
 									}
-									sql = sql + "(" + "ID <> " + drvx[0]["ID"] + ")";
+									sql = sql + "(" + "ID <> " + existingRows[0]["ID"] + ")";
 								} else {
-									drsp = data.databaseDataSet.AuctionShippingOptions.NewRow ();
-									drsp["AuctionID"] = auction.ID;
-									drsp["ShippingOptionID"] = shipping_option_ids[i];
-									data.databaseDataSet.AuctionShippingOptions.Rows.Add (drsp);
+									newShippingOption = data.databaseDataSet.AuctionShippingOptions.NewRow ();
+									newShippingOption["AuctionID"] = auction.ID;
+									newShippingOption["ShippingOptionID"] = shipping_option_ids[i];
+									data.databaseDataSet.AuctionShippingOptions.Rows.Add (newShippingOption);
 									if (sql.Length > 1) {
 										sql += " AND ";
 									}
 									// A newly added row reads its ID after Rows.Add. That ID is
 									// whatever the table assigns, for example through an
 									// auto-increment column.
-									sql = sql + "(" + "ID <> " + drsp["ID"] + ")";
+									sql = sql + "(" + "ID <> " + newShippingOption["ID"] + ")";
 								}
-								drsp = null;
+								newShippingOption = null;
 								if (i == (shipping_option_ids.Length - 1)) {
 									sql = sql + ") AND ";
 								}
@@ -2586,8 +2564,8 @@ namespace AuctionManager {
 								if (i == 0) {
 									sql = "(";
 								}
-								drvx = data.databaseDataSet.Images.Select ("ID = " + images_ids[i]);
-								if (drvx.Length > 0) {
+								existingRows = data.databaseDataSet.Images.Select ("ID = " + images_ids[i]);
+								if (existingRows.Length > 0) {
 									if (sql.Length > 1) {
 										sql += " AND ";
 									}
@@ -2606,7 +2584,7 @@ namespace AuctionManager {
 									}
 									sql = sql + "(" + "ID <> " + dr["ID"] + ")";
 								}
-								drvx = null;
+								existingRows = null;
 								if (i == (image_list.Length - 1)) {
 									sql = sql + ") AND ";
 								}
@@ -2624,16 +2602,16 @@ namespace AuctionManager {
 								if (i == 0) {
 									sql = "(";
 								}
-								drvx = data.databaseDataSet.AuctionScheduledTimes.Select ("ID = " + scheduled_times[i].ddb_id);
-								if (drvx.Length > 0) {
-									drvx[0]["Time"] = scheduled_times[i].dt;
-									drvx[0]["Enabled"] = scheduled_times[i].enabled;
+								existingRows = data.databaseDataSet.AuctionScheduledTimes.Select ("ID = " + scheduled_times[i].ddb_id);
+								if (existingRows.Length > 0) {
+									existingRows[0]["Time"] = scheduled_times[i].dt;
+									existingRows[0]["Enabled"] = scheduled_times[i].enabled;
 									if (scheduled_times[i].recurring) {
 										// The repeat interval is stored in minutes, the same unit
 										// the load step reads back.
-										drvx[0]["Frequency"] = scheduled_times[i].frequency.TotalMinutes;
+										existingRows[0]["Frequency"] = scheduled_times[i].frequency.TotalMinutes;
 									} else {
-										drvx[0]["Frequency"] = -1;
+										existingRows[0]["Frequency"] = -1;
 									}
 									if (sql.Length > 1) {
 										sql += " AND ";
@@ -2655,7 +2633,7 @@ namespace AuctionManager {
 									}
 									sql = sql + "(" + "ID <> " + dr["ID"] + ")";
 								}
-								drvx = null;
+								existingRows = null;
 								if (i == (scheduled_times.Length - 1)) {
 									sql = sql + ") AND ";
 								}
@@ -2668,17 +2646,16 @@ namespace AuctionManager {
 						}
 						if (CheckBox_PauseScheduledTimes.CheckState != CheckState.Indeterminate) {
 							if (CheckBox_PauseScheduledTimes.Checked) {
-								pStatic = (int)Utilities.Strings.Calculation (TextBox_ScheduledTimesCount.Text);
+								relistCount = (int)Utilities.Strings.Calculation (TextBox_ScheduledTimesCount.Text);
 							} else {
-								pStatic = -1;
+								relistCount = -1;
 							}
 							// Skipped while the box is indeterminate, so in multi mode differing
 							// pause settings are kept.
-							auction["RelistCount"] = pStatic;
+							auction["RelistCount"] = relistCount;
 						}
 					} catch (Exception ex) {
-						upEx = ex;
-						log.Error ("#EAD.FMC.050", "Error saving auction details. Error: " + upEx.ToString ());
+						log.Error ("#EAD.FMC.050", "Error saving auction details. Error: " + ex.ToString ());
 						// The error is logged and e.Cancel is set, so the form stays open; any
 						// rows already changed stay changed.
 						e.Cancel = true;
@@ -2721,18 +2698,16 @@ namespace AuctionManager {
 		/// down, and a linked fixed price follows the reserve.
 		/// </summary>
 		private void DollarTextBox_LostFocus(object sender, System.EventArgs e) {
-			int holdPrice;
-			holdPrice = 0;
 			decimal d = Utilities.Strings.Calculation (((TextBox)sender).Text);
 			((TextBox)sender).Text = Utilities.Strings.Decimal2DollarString (d);
 			if ((TextBox)sender == TextBox_StartPrice) {
 				if (CheckBox_SameAsStart.Checked) {
 					TextBox_ReservePrice.Text = TextBox_StartPrice.Text;
 				}
-				decimal currentPrice = Utilities.Strings.Calculation (TextBox_BuyNowPrice.Text);
+				decimal buyNowPrice = Utilities.Strings.Calculation (TextBox_BuyNowPrice.Text);
 				// Buy Now is never left below the start price. For example, setting start 20 with
 				// Buy Now 15 makes Buy Now 20.
-				if (d > currentPrice) {
+				if (d > buyNowPrice) {
 					TextBox_BuyNowPrice.Text = TextBox_StartPrice.Text;
 				}
 			}
@@ -2742,11 +2717,9 @@ namespace AuctionManager {
 			}
 			if ((TextBox)sender == TextBox_BuyNowPrice) {
 				decimal startCheck;
-				decimal intCheck;
 				startCheck = Utilities.Strings.Calculation (TextBox_StartPrice.Text);
-				intCheck = holdPrice;
 				// A zero Buy Now is rejected, and focus is sent back to the box.
-				if (d == intCheck) {
+				if (d == 0) {
 					MessageBox.Show ("The Buy Now price must be a valid non-zero price.", "Price Error");
 					TextBox_BuyNowPrice.Focus();
 				} else if (d < startCheck) {
@@ -2762,7 +2735,6 @@ namespace AuctionManager {
 		private void Button_EditShippingOptions_Click(object sender, System.EventArgs e) {
 			int p;
 			DataRow[] dr = null;
-			dr = null;
 			TMShippingOptionsDialog dialog = new TMShippingOptionsDialog();
 			dialog.data = data;
 			if (dialog.ShowDialog() == DialogResult.OK) {
@@ -2838,10 +2810,8 @@ namespace AuctionManager {
 			OpenFileDialog dialog = null;
 			bool displayImage;
 			MemoryStream ms;
-			Exception exceptionImage;
 			byte[] imgbyte = null;
 			ms = null;
-			exceptionImage = null;
 			dialog = new OpenFileDialog();
 			dialog.Title = "Select Image File";
 			dialog.Filter = "Image Files (*.JPG;*.JPEG;*.GIF)|*.JPG;*.JPEG;*.GIF|All Files (*.*)|*.*";
@@ -2871,9 +2841,8 @@ namespace AuctionManager {
 						displayImage = true;
 					} catch (ArgumentException) {
 						MessageBox.Show ("You have not selected a valid image file, please try again.", "Image File Error");
-					} catch (Exception upex) {
-						exceptionImage = upex;
-						MessageBox.Show("An unknown error occured.\r\n" + exceptionImage.Message, "Image File Error");
+					} catch (Exception ex) {
+						MessageBox.Show("An unknown error occured.\r\n" + ex.Message, "Image File Error");
 					}
 				} else {
 					displayImage = true;
@@ -2968,12 +2937,11 @@ namespace AuctionManager {
 			dialog = new EditScheduleDialog();
 			DateTime dateNow;
 			TimeSpan zeroSpan;
-			dateNow = default(DateTime);
 			dateNow = DateTime.Now;
 			zeroSpan = new TimeSpan(0, 0, 0);
 			// A new schedule defaults to noon today, one-off and enabled.
-			DateTime addReminder = new DateTime(dateNow.Year, dateNow.Month, dateNow.Day, 12, 0, 0); // Default auction time
-			dialog.reminder = new ScheduledTime(addReminder, zeroSpan, false, true);
+			DateTime defaultTime = new DateTime(dateNow.Year, dateNow.Month, dateNow.Day, 12, 0, 0); // Default auction time
+			dialog.reminder = new ScheduledTime(defaultTime, zeroSpan, false, true);
 			if (dialog.ShowDialog() == DialogResult.OK) {
 				p = scheduled_times.Length;
 				Array.Resize(ref scheduled_times, p + 1);
@@ -3122,8 +3090,8 @@ namespace AuctionManager {
 				return;
 			}
 			int i;
-			int categoryIDsList = category_ids[0][ListBox_Category0.SelectedIndex];
-			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryIDsList + "'");
+			int categoryId = category_ids[0][ListBox_Category0.SelectedIndex];
+			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryId + "'");
 			if (dr.Length == 0) {
 				return;
 			}
@@ -3172,8 +3140,8 @@ namespace AuctionManager {
 				return;
 			}
 			int i;
-			int categoryIDsList = category_ids[1][ListBox_Category1.SelectedIndex];
-			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryIDsList + "'");
+			int categoryId = category_ids[1][ListBox_Category1.SelectedIndex];
+			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryId + "'");
 			if (dr.Length == 0) {
 				return;
 			}
@@ -3220,8 +3188,8 @@ namespace AuctionManager {
 				return;
 			}
 			int i;
-			int categoryIDsList = category_ids[2][ListBox_Category2.SelectedIndex];
-			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryIDsList + "'");
+			int categoryId = category_ids[2][ListBox_Category2.SelectedIndex];
+			dr = data.databaseDataSet.TMCategories.Select("ID = '" + categoryId + "'");
 			if (dr.Length == 0) {
 				return;
 			}
@@ -3339,7 +3307,7 @@ namespace AuctionManager {
 		}
 
 		private void TextBox_Description_TextChanged(object sender, System.EventArgs e) {
-			Label_DescriptionLength.Text = "" + (int)((TextBox_Description.MaxLength) - TextBox_Description.Text.Length) + " of " + (int)TextBox_Description.MaxLength + " characters remaining.";
+			Label_DescriptionLength.Text = "" + ((TextBox_Description.MaxLength) - TextBox_Description.Text.Length) + " of " + TextBox_Description.MaxLength + " characters remaining.";
 			changed = true;
 		}
 
@@ -3358,7 +3326,6 @@ namespace AuctionManager {
 		}
 
 		private void PartsTable_ComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
-			int partChosen = -1;
 			SelectPartDialog dialog = null;
 			DataRow[] dr = null;
 			// Only the sentinel item acts. Choosing it opens the picker and adds the chosen part
@@ -3371,10 +3338,8 @@ namespace AuctionManager {
 				if (dialog.ShowDialog() == DialogResult.OK) {
 					dr = data.databaseDataSet.Stock.Select ("ID = " + dialog.selectedID);
 					if (dr.Length != 0) {
-						decimal holdPrice;
 						// A price override of -1 makes add_part use the shop price.
-						holdPrice = partChosen;
-						add_part (dr[0], 1, holdPrice, PartsTable.CurrentRow.Index);
+						add_part (dr[0], 1, -1, PartsTable.CurrentRow.Index);
 						Button_DeletePart.Enabled = true;
 						changed = true;
 					}
@@ -3384,7 +3349,7 @@ namespace AuctionManager {
 		}
 
 		private void PartsTable_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e) {
-			decimal holdPrice;
+			decimal enteredSubtotal;
 			int currentQuantity;
 			decimal currentPrice, subtotal;
 			int unit;
@@ -3411,11 +3376,11 @@ namespace AuctionManager {
 				update_part_balance();
 			} else if (PartsTable.Columns[e.ColumnIndex].Name.Equals ("Subtotal")) { // else somebody changed the subtotal
 				currentQuantity = (int)Utilities.Strings.Calculation(("" + PartsTable.Rows[e.RowIndex].Cells["Quantity"].Value));
-				holdPrice = Utilities.Strings.Calculation(("" + PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value));
-				PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value = Utilities.Strings.Decimal2DollarString(holdPrice, 4);
+				enteredSubtotal = Utilities.Strings.Calculation(("" + PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value));
+				PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value = Utilities.Strings.Decimal2DollarString(enteredSubtotal, 4);
 				unit = currentQuantity;
 				if (unit != 0) {
-					newPrice = holdPrice / unit;
+					newPrice = enteredSubtotal / unit;
 					PartsTable.Rows[e.RowIndex].Cells["Price"].Value = Utilities.Strings.Decimal2DollarString(newPrice, 4);
 				}
 				update_part_balance();
@@ -3424,7 +3389,6 @@ namespace AuctionManager {
 		}
 
 		private void Button_AddPart_Click(object sender, System.EventArgs e) {
-			int partChosen = -1;
 			SelectPartDialog dialog = null;
 			int i;
 			DataRow[] dr = null;
@@ -3450,9 +3414,7 @@ namespace AuctionManager {
 						} else {
 							j = PartsTable.Rows.Count - 1;
 						}
-						decimal holdPrice;
-						holdPrice = partChosen;
-						add_part (dr[0], 1, holdPrice, j);
+						add_part (dr[0], 1, -1, j);
 					}
 				}
 				Button_DeletePart.Enabled = true;

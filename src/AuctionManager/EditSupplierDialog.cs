@@ -79,7 +79,6 @@ namespace AuctionManager
         private void EditSupplierDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataRow[] rows;
-            Exception exception = null;
 
             if (changed == true)
             {
@@ -153,8 +152,7 @@ namespace AuctionManager
                         }
                         catch (Exception ex)
                         {
-                            exception = ex;
-                            log.Error("#ESU.FMC.050", "Error saving the supplier. Error: " + exception.ToString());
+                            log.Error("#ESU.FMC.050", "Error saving the supplier. Error: " + ex.ToString());
                             e.Cancel = true;
                         }
                     }

@@ -36,22 +36,22 @@ namespace AuctionManager
         /// </summary>
         private void update_linkedto_text()
         {
-            DataRow[] foundrows;
-            DataRow[] foundrows1 = null;
-            foundrows = null;
+            DataRow[] part_rows;
+            DataRow[] card_rows = null;
+            part_rows = null;
             Label_LinkInfo.Text = "";
             if (card_id >= 0)
             {
-                foundrows1 = data.databaseDataSet.Cards.Select("ID = " + card_id);
-                if (foundrows1.Length > 0)
+                card_rows = data.databaseDataSet.Cards.Select("ID = " + card_id);
+                if (card_rows.Length > 0)
                 {
-                    Label_LinkInfo.Text += "Linked to customer " + data.GetCardName(foundrows1[0]);
+                    Label_LinkInfo.Text += "Linked to customer " + data.GetCardName(card_rows[0]);
                 }
             }
             if (part_id >= 0)
             {
-                foundrows = data.databaseDataSet.Stock.Select("ID = " + part_id);
-                if (foundrows.Length > 0)
+                part_rows = data.databaseDataSet.Stock.Select("ID = " + part_id);
+                if (part_rows.Length > 0)
                 {
                     // The second link is joined with ", and" only when the card text is already
                     // present.
@@ -59,7 +59,7 @@ namespace AuctionManager
                         Label_LinkInfo.Text += ", and";
                     else
                         Label_LinkInfo.Text += "Linked";
-                    Label_LinkInfo.Text += " to part '" + Utilities.Ddb.GetStrValue(foundrows[0], "Description") + "'";
+                    Label_LinkInfo.Text += " to part '" + Utilities.Ddb.GetStrValue(part_rows[0], "Description") + "'";
                 }
             }
             // The sentence is ended only when something was linked. Otherwise the default message
@@ -122,10 +122,10 @@ namespace AuctionManager
                 string user_lastname = "" + rows[i]["LastName"];
                 if (user_firstname.Length > 0)
                 {
-                    string l = "";
+                    string lastname_part = "";
                     if (user_lastname.Length > 0)
-                        l = " " + user_lastname;
-                    user_firstname = " (" + user_firstname + l + ")";
+                        lastname_part = " " + user_lastname;
+                    user_firstname = " (" + user_firstname + lastname_part + ")";
                 }
                 else
                     user_firstname = "";
