@@ -243,8 +243,8 @@ namespace AuctionManager
 
 		private void TextBox_CardFilter_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Character 27 is Escape. Pressing it in the filter box empties the filter text.
-			if(e.KeyChar == (char)27)
+			// Pressing Escape in the filter box empties the filter text.
+			if(e.KeyChar == (char)Keys.Escape)
 			{
 				TextBox_CardFilter.Text = "";
 			}

@@ -354,27 +354,27 @@ namespace AuctionManager
 			// Bits 64 and 128 are never set, so Option7 maps to 256 and Option8 to 512; callers
 			// and the load code must use the same values. The result fits in a short, with a
 			// highest value of 1023.
-			short num = 0;
+			short bits = 0;
 			if (this.CheckBox_Option1.Checked)
-				num = (short)((byte)num | 1);
+				bits |= 1;
 			if (this.CheckBox_Option2.Checked)
-				num |= 2;
+				bits |= 2;
 			if (this.CheckBox_Option3.Checked) 
-				num |= 4;
+				bits |= 4;
 			if (this.CheckBox_Option4.Checked) 
-				num |= 8;
+				bits |= 8;
 			if (this.CheckBox_Option5.Checked) 
-				num |= 16;
+				bits |= 16;
 			if (this.CheckBox_Option6.Checked) 
-				num |= 32;
+				bits |= 32;
 			if (this.CheckBox_Option7.Checked) 
-				num |= 256;
+				bits |= 256;
 			if (this.CheckBox_Option8.Checked) 
-				num |= 512;
+				bits |= 512;
 		
 			this.date_from = this.dateTimePicker_From.Value;
 			this.date_to = this.dateTimePicker_To.Value;
-			this.filter_bits = num;
+			this.filter_bits = bits;
 		}
 
 		/// <summary>

@@ -10,11 +10,11 @@ namespace AuctionManager
 		public int scheduledTimeID;
 		public bool forceLoad;
 
-		public LoadAuctionData(int id, int schID, bool f)
+		public LoadAuctionData(int id, int schID, bool force)
 		{
 			auctionID = id;
 			scheduledTimeID = schID;
-			forceLoad = f;
+			forceLoad = force;
 		}
 	}
 }

@@ -105,16 +105,13 @@ namespace AuctionManager
         /// </summary>
         System.Data.DataRow[] getDistinctAuctionPartRows(int auctionID)
         {
-            System.Data.DataRow[] rows;
-            string[] strings;
+            string[] column_names;
 
-            strings = new string[2];
-            strings[0] = "AuctionID";
-            strings[1] = "GroupIndex";
+            column_names = new string[2];
+            column_names[0] = "AuctionID";
+            column_names[1] = "GroupIndex";
 
-            rows = data.databaseDataSet.AuctionParts.DefaultView.ToTable(true, strings).Select("AuctionID = " + auctionID, "GroupIndex ASC");
-
-            return rows;
+            return data.databaseDataSet.AuctionParts.DefaultView.ToTable(true, column_names).Select("AuctionID = " + auctionID, "GroupIndex ASC");
         }
 
 		/// <summary>
@@ -131,21 +128,19 @@ namespace AuctionManager
             System.Data.DataRow[] old_part_rows = null;
             string part_numbers;
             bool all_matched;
-            string part_numbers_string;
+            string item_description;
             string payment_string;
             string part_match_text;
             bool matched;
-            string old_title = null;
+            string buyer_address_name = null;
             System.Data.DataRow[] answers;
-            string warningConjunc;
+            string plural_suffix;
             
-            matched_parts_rows = null;
             part_numbers = null;
             
             all_matched = false;
-            part_numbers_string = "";
+            item_description = "";
 
-            old_part_rows = null;
             answers = null;
 
 			// Starts with the cross icon. The tick replaces it below only when every line is
@@ -167,12 +162,12 @@ namespace AuctionManager
                 
                 TextBox_Title.Text = "" + tmSaleData[index].soldListing["Title"] + " (" + tmSaleData[index].soldListing["Number"] + ")";
                 
-                old_title = "" + tmSaleData[index].soldListing["BuyerAddressName"];
+                buyer_address_name = "" + tmSaleData[index].soldListing["BuyerAddressName"];
                 // When an address name is present it is shown first, with the buyer name in
                 // brackets.
-                if (old_title.Length > 0)
+                if (buyer_address_name.Length > 0)
                 {
-                    TextBox_BuyerName.Text = old_title + " (" + tmSaleData[index].soldListing["BuyerName"] + ")";
+                    TextBox_BuyerName.Text = buyer_address_name + " (" + tmSaleData[index].soldListing["BuyerName"] + ")";
                 }
                 else
                 {
@@ -223,11 +218,11 @@ namespace AuctionManager
                 {
                     Panel_QuestionWarning.BackColor = Colour.Yellow;
                     Panel_QuestionWarning.Visible = true;
-                    warningConjunc = "";
+                    plural_suffix = "";
                     // Adds "s" to "question" when there is more than one answer.
                     if (answers.Length > 1)
-                        warningConjunc = "s";
-                    Label_QuestionWarning.Text = "This Trade Me Auction has " + answers.Length + " answered question" + warningConjunc + " that may be relevant to the sale. Please check questions and answers by clcking the button to the right.";
+                        plural_suffix = "s";
+                    Label_QuestionWarning.Text = "This Trade Me Auction has " + answers.Length + " answered question" + plural_suffix + " that may be relevant to the sale. Please check questions and answers by clcking the button to the right.";
                 }
                 else
                     Panel_QuestionWarning.Visible = false;
@@ -400,9 +395,9 @@ namespace AuctionManager
 						new_row = tablesDataSet.Tables["Parts"].NewRow();
 						new_row["ItemNumber"] = Ddb.GetStrValue(matched_parts_rows[0], "PartNumber");
 
-						part_numbers_string = "" + matched_parts_rows[0]["Name"];
+						item_description = "" + matched_parts_rows[0]["Name"];
 						if (((string)(listing_parts_rows[part_index]["Options"])).Length > 0) {
-							part_numbers_string += " (" + listing_parts_rows[part_index]["Options"] + ")";
+							item_description += " (" + listing_parts_rows[part_index]["Options"] + ")";
 						}
 						new_row["Quantity"] = Ddb.GetIntValue(listing_parts_rows[part_index], "Quantity");
 
@@ -411,7 +406,7 @@ namespace AuctionManager
 						total = Ddb.GetDecimalValue(listing_parts_rows[part_index], "Price");
 						new_row["Price"] = Strings.Decimal2DollarString(total);
 
-						new_row["ItemDescription"] = part_numbers_string;
+						new_row["ItemDescription"] = item_description;
 
 						old_part_rows = match_webshop_part(Ddb.GetStrValue(matched_parts_rows[0], "PartNumber"));
 
@@ -523,21 +518,21 @@ namespace AuctionManager
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "ItemNumber";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "Item Number";
-                ((DataGridViewTextBoxColumn)new_column).Name = "ItemNumber";
-                ((DataGridViewTextBoxColumn)new_column).ReadOnly = true;
-                ((DataGridViewTextBoxColumn)new_column).Width = 150;
-                ((DataGridViewTextBoxColumn)new_column).MinimumWidth = 80;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "Item Number";
+                new_column.Name = "ItemNumber";
+                new_column.ReadOnly = true;
+                new_column.Width = 150;
+                new_column.MinimumWidth = 80;
+                PartsTable.Columns.Add(new_column);
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "ItemDescription";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "Description";
-                ((DataGridViewTextBoxColumn)new_column).Name = "ItemDescription";
-                ((DataGridViewTextBoxColumn)new_column).ReadOnly = true;
-                ((DataGridViewTextBoxColumn)new_column).Width = 230;
-                ((DataGridViewTextBoxColumn)new_column).MinimumWidth = 150;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "Description";
+                new_column.Name = "ItemDescription";
+                new_column.ReadOnly = true;
+                new_column.Width = 230;
+                new_column.MinimumWidth = 150;
+                PartsTable.Columns.Add(new_column);
 
                 DataGridViewImageColumn image_column;
                 
@@ -567,36 +562,36 @@ namespace AuctionManager
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "MatchedPart";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "Matched Part";
-                ((DataGridViewTextBoxColumn)new_column).Name = "MatchedPart";
-                ((DataGridViewTextBoxColumn)new_column).ReadOnly = true;
-                ((DataGridViewTextBoxColumn)new_column).Width = 200;
-                ((DataGridViewTextBoxColumn)new_column).MinimumWidth = 150;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "Matched Part";
+                new_column.Name = "MatchedPart";
+                new_column.ReadOnly = true;
+                new_column.Width = 200;
+                new_column.MinimumWidth = 150;
+                PartsTable.Columns.Add(new_column);
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "Quantity";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "Quantity";
-                ((DataGridViewTextBoxColumn)new_column).Name = "Quantity";
-                ((DataGridViewTextBoxColumn)new_column).Width = 50;
-                ((DataGridViewTextBoxColumn)new_column).MinimumWidth = 50;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "Quantity";
+                new_column.Name = "Quantity";
+                new_column.Width = 50;
+                new_column.MinimumWidth = 50;
+                PartsTable.Columns.Add(new_column);
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "Price";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "Price";
-                ((DataGridViewTextBoxColumn)new_column).Name = "Price";
-                ((DataGridViewTextBoxColumn)new_column).ReadOnly = true;
-                ((DataGridViewTextBoxColumn)new_column).Width = 50;
-                ((DataGridViewTextBoxColumn)new_column).MinimumWidth = 50;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "Price";
+                new_column.Name = "Price";
+                new_column.ReadOnly = true;
+                new_column.Width = 50;
+                new_column.MinimumWidth = 50;
+                PartsTable.Columns.Add(new_column);
 
                 new_column = new DataGridViewTextBoxColumn();
                 new_column.DataPropertyName = "ID";
-                ((DataGridViewTextBoxColumn)new_column).HeaderText = "ID";
-                ((DataGridViewTextBoxColumn)new_column).Name = "ID";
-                ((DataGridViewTextBoxColumn)new_column).Visible = false;
-                PartsTable.Columns.Add(((DataGridViewTextBoxColumn)new_column));
+                new_column.HeaderText = "ID";
+                new_column.Name = "ID";
+                new_column.Visible = false;
+                PartsTable.Columns.Add(new_column);
 
                 PartsTable.DataMember = "Parts";
                 PartsTable.DataSource = tablesDataSet;
@@ -1262,8 +1257,6 @@ namespace AuctionManager
         /// </summary>
         private void NewSalesDialog_Load(object sender, System.EventArgs e)
         {
-            int matches;
-            
             int listing_index, sale_index, part_id;
             decimal part_price;
             System.Data.DataRow[] listing_parts_rows;
@@ -1271,10 +1264,7 @@ namespace AuctionManager
             decimal total, new_price;
             System.Data.DataRow[] old_part_rows;
 
-            matched_parts_rows = null;
             old_part_rows = null;
-
-            matches = 0;
 
             if (tmSaleData != null)
             {
@@ -1288,21 +1278,21 @@ namespace AuctionManager
                 // grid column not marked read-only.
                 PartsTable.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 
-                for (listing_index = 0; listing_index < tmSaleData.Length; listing_index++)
+                for (sale_index = 0; sale_index < tmSaleData.Length; sale_index++)
                 {
-                    matched_parts_rows = getDistinctAuctionPartRows(Ddb.GetIntValue(tmSaleData[listing_index].auction, "ID"));
+                    matched_parts_rows = getDistinctAuctionPartRows(Ddb.GetIntValue(tmSaleData[sale_index].auction, "ID"));
                     // One parts slot per distinct group index. The loop below fills every slot.
-                    Array.Resize(ref tmSaleData[listing_index].parts, matched_parts_rows.Length);
+                    Array.Resize(ref tmSaleData[sale_index].parts, matched_parts_rows.Length);
 
-                    // Here matches is always 0, so total becomes the plain sum of price × quantity
-                    // over the groups.
-                    total = matches;
+                    // Starting from 0, total becomes the plain sum of price × quantity over the
+                    // groups.
+                    total = 0;
 
                     // Read all the *unique* item numbers in the listing.
 
-                    for (sale_index = 0; sale_index < tmSaleData[listing_index].parts.Length; sale_index++)
+                    for (listing_index = 0; listing_index < tmSaleData[sale_index].parts.Length; listing_index++)
                     {
-                        old_part_rows = data.databaseDataSet.AuctionParts.Select("(AuctionID = " + tmSaleData[listing_index].auction["ID"] + ") AND (GroupIndex = " + matched_parts_rows[sale_index]["GroupIndex"] + ")");
+                        old_part_rows = data.databaseDataSet.AuctionParts.Select("(AuctionID = " + tmSaleData[sale_index].auction["ID"] + ") AND (GroupIndex = " + matched_parts_rows[listing_index]["GroupIndex"] + ")");
 
                         // This listing item matched an item in the stock table. The group index will be the same for all part numbers sharing
                         // the same quantity and price.
@@ -1319,31 +1309,31 @@ namespace AuctionManager
                             part_price = Ddb.GetDecimalValue(old_part_rows[0], "Price");
                             total += part_price * Ddb.GetIntValue(old_part_rows[0], "Quantity");
 
-                            tmSaleData[listing_index].parts[sale_index] = new NewTradeMeSalePartsData(part_id, Ddb.GetIntValue(old_part_rows[0], "Quantity"), part_price, Ddb.GetIntValue(old_part_rows[0], "GroupIndex"), "" + old_part_rows[0]["Description"]);
+                            tmSaleData[sale_index].parts[listing_index] = new NewTradeMeSalePartsData(part_id, Ddb.GetIntValue(old_part_rows[0], "Quantity"), part_price, Ddb.GetIntValue(old_part_rows[0], "GroupIndex"), "" + old_part_rows[0]["Description"]);
                         }
                         else
                         {
                             // This listing item did not match any items.
 
-                            tmSaleData[listing_index].parts[sale_index] = new NewTradeMeSalePartsData(-1, 0, 0, -1, "");
+                            tmSaleData[sale_index].parts[listing_index] = new NewTradeMeSalePartsData(-1, 0, 0, -1, "");
                         }
                     }
 
                     // Prorise the shipping and fees across all items
 
-                    if (total != 0 && total != tmSaleData[listing_index].soldListing.Price)
+                    if (total != 0 && total != tmSaleData[sale_index].soldListing.Price)
                     {
                         // Scales every line price so that the lines add up to the sold price,
                         // spreading shipping and fees across them. For example, lines totalling
                         // 40.00 on a 50.00 sale give a ratio of 1.25, so a 10.00 line becomes
                         // 12.50. Quantities are not changed.
-                        double ratio = (double)tmSaleData[listing_index].soldListing.Price / (double)total;
+                        double ratio = (double)tmSaleData[sale_index].soldListing.Price / (double)total;
 
-                        for (sale_index = 0; sale_index < tmSaleData[listing_index].parts.Length; sale_index++)
+                        for (listing_index = 0; listing_index < tmSaleData[sale_index].parts.Length; listing_index++)
                         {
-                            new_price = (decimal)((double)tmSaleData[listing_index].parts[sale_index].price * ratio);
+                            new_price = (decimal)((double)tmSaleData[sale_index].parts[listing_index].price * ratio);
 
-                            tmSaleData[listing_index].parts[sale_index].price = new_price;
+                            tmSaleData[sale_index].parts[listing_index].price = new_price;
                         }
                     }
                 }
@@ -1529,10 +1519,10 @@ namespace AuctionManager
         {
             SelectPartDialog partsdialog;
             System.Data.DataRow[] part_rows = null;
-            int part_id;
+            int row_id;
             string filter_text = null;
             System.Data.DataRow[] stock_part_rows;
-            string dgvText;
+            string part_filter;
             string[] item_numbers;
             SelectPartDialog select_part;
 
@@ -1541,8 +1531,8 @@ namespace AuctionManager
                 if (PartsTable.Rows[e.RowIndex].Cells["SelectButton"].Value == DBNull.Value)
                     return;
                  
-                part_id = (int)PartsTable.Rows[e.RowIndex].Cells["ID"].Value;
-                part_rows = tablesDataSet.Tables["Parts"].Select("ID = " + part_id);
+                row_id = (int)PartsTable.Rows[e.RowIndex].Cells["ID"].Value;
+                part_rows = tablesDataSet.Tables["Parts"].Select("ID = " + row_id);
                 if (part_rows.Length == 1)
                 {
                     if (tmSaleData != null)
@@ -1591,14 +1581,14 @@ namespace AuctionManager
                     }
                     else if (webshop_sales != null)
                     {
-                        dgvText = "";
+                        part_filter = "";
                         string items = Ddb.GetStrValue(part_rows[0], "ItemNumber").Replace(" ", "");
                         item_numbers = items.Split(new char[] { ',' });
                         for (int i = 0; i < item_numbers.Length; i++)
                         {
                             if (i > 0)
-                                dgvText += " OR ";
-                            dgvText += "(PartNumber = '" + item_numbers[i] + "')";
+                                part_filter += " OR ";
+                            part_filter += "(PartNumber = '" + item_numbers[i] + "')";
                         }
 
                         select_part = new SelectPartDialog();
@@ -1608,7 +1598,7 @@ namespace AuctionManager
                         // The ID column holds the product's position in the order, so it indexes
                         // this sale's selection array directly.
                         select_part.selectedID = selected_parts[index][(int)part_rows[0]["ID"]];
-                        select_part.filter = dgvText.Replace("(PartNumber = '", "").Replace("')", "");
+                        select_part.filter = part_filter.Replace("(PartNumber = '", "").Replace("')", "");
 
                         if (select_part.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {

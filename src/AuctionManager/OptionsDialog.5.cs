@@ -368,13 +368,13 @@ private void paint_label(Graphics g, int pos, int x_count, int y_count, int high
 
     // The row is pos / x_count and the column is the remainder. For example, on a 3-across sheet
     // pos 7 is row 2, column 1.
-    int number = pos / x_count;
-    int else_x = pos - number * x_count;
+    int row = pos / x_count;
+    int column = pos - row * x_count;
 
     // Positions are computed as size * index / count rather than index * (size / count), so that
     // integer rounding does not pile up and the last cell reaches the far edge.
-    y = tMargin + ySize * number / y_count;
-    x = lMargin + xSize * else_x / x_count;
+    y = tMargin + ySize * row / y_count;
+    x = lMargin + xSize * column / x_count;
     label_height = ySize / y_count;
     label_width = xSize / x_count;
 

@@ -56,8 +56,6 @@ namespace AuctionManager
             DataRow row = null;
             DataRow[] selectRows = null;
 
-            row = null;
-
             filterExpression = data.Expressions.StockTextToExpression(TextBox_Filter.Text);
 
             tablesDataSet.Tables["Parts"].Clear();
@@ -369,7 +367,6 @@ namespace AuctionManager
             string[] partNumbers = null;
             DataTable dataTable = null;
 
-            tableColumn = null;
             column = null;
 
             filter_timer = new Timer();
@@ -656,7 +653,7 @@ namespace AuctionManager
         {
             // Escape in the filter box clears the filter, while Escape in the grid cancels the
             // dialog.
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 TextBox_Filter.Text = "";
             }
@@ -698,7 +695,7 @@ namespace AuctionManager
 
         private void PartsTable_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();

@@ -200,7 +200,7 @@ namespace AuctionManager
         //
         private void dataGridView_Sales_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 DialogResult = DialogResult.Cancel;
                 Close();

@@ -29,12 +29,12 @@ namespace ValteRen
         //
         //  CONSTRUCTORS
         //
-        public Client(string a, int p, int i, System.Net.Sockets.Socket s)
+        public Client(string address, int port, int id, System.Net.Sockets.Socket socket)
         {
-            Address  = a;
-            Port     = p;
-            ID       = i;
-            _socket  = s;
+            Address  = address;
+            Port     = port;
+            ID       = id;
+            _socket  = socket;
             // Starts with an empty, non-null buffer so appends and Length checks work on it.
             Array.Resize(ref _inDataBuffer,0);
 
@@ -371,12 +371,12 @@ namespace ValteRen
             buffer[len++] = 10;         // This needs to be done because RealBasic is terrible at socket communications
                                         // It can't parse the packets correctly
 
-            int temp = client._socket.Send(buffer);
+            int sent = client._socket.Send(buffer);
             // Send can write fewer bytes than asked. A short send is reported as a failure, with
             // nothing resent.
-            if(temp != buffer.Length)
+            if(sent != buffer.Length)
             {
-                _error = "The data sent count (" + temp + ") did not match the length of the provided data (" + data.Length + ").";
+                _error = "The data sent count (" + sent + ") did not match the length of the provided data (" + data.Length + ").";
                 return(false);
             }
             return(true);
@@ -442,7 +442,7 @@ namespace ValteRen
             int n=0, len;
             System.Net.Sockets.Socket sck=null;
             System.Net.Sockets.Socket nsck;
-            int port=0;
+            int count=0;
             byte data;
             int strt;
             byte[] temp = null;
@@ -450,7 +450,7 @@ namespace ValteRen
             byte[] indata = null;
             byte[] endata = null;
             bool esc;
-            System.DateTime    adc, inactive;
+            System.DateTime    now, inactive;
             sck = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
@@ -530,7 +530,7 @@ namespace ValteRen
                         Array.Resize(ref endata,0);
                         // A zero-byte send probes the link, since Connected only reflects the last
                         // operation.
-                        int p = clients[n]._socket.Send(endata);
+                        clients[n]._socket.Send(endata);
                         if(clients[n]._socket.Connected)
                         {
                             clients[n]._socket.ReceiveTimeout = 20;         // Wait 20ms for a maximum
@@ -538,13 +538,13 @@ namespace ValteRen
                             {
                                 if(clients[n]._socket.Available != 0)     // Connected but data available?
                                 {
-                                    port = clients[n]._socket.Receive(temp);
+                                    count = clients[n]._socket.Receive(temp);
                                     // Zero bytes after Available was nonzero means the peer
                                     // closed.
-                                    if(port != 0) {             // We got some data
+                                    if(count != 0) {             // We got some data
                                         strt = clients[n]._inDataBuffer.Length;
-                                        Array.Resize(ref clients[n]._inDataBuffer,strt + port);
-                                        Array.Copy(temp,0,clients[n]._inDataBuffer,strt,port);
+                                        Array.Resize(ref clients[n]._inDataBuffer,strt + count);
+                                        Array.Copy(temp,0,clients[n]._inDataBuffer,strt,count);
                                     }
                                     else 
                                     {
@@ -572,13 +572,13 @@ namespace ValteRen
                 for(n = 0; n < clients.Length; n++)
                 {
                     esc = false;
-                    port = 0;
+                    count = 0;
                     Array.Resize(ref buffer,0);
                     // Frames decoded here are removed from the buffer, and scanning starts over. A
                     // trailing partial frame stays for the next pass.
-                    while(port < clients[n]._inDataBuffer.Length)
+                    while(count < clients[n]._inDataBuffer.Length)
                     {
-                        data = clients[n]._inDataBuffer[port++];
+                        data = clients[n]._inDataBuffer[count++];
                         if(esc == true) {               // If this is an escaped character
                             Array.Resize(ref buffer, buffer.Length + 1);
                             // Unescapes by subtracting 0x10, as ValteRenPort does.
@@ -593,18 +593,18 @@ namespace ValteRen
                             // with no framing.
                             if(DataReceived != null) DataReceived(this, new DataReceivedEventArgs(clients[n],buffer));  
                             // Update the client activity
-                            adc = DateTime.Now;
-                            clients[n].lastActivityTime = adc;
+                            now = DateTime.Now;
+                            clients[n].lastActivityTime = now;
                             // Remove the data from the client's incoming buffer
                             Array.Resize(ref buffer, 0);
                             // Keeps only the bytes after '}' by shifting them to the front, then
                             // shrinks the buffer.
-                            strt = clients[n]._inDataBuffer.Length - port;
+                            strt = clients[n]._inDataBuffer.Length - count;
                             Array.Resize(ref endata,strt);
-                            Array.Copy(clients[n]._inDataBuffer,port,endata,0,strt);
+                            Array.Copy(clients[n]._inDataBuffer,count,endata,0,strt);
                             Array.Copy(endata,clients[n]._inDataBuffer,strt);
                             Array.Resize(ref clients[n]._inDataBuffer,strt);                             
-                            port = 0;
+                            count = 0;
                         }
                         else if(data == '~') {           // ASRL_ESCAPE
                             esc = true;
@@ -629,13 +629,13 @@ namespace ValteRen
                 // Clean up - Disconnect all clients that have timed out first
                 for(n = 0; n < clients.Length; n++)
                 {
-                    adc = DateTime.Now;
+                    now = DateTime.Now;
                     // Only complete packets update lastActivityTime, so a peer sending partial
                     // frames still times out after 15 minutes.
                     inactive = clients[n].lastActivityTime.AddMinutes(15);
 
                     // 15 minutes of inactivity causes the client to be disconnected
-                    if(inactive.CompareTo(adc) < 0)
+                    if(inactive.CompareTo(now) < 0)
                     {
                         DisconnectClient(clients[n], "Timed Out");
                     }
