@@ -7,7 +7,7 @@ internal partial class Module1
     /// placeholders, the parts table, the totals and the comments. It returns true on success. On
     /// failure it logs, shows a message box and returns false.
     /// </summary>
-    internal static bool pt(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static bool FillQuotationTemplate(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         Microsoft.Office.Interop.Word.Table loc_table = default;
         System.Data.DataRow[] loc_saleparts_rows_list = default;
@@ -19,14 +19,14 @@ internal partial class Module1
             int j = default, n_lines = default;
             System.Exception ex = default;
             System.Data.DataRow[] loc_partrows = default;
-            decimal tmp_cost_price = default;
-            int loc_student_markup = default;
-            string tmp_str = default, tmp_card_name = default;
+            decimal tmp_line_amount = default;
+            int loc_discount_columns = default;
+            string tmp_discount_text = default, tmp_card_name = default;
             bool tmp_show_discount = default;
             float loc_tax_rate = default;
             string loc_invoice_number = null;
             decimal loc_balance = default, tmp_sale_gst_amount = default, loc_sale_total = default, tmp_sale_amount_applied_to_invoice = default, tmp_sale_subtotal = default, tmp_shipping_cost = default, loc_discount = default;
-            DateTime loc_info_dt = default;
+            DateTime loc_ship_date = default;
             string loc_card_address = null;
             loc_table = null;
             loc_saleparts_rows_list = null;
@@ -89,8 +89,8 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Payment Method>", replaceText: "");
                 // The ship date is the time the document is generated, not a date stored with the
                 // sale.
-                loc_info_dt = DateTime.Now;
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_info_dt));
+                loc_ship_date = DateTime.Now;
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_ship_date));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(r: loc_shippingmethods_rows_list[0], name: "Label"));
                 // Only the first page number is written. Pages created by the inserted rows are
                 // not renumbered here.
@@ -138,7 +138,7 @@ internal partial class Module1
                 // A six-column parts table has an extra discount column (column 5), which moves
                 // the line subtotal from column 5 to column 6. This flag is 1 for six columns and
                 // 0 for anything else.
-                loc_student_markup = loc_table.Columns.Count == 6 ? 1 : 0;
+                loc_discount_columns = loc_table.Columns.Count == 6 ? 1 : 0;
                 loc_saleparts_rows_list = data.databaseDataSet.SaleParts.Select(filterExpression: "SaleID = " + sale["ID"]);
                 for (loc_saleparts_rows_index = 0; loc_saleparts_rows_index < loc_saleparts_rows_list.Length; loc_saleparts_rows_index++)
                 {
@@ -208,30 +208,30 @@ internal partial class Module1
 
                         // This first holds the unit Price shown in column 4. It is then
                         // overwritten below with the line subtotal.
-                        tmp_cost_price = Utilities.Ddb.GetDecimalValue(loc_saleparts_rows_list[loc_saleparts_rows_index], name: "Price");
-                        loc_table.Cell(loc_saleparts_rows_index + 2, 4).Range.Text = Utilities.Strings.Decimal2DollarString(d: tmp_cost_price);
-                        if (loc_student_markup == 1)
+                        tmp_line_amount = Utilities.Ddb.GetDecimalValue(loc_saleparts_rows_list[loc_saleparts_rows_index], name: "Price");
+                        loc_table.Cell(loc_saleparts_rows_index + 2, 4).Range.Text = Utilities.Strings.Decimal2DollarString(d: tmp_line_amount);
+                        if (loc_discount_columns == 1)
                         {
                             loc_discount = Utilities.Ddb.GetDecimalValue(loc_saleparts_rows_list[loc_saleparts_rows_index], name: "Discount", def_value: 0m);
                             if (tmp_show_discount)
                             {
                                 // The discount is shown with one decimal place. For example, 12.5
                                 // is shown as "12.5".
-                                tmp_str = string.Format(format: "{0:f1}", arg0: (double)loc_discount);
+                                tmp_discount_text = string.Format(format: "{0:f1}", arg0: (double)loc_discount);
                             }
                             else
                             {
-                                tmp_str = "";
+                                tmp_discount_text = "";
                             }
 
-                            loc_table.Cell(loc_saleparts_rows_index + 2, 5).Range.Text = tmp_str;
+                            loc_table.Cell(loc_saleparts_rows_index + 2, 5).Range.Text = tmp_discount_text;
                         }
 
                         // The line subtotal comes from the sale part row, not from price ×
                         // quantity here, so it matches whatever the data layer applies, including
                         // any discount.
-                        tmp_cost_price = data.Functions.GetSalePartSubtotal(row: loc_saleparts_rows_list[loc_saleparts_rows_index]);
-                        loc_table.Cell(loc_saleparts_rows_index + 2, 4 + 1 + loc_student_markup).Range.Text = Utilities.Strings.Decimal2DollarString(d: tmp_cost_price);
+                        tmp_line_amount = data.Functions.GetSalePartSubtotal(row: loc_saleparts_rows_list[loc_saleparts_rows_index]);
+                        loc_table.Cell(loc_saleparts_rows_index + 2, 4 + 1 + loc_discount_columns).Range.Text = Utilities.Strings.Decimal2DollarString(d: tmp_line_amount);
                     }
                 }
 
@@ -283,7 +283,7 @@ internal partial class Module1
     /// number. It writes only quantity, part number and description for each part, and puts no
     /// prices or totals in the document.
     /// </summary>
-    internal static bool pu(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static bool FillPackingSlipTemplate(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         int i;
         Microsoft.Office.Interop.Word.Table loc_table = default;
@@ -347,8 +347,8 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Email>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "Email"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Salesperson>", replaceText: data.Functions.GetUsername(user_id: options.general.current_user_id));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: "" + sale["PurchaseOrderNumber"]);
-                var loc_date_time3 = DateTime.Now;
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_date_time3));
+                var loc_ship_date = DateTime.Now;
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_ship_date));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(loc_shippingmethods_rows_list[0], name: "Label"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Page Number>", replaceText: "1");
                 progress_dlg.set_major(text: "Loading sale details...", val: 30);
@@ -455,7 +455,7 @@ internal partial class Module1
     /// "&lt;Comments&gt;" takes its Note. The parts table gets only quantity, part number and
     /// description.
     /// </summary>
-    internal static bool pv(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static bool FillServiceOrderTemplate(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, AuctionManager.ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         int i;
         Microsoft.Office.Interop.Word.Table loc_table = default;
@@ -519,8 +519,8 @@ internal partial class Module1
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Email>", replaceText: Utilities.Ddb.GetStrValue(loc_cards_rows_list[0], name: "Email"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Salesperson>", replaceText: data.Functions.GetUsername(user_id: options.general.current_user_id));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Customer Order Number>", replaceText: "" + sale["PurchaseOrderNumber"]);
-                var loc_date_time3 = DateTime.Now;
-                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_date_time3));
+                var loc_ship_date = DateTime.Now;
+                Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Date>", replaceText: Utilities.Time.ShortDateString(dt: loc_ship_date));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Ship Via>", replaceText: Utilities.Ddb.GetStrValue(loc_shippingmethods_rows_list[0], name: "Label"));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Page Number>", replaceText: "1");
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Work Required>", replaceText: "" + sale["Comments"]);

@@ -53,7 +53,7 @@ static partial class Module1
             string sale_card_name = data.GetCardName(card_rows[0]);
 
             MSWord.FindAndReplace(wApp, "<Invoice Number>", invoice_number);
-            MSWord.FindAndReplace(wApp, "<Date>", ((DateTime)Utilities.Ddb.GetDateTimeValue(sale, "Date")).ToShortDateString());
+            MSWord.FindAndReplace(wApp, "<Date>", Utilities.Ddb.GetDateTimeValue(sale, "Date").ToShortDateString());
             MSWord.FindAndReplace(wApp, "<Customer Address>", data.GetSaleCardAddress(sale, "" + '\v', true));
             MSWord.FindAndReplace(wApp, "<Customer Phone>", Utilities.Ddb.GetStrValue(card_rows[0], "Phone"));
             MSWord.FindAndReplace(wApp, "<Customer Cell>", Utilities.Ddb.GetStrValue(card_rows[0], "CellPhone"));
@@ -95,10 +95,10 @@ static partial class Module1
             TableRef.Rows.HeightRule = WdRowHeightRule.wdRowHeightAtLeast;
             // The discount column is filled only if at least one part on this sale has a discount
             // above zero. Otherwise every discount cell is left blank.
-            bool show_original_prices = ((data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)")).Length > 0 ? true : false);
+            bool show_discounts = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0;
             // A six-column table has a discount column 5, which moves the line total to column 6.
             // Any other width puts the total in column 5.
-            bool has_discount_column = (TableRef.Columns.Count == 6 ? true : false);
+            bool has_discount_column = (TableRef.Columns.Count == 6);
 
             SalePartRows = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
             for (int i = 0; i < SalePartRows.Length; i++)
@@ -132,7 +132,7 @@ static partial class Module1
                     if (i + 2 + desc_rows > TableRef.Rows.Count - 2)
                     {
                         // Add 48 extra rows if note enough space in the table..
-                        for (int j = 0; j < 48; j++) { Object oEndOfRowMarker = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref oEndOfRowMarker); }
+                        for (int j = 0; j < 48; j++) { Object before_row = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref before_row); }
                     }
                     //Delete extra rows that are empty
                     while (desc_rows > 1)
@@ -150,7 +150,7 @@ static partial class Module1
 
                 decimal price = Utilities.Ddb.GetDecimalValue(SalePartRows[i], "Price");
                 float gst_divisor = 0;
-                if (gstInclusive) gst_divisor = (float)1;
+                if (gstInclusive) gst_divisor = 1;
                 else gst_divisor = (float)(1 + gst_rate);
                 // With tax_rate 10 and gstInclusive false, the divisor is 1.1, so a price of
                 // 110.00 prints as 100.00. The value passes through float, so only about seven
@@ -163,7 +163,7 @@ static partial class Module1
                     //Working around a stupid .Net data issue here..
                     decimal discount = Utilities.Ddb.GetDecimalValue(SalePartRows[i], "Discount", (decimal)0.0);
                     string discount_val = "";
-                    if (show_original_prices) 
+                    if (show_discounts) 
                         discount_val = String.Format("{0:f1}", (double)discount);
                     TableRef.Cell(i + 2, 5).Range.Text = discount_val;
                 }
@@ -172,7 +172,7 @@ static partial class Module1
                 // quantity here. It is scaled by the same divisor as the price.
                 decimal subtotal = data.Functions.GetSalePartSubtotal(SalePartRows[i]);
                 float gst_divisor2 = 0;
-                if (gstInclusive) gst_divisor2 = (float)1;
+                if (gstInclusive) gst_divisor2 = 1;
                 else gst_divisor2 = (float)(1 + gst_rate);
                 decimal subtotal_ex_gst = (decimal)(float)((double)(float)subtotal / (double)gst_divisor2);
                 int total_col = 0;
@@ -186,20 +186,20 @@ static partial class Module1
             progress_dlg.set_major("Loading sale details...", 80);
 
             decimal subtotal_val = Utilities.Ddb.GetDecimalValue(sale, "Subtotal");
-            float st_divisor = 0;
-            if (gstInclusive) st_divisor = (float)1;
-            else st_divisor = (float)(1 + gst_rate);
+            float subtotal_divisor = 0;
+            if (gstInclusive) subtotal_divisor = 1;
+            else subtotal_divisor = (float)(1 + gst_rate);
             // The sale subtotal uses the same divisor as the line items, so 220.00 prints as
             // 200.00 at a 10% rate when ex-GST.
-            decimal subtotal_ex_gst_val = (decimal)(float)((double)(float)subtotal_val / (double)st_divisor);
+            decimal subtotal_ex_gst_val = (decimal)(float)((double)(float)subtotal_val / (double)subtotal_divisor);
             MSWord.FindAndReplace(wApp, "<Subtotal>", Utilities.Strings.Decimal2DollarString(subtotal_ex_gst_val));
 
             decimal shipping_val = Utilities.Ddb.GetDecimalValue(sale, "ShippingCost");
-            float sc_divisor = 0;
-            if (gstInclusive) sc_divisor = (float)1;
-            else sc_divisor = (float)(1 + gst_rate);
+            float shipping_divisor = 0;
+            if (gstInclusive) shipping_divisor = 1;
+            else shipping_divisor = (float)(1 + gst_rate);
             // Shipping is scaled like the subtotal, so 11.00 prints as 10.00 at 10% when ex-GST.
-            decimal shipping_ex_gst_val = (decimal)(float)((double)(float)shipping_val / (double)sc_divisor);
+            decimal shipping_ex_gst_val = (decimal)(float)((double)(float)shipping_val / (double)shipping_divisor);
             MSWord.FindAndReplace(wApp, "<Shipping>", Utilities.Strings.Decimal2DollarString(shipping_ex_gst_val));
 
             // GST is always extracted from the stored total, whatever gstInclusive is. With a
@@ -271,7 +271,7 @@ static partial class Module1
             string sale_card_name = data.GetCardName(card_rows[0]);
 
             MSWord.FindAndReplace(wApp, "<Invoice Number>", invoice_number);
-            MSWord.FindAndReplace(wApp, "<Date>", ((DateTime)Utilities.Ddb.GetDateTimeValue(sale, "Date")).ToShortDateString());
+            MSWord.FindAndReplace(wApp, "<Date>", Utilities.Ddb.GetDateTimeValue(sale, "Date").ToShortDateString());
             // '\v' is Word's manual line break, so each address line starts a new line inside one
             // paragraph.
             MSWord.FindAndReplace(wApp, "<Customer Address>", data.GetSaleCardAddress(sale, "" + '\v', true));
@@ -311,8 +311,8 @@ static partial class Module1
             progress_dlg.set_major("Loading sale details...", 40);
             
             TableRef.Rows.HeightRule = WdRowHeightRule.wdRowHeightAtLeast;
-            bool show_original_prices = ((data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)")).Length > 0 ? true : false);
-            bool has_discount_column = (TableRef.Columns.Count == 6 ? true : false);
+            bool show_discounts = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0;
+            bool has_discount_column = (TableRef.Columns.Count == 6);
 
             SalePartRows = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
             for (int i = 0; i < SalePartRows.Length; i++)
@@ -337,7 +337,7 @@ static partial class Module1
                     if (i + 2 + desc_rows > TableRef.Rows.Count - 2)
                     {
                         // Add 48 extra rows if note enough space in the table..
-                        for (int j = 0; j < 48; j++) { Object oEndOfRowMarker = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref oEndOfRowMarker); }
+                        for (int j = 0; j < 48; j++) { Object before_row = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref before_row); }
                     }
                     //Delete extra rows that are empty
                     while (desc_rows > 1)
@@ -361,7 +361,7 @@ static partial class Module1
                     //Working around a stupid .Net data issue here..
                     decimal discount = Utilities.Ddb.GetDecimalValue(SalePartRows[i], "Discount", (decimal)0.0);
                     string discount_val = "";
-                    if (show_original_prices)
+                    if (show_discounts)
                         discount_val = String.Format("{0:f1}", (double)discount);
                     TableRef.Cell(i + 2, 5).Range.Text = discount_val;
                 }

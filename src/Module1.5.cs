@@ -19,26 +19,26 @@ static partial class Module1
     /// failure path shows its own message box and returns false, so callers need not report errors
     /// again.
     /// </summary>
-    internal static bool qw(ApplicationClass wApp, Document doc, ProgressDialog progress_dlg, Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static bool LoadQuotationDocument(ApplicationClass wApp, Document doc, ProgressDialog progress_dlg, Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
-        bool CreateNewQuotationFile_Word;
+        bool ret;
         DataRow[] card_rows = null;
         DataRow[] shipping_rows = null;
         float tax_rate;
         string invoice_number;
         string sale_card_name;
-        int phonetic_index;
+        int any_discount;
         Table table;
         int i;
         DataRow[] sale_part_rows;
         decimal price;
-        decimal d;
+        decimal default_discount;
         decimal discount;
-        string s;
+        string discount_text;
         decimal subtotal;
         DataRow[] stock_rows;
         DateTime ship_time;
-        int height;
+        int desc_rows;
         int new_rows;
         System.Drawing.SizeF desc_size;
         System.Drawing.Font desc_font = null;
@@ -59,7 +59,7 @@ static partial class Module1
                     log.Error("#FUN.LDSQ.010", "Card '" + sale["CardID"] + "' not found.");
                 }
                 MessageBox.Show("Error loading the sale data!", "Create Quotation Error");
-                CreateNewQuotationFile_Word = false;
+                ret = false;
             }
             else
             {
@@ -73,7 +73,7 @@ static partial class Module1
                         log.Error("#FUN.LDSQ.012", "Invalid shipping rows length (" + shipping_rows.Length + ")");
                     }
                     MessageBox.Show("Error loading the sale data!", "Create Quotation Error");
-                    CreateNewQuotationFile_Word = false;
+                    ret = false;
                 }
                 else
                 {
@@ -82,7 +82,7 @@ static partial class Module1
                     // The option holds a percentage, so 15 becomes 0.15 here.
                     tax_rate = (float)(options.general.tax_rate / 100.0);
 
-                    invoice_number = data.getInvoiceNumber((string)data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+                    invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                     sale_card_name = data.GetCardName(card_rows[0]);
 
                     // Template
@@ -129,7 +129,7 @@ static partial class Module1
                         // False tells Word not to save changes on quit.
                         oAlert = false;
                         wApp.Quit(ref oAlert, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
-                        CreateNewQuotationFile_Word = false;
+                        ret = false;
                     }
                     else
                     {
@@ -139,8 +139,8 @@ static partial class Module1
                         table.Rows.HeightRule = WdRowHeightRule.wdRowHeightAtLeast;
                         // The discount figures are shown only when at least one part on the sale
                         // has a discount above zero. Otherwise the discount cells are left empty.
-                        phonetic_index = (data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0) ? 1 : 0;
-                        bool showDiscounts = (phonetic_index == 1);
+                        any_discount = (data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0) ? 1 : 0;
+                        bool showDiscounts = (any_discount == 1);
                         // A six-column table has a discount column in column 5, which pushes the
                         // line subtotal to column 6. Any other width puts the subtotal in column
                         // 5.
@@ -167,15 +167,15 @@ static partial class Module1
                                     // Measuring in points matches Word's cell width and font size
                                     // units.
                                     g.PageUnit = System.Drawing.GraphicsUnit.Point;
-                                    desc_font = new System.Drawing.Font(table.Cell(i + 2, 3).Range.Font.Name, (float)table.Cell(i + 2, 3).Range.Font.Size);
-                                    desc_size = g.MeasureString(Ddb.GetStrValue(sale_part_rows[i], "Description"), desc_font, (int)(float)table.Cell(i + 2, 3).Width);
+                                    desc_font = new System.Drawing.Font(table.Cell(i + 2, 3).Range.Font.Name, table.Cell(i + 2, 3).Range.Font.Size);
+                                    desc_size = g.MeasureString(Ddb.GetStrValue(sale_part_rows[i], "Description"), desc_font, (int)table.Cell(i + 2, 3).Width);
                                     // This gives the number of cell heights the wrapped
                                     // description needs. For example, 36 pt of text in a 12 pt
                                     // cell gives 3.
-                                    height = (int)desc_size.Height / (int)table.Cell(i + 2, 3).Height;
+                                    desc_rows = (int)desc_size.Height / (int)table.Cell(i + 2, 3).Height;
                                     // The two rows above the row count are kept clear so that
                                     // description overflow does not reach the subtotal rows.
-                                    if ((i + 2) + height > (table.Rows.Count - 2))
+                                    if ((i + 2) + desc_rows > (table.Rows.Count - 2))
                                     {   // add new row/row_count that doesn't spill onto subtotals
                                         for (new_rows = 0; new_rows < 48; new_rows++)
                                         {
@@ -183,12 +183,12 @@ static partial class Module1
                                             table.Rows.Add(ref oRow);
                                         }
                                     }
-                                    while ((height > 1) && (i < table.Rows.Count - 1))
+                                    while ((desc_rows > 1) && (i < table.Rows.Count - 1))
                                     {
                                         if (i < table.Rows.Count - 1)
                                         {
                                             table.Rows[i + 3].Delete();
-                                            height--;
+                                            desc_rows--;
                                         }
                                     }
                                 }
@@ -199,18 +199,18 @@ static partial class Module1
                                 if (hasDiscountColumn)
                                 {
                                     // discount
-                                    d = (decimal)0;
-                                    discount = Ddb.GetDecimalValue(sale_part_rows[i], "Discount", d);
+                                    default_discount = 0;
+                                    discount = Ddb.GetDecimalValue(sale_part_rows[i], "Discount", default_discount);
                                     if (showDiscounts)
                                     {
                                         // One decimal place, e.g. 12.5.
-                                        s = String.Format("{0:f1}", (double)discount);
+                                        discount_text = String.Format("{0:f1}", (double)discount);
                                     }
                                     else
                                     {
-                                        s = "";
+                                        discount_text = "";
                                     }
-                                    table.Cell(i + 2, 5).Range.Text = s;
+                                    table.Cell(i + 2, 5).Range.Text = discount_text;
                                 }
                                 // The line subtotal comes from the shared helper rather than from
                                 // the cell values, so it matches the saved sale.
@@ -222,17 +222,17 @@ static partial class Module1
                         // Template
                         progress_dlg.set_major("Loading sale details...", 80);
 
-                        decimal subtot = Ddb.GetDecimalValue(sale, "Subtotal");
-                        Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(subtot));
-                        decimal shipot = Ddb.GetDecimalValue(sale, "ShippingCost");
-                        Utilities.MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipot));
+                        decimal sale_subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
+                        Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(sale_subtotal));
+                        decimal shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
+                        Utilities.MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping_cost));
                         // The total is tax-inclusive, so GST is extracted with total × r/(1+r). At
                         // 15%, a total of 115.00 gives 115 × 0.15/1.15 = 15.00. The float casts
                         // can move the last cent.
                         decimal gst = (decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)));
                         Utilities.MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(gst));
-                        decimal total_tot = Ddb.GetDecimalValue(sale, "Total");
-                        Utilities.MSWord.FindAndReplace(wApp, "<Total>", Strings.Decimal2DollarString(total_tot));
+                        decimal sale_total = Ddb.GetDecimalValue(sale, "Total");
+                        Utilities.MSWord.FindAndReplace(wApp, "<Total>", Strings.Decimal2DollarString(sale_total));
                         decimal funds_applied = Ddb.GetDecimalValue(sale, "FundsApplied");
                         // The balance is what remains after payments. A total of 115.00 with 40.00
                         // applied leaves 75.00.
@@ -240,9 +240,9 @@ static partial class Module1
                         Utilities.MSWord.FindAndReplace(wApp, "<Balance>", Strings.Decimal2DollarString(balance_due));
                         // The comment text is built from the macro format in the options, expanded
                         // for this sale and card.
-                        Utilities.MSWord.FindAndReplace(wApp, "<Comments>", rc(options.myob.comment_format, sale, card_rows[0], data, options));
+                        Utilities.MSWord.FindAndReplace(wApp, "<Comments>", FormatSingleLineComment(options.myob.comment_format, sale, card_rows[0], data, options));
 
-                        CreateNewQuotationFile_Word = true;
+                        ret = true;
                     }
                 }
             }
@@ -255,14 +255,14 @@ static partial class Module1
             }
             // The full exception text is shown to the user here as well as being logged.
             MessageBox.Show("Error loading the template document!\r\nError: " + ex.ToString(), "Quotation Error");
-            CreateNewQuotationFile_Word = false;
+            ret = false;
         }
-        return CreateNewQuotationFile_Word;
+        return ret;
     }
 
 	// Creates the invoice file, returns the full path of the invoice file if it was
 	// created successfully, and returns null if not
-    internal static string qx(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static string SaveInvoicePdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         ProgressDialog progress_dlg = null;
         string file_path;
@@ -302,7 +302,7 @@ static partial class Module1
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
-                invoice_number = data.getInvoiceNumber((string)data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+                invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                 sale_card_name = data.GetCardName(sale.CardID);
                 // The PDF is written to the user's temp folder and named "<invoice number> - <card
                 // name>.pdf", so it is rebuilt from the same invoice number format used in the
@@ -367,7 +367,7 @@ static partial class Module1
 
 	// Creates the commercial invoice file, returns the full path of the commercial invoice file if it was
 	// created successfully, and returns null if not
-    internal static string qy(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static string SaveCommercialInvoicePdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         ProgressDialog progress_dlg = null;
         string file_path;
@@ -405,7 +405,7 @@ static partial class Module1
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
-                invoice_number = data.getInvoiceNumber((string)data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+                invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                 sale_card_name = data.GetCardName(sale.CardID);
                 file_path = options.files.user_path + "\\temp" + "\\" + invoice_number + " - " + sale_card_name + ".pdf";
                 file_path = file_path.Replace('/', '-').Replace('|',' ');
@@ -461,7 +461,7 @@ static partial class Module1
 
 	// Creates the quotation file, returns the full path of the quotation file if it was
 	// created successfully, and returns null if not
-    internal static string qz(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
+    internal static string SaveQuotationPdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, System.Drawing.Graphics g)
     {
         ProgressDialog progress_dlg = null;
         string file_path;
@@ -495,14 +495,14 @@ static partial class Module1
                 // Opens the template
                 wApp = new ApplicationClass();
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.quotation_template_filename);
-                if (qw(wApp, doc, progress_dlg, options, data, log, sale, g) == false)
+                if (LoadQuotationDocument(wApp, doc, progress_dlg, options, data, log, sale, g) == false)
                 {
                     return null;
                 }
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
-                invoice_number = data.getInvoiceNumber((string)data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+                invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                 sale_card_name = data.GetCardName(sale.CardID);
                 file_path = options.files.user_path + "\\temp" + "\\" + invoice_number + " - " + sale_card_name + ".pdf";
                 file_path = file_path.Replace('/', '-').Replace('|',' ');
@@ -557,7 +557,7 @@ static partial class Module1
     }
 
 	// Translates the standard text/macros
-    internal static string ra(DataRow sale, DataRow card, Database data, Options options, string @in)
+    internal static string TranslateStandardMacros(DataRow sale, DataRow card, Database data, Options options, string @in)
     {
         string[] macro_replacements = null;
         string[] macro_strings;
@@ -572,7 +572,6 @@ static partial class Module1
         string shipping_method;
         string source;
         int i;
-        string translated;
         Macros.MacroData macro_translate = null;
 
         macro_strings = AuctionManagerResources.Macros.Strings();
@@ -649,7 +648,7 @@ static partial class Module1
             }
             macro_replacements[19] = Ddb.GetStrValue(sale, "Number");
             macro_replacements[20] = Ddb.GetStrValue(sale, "PurchaseOrderNumber");
-            macro_replacements[21] = (string)data.getInvoiceNumber((string)data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+            macro_replacements[21] = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
             source_rows = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
             if (source_rows.Length > 0)
             {
@@ -674,12 +673,12 @@ static partial class Module1
             shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
             macro_replacements[25] = Strings.Decimal2DollarString(shipping_cost);
             subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
-            decimal shipping, sub_total;
+            decimal shipping, discount_amount;
             shipping = Ddb.GetDecimalValue(sale, "ShippingCost");
             // This is what remains of the total after shipping and subtotal. A total of 115 with 5
             // shipping and a 100 subtotal gives 10.
-            sub_total = Ddb.GetDecimalValue(sale, "Total") - shipping - subtotal;
-            macro_replacements[26] = Strings.Decimal2DollarString(sub_total);
+            discount_amount = Ddb.GetDecimalValue(sale, "Total") - shipping - subtotal;
+            macro_replacements[26] = Strings.Decimal2DollarString(discount_amount);
             total = Ddb.GetDecimalValue(sale, "Total");
             macro_replacements[27] = Strings.Decimal2DollarString(total);
             // get tax based on options settings
@@ -756,12 +755,11 @@ static partial class Module1
             Macros.MacroData.add_macro(macro_strings[i], macro_replacements[i]);
         }
 
-        translated = Macros.MacroData.translate(@in);
-        return translated;
+        return Macros.MacroData.translate(@in);
     }
 
 	// Returns the invoice number
-    internal static string rb(String format, int card_id)
+    internal static string FormatPaddedCardNumber(String format, int card_id)
     {   // [####]
         int i;
         String sharps;
@@ -783,11 +781,11 @@ static partial class Module1
     }
 
 	// Returns the note set for the sale
-    internal static string rc(string comment_format, DataRow sale, DataRow card, Database data, Options options)
+    internal static string FormatSingleLineComment(string comment_format, DataRow sale, DataRow card, Database data, Options options)
     {
         // Line breaks from multi-line macros such as the address become spaces, keeping the note
         // on a single line.
-        return ra(sale, card, data, options, comment_format).Replace("\r\n", " ");
+        return TranslateStandardMacros(sale, card, data, options, comment_format).Replace("\r\n", " ");
     }
 
 

@@ -9,7 +9,7 @@ using SqlDatabase;
 
 internal partial class Module1
 {
-    internal static bool rl(ApplicationClass wApp,
+    internal static bool LoadSaleInvoiceDocument(ApplicationClass wApp,
         Document doc,
         ProgressDialog progress_dlg,
         Options options,
@@ -126,7 +126,7 @@ internal partial class Module1
             bool show_discounts = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0;
             // A six-column table is taken to have a discount column at 5, which moves the subtotal
             // from column 5 to column 6.
-            bool discount_shown = (tab.Columns.Count == 6);
+            bool has_discount_column = (tab.Columns.Count == 6);
             rows = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
 
             row = 0;
@@ -170,8 +170,8 @@ internal partial class Module1
                             count = 0;
                             while (count < 48)
                             {
-                                object row2 = tab.Rows[row + 3];
-                                tab.Rows.Add(ref row2);
+                                object before_row = tab.Rows[row + 3];
+                                tab.Rows.Add(ref before_row);
                                 count = count + 1;
                             }
 
@@ -183,8 +183,8 @@ internal partial class Module1
                         while (desc_rows > 1)
                         {
                             // The invoice keeps the last three rows of the table. The quotation's
-                            // guard in rm leaves only one row, so a maintainer changing one should
-                            // check the other.
+                            // guard in LoadSaleQuotation leaves only one row, so a maintainer
+                            // changing one should check the other.
                             if (row < tab.Rows.Count - 3)
                             {
                                 tab.Rows[row + 3].Delete();
@@ -215,7 +215,7 @@ internal partial class Module1
 
 
                     tab.Cell(row + 2, 4).Range.Text = Strings.Decimal2DollarString(parts_price);
-                    if (discount_shown)
+                    if (has_discount_column)
                     {
                         decimal discount_level;
                         decimal discount_level_default;
@@ -251,7 +251,7 @@ internal partial class Module1
                     parts_subtotal = (decimal)((float)subtotal / gst_divisor);
 
                     int subtotal_column;
-                    if (discount_shown)
+                    if (has_discount_column)
                     {
                         subtotal_column = 6;
                     }
@@ -341,11 +341,11 @@ internal partial class Module1
         return false;
     }
     /// <summary>
-    /// rm fills a quotation template. Prices, subtotals and shipping are always shown as stored,
-    /// with no tax taken off. The parts table needs only three columns, and the comments come from
-    /// FormatSaleComment with the comment format option.
+    /// LoadSaleQuotation fills a quotation template. Prices, subtotals and shipping are always shown
+    /// as stored, with no tax taken off. The parts table needs only three columns, and the comments
+    /// come from FormatSaleComment with the comment format option.
     /// </summary>
-    internal static bool rm(ApplicationClass wApp,
+    internal static bool LoadSaleQuotation(ApplicationClass wApp,
         Document doc,
         ProgressDialog progress_dlg,
         Options options,
@@ -452,7 +452,7 @@ internal partial class Module1
             progress_dlg.set_major("Loading sale details...", 40);
             tab.Rows.HeightRule = WdRowHeightRule.wdRowHeightAtLeast;
             bool show_discounts = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0;
-            bool discount_shown = (tab.Columns.Count == 6);
+            bool has_discount_column = (tab.Columns.Count == 6);
             rows = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
 
             row = 0;
@@ -485,8 +485,8 @@ internal partial class Module1
                             count = 0;
                             while (count < 48)
                             {
-                                object row2 = tab.Rows[row + 3];
-                                tab.Rows.Add(ref row2);
+                                object before_row = tab.Rows[row + 3];
+                                tab.Rows.Add(ref before_row);
                                 count = count + 1;
                             }
 
@@ -505,7 +505,7 @@ internal partial class Module1
                     decimal price;
                     price = Ddb.GetDecimalValue(rows[row], "Price");
                     tab.Cell(row + 2, 4).Range.Text = Strings.Decimal2DollarString(price);
-                    if (discount_shown)
+                    if (has_discount_column)
                     {
                         decimal discount_level;
                         decimal discount_level_default;
@@ -529,7 +529,7 @@ internal partial class Module1
                     subtotal = data.Functions.GetSalePartSubtotal(rows[row]);
 
                     int subtotal_column;
-                    if (discount_shown)
+                    if (has_discount_column)
                     {
                         subtotal_column = 6;
                     }
@@ -570,10 +570,11 @@ internal partial class Module1
         return false;
     }
     /// <summary>
-    /// rn builds the tax-inclusive invoice and returns the PDF path, or null on any failure. rl's
-    /// result is ignored, so a failure while filling the template is still followed by the save.
+    /// SaveSaleInvoicePdf builds the tax-inclusive invoice and returns the PDF path, or null on any
+    /// failure. LoadSaleInvoiceDocument's result is ignored, so a failure while filling the template
+    /// is still followed by the save.
     /// </summary>
-    internal static string rn(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
+    internal static string SaveSaleInvoicePdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
     {
         ProgressDialog progress_dlg = null;
 
@@ -601,8 +602,8 @@ internal partial class Module1
             progress_dlg.set_major("Loading template...", 5);
             wApp = new ApplicationClass();
             doc = MSWord.OpenWordDocument(wApp, options.sales.invoice_template_filename);
-            // The value true asks rl to show every figure with tax included.
-            rl(wApp, doc, progress_dlg, options, data, log, sale, true, g);
+            // The value true asks LoadSaleInvoiceDocument to show every figure with tax included.
+            LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, true, g);
 
             progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -653,10 +654,10 @@ internal partial class Module1
         return null;
     }
     /// <summary>
-    /// ro builds the tax-exclusive commercial invoice from its own template, checked with CheckCommercialInvoiceTemplate, and
-    /// otherwise follows rn step for step.
+    /// SaveSaleCommInvoicePdf builds the tax-exclusive commercial invoice from its own template, checked with CheckCommercialInvoiceTemplate, and
+    /// otherwise follows SaveSaleInvoicePdf step for step.
     /// </summary>
-    internal static string ro(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
+    internal static string SaveSaleCommInvoicePdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
     {
         ProgressDialog progress_dlg = null;
 
@@ -683,8 +684,8 @@ internal partial class Module1
             progress_dlg.set_major("Loading template...", 5);
             wApp = new ApplicationClass();
             doc = MSWord.OpenWordDocument(wApp, options.sales.commercial_invoice_template_filename);
-            // The value false asks rl to divide the figures by (1 + tax rate).
-            rl(wApp, doc, progress_dlg, options, data, log, sale, false, g);
+            // The value false asks LoadSaleInvoiceDocument to divide the figures by (1 + tax rate).
+            LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, false, g);
 
             progress_dlg.set_major("Saving temporary file...", 100);
 

@@ -41,48 +41,48 @@ static partial class Module1
             progress_dlg.set_major("Loading sale details...", 20);
             // tax_rate is held as a percentage, so 15 becomes 0.15 for the tax-inclusive split
             // further down.
-            float gst = (float)(options.general.tax_rate / 100D);
+            float tax_rate = (float)(options.general.tax_rate / 100D);
 
             string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
             string customer_name = data.GetCardName(card[0]);
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Invoice Number>", (object)invoice_number);
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Invoice Number>", invoice_number);
             DateTime sale_datetime = Ddb.GetDateTimeValue(sale,
                 "Date");
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Date>", (object)sale_datetime.ToShortDateString());
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Customer Address>", (object)data.GetSaleCardAddress(sale,
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Date>", sale_datetime.ToShortDateString());
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Customer Address>", data.GetSaleCardAddress(sale,
                 ("" + '\u000B'), true));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Customer Phone>", (object)Ddb.GetStrValue(card[0], "Phone"));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Customer Cell>", (object)Ddb.GetStrValue(card[0], "CellPhone"));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Customer Email>", (object)Ddb.GetStrValue(card[0], "Email"));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Salesperson>", (object)data.Functions.GetUsername(options.general.current_user_id));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Shipping Method>", (object)Ddb.GetStrValue(shipping[0], "Label"));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Payment Method>", (object)"");
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Customer Phone>", Ddb.GetStrValue(card[0], "Phone"));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Customer Cell>", Ddb.GetStrValue(card[0], "CellPhone"));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Customer Email>", Ddb.GetStrValue(card[0], "Email"));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Salesperson>", data.Functions.GetUsername(options.general.current_user_id));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Shipping Method>", Ddb.GetStrValue(shipping[0], "Label"));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Payment Method>", "");
             // Ship date is the moment the document is generated, not a stored sale date.
             DateTime now = DateTime.Now;
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Ship Date>", (object)Time.ShortDateString(now));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Ship Via>", (object)Ddb.GetStrValue(shipping[0], "Label"));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Page Number>", (object)"1");
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Ship Date>", Time.ShortDateString(now));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Ship Via>", Ddb.GetStrValue(shipping[0], "Label"));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Page Number>", "1");
             progress_dlg.set_major("Loading sale details...", 30);
             table = null;
-            // Word collections are 1-based, hence i1 + 1. The parts table is the first one with
+            // Word collections are 1-based, hence i + 1. The parts table is the first one with
             // more than two rows, at least three columns and a first cell starting with "QTY".
-            for (int i1 = 0; i1 < doc.Tables.Count; i1++)
+            for (int i = 0; i < doc.Tables.Count; i++)
             {
-                if (((doc.Tables[(i1 + 1)].Rows.Count > 2) && (doc.Tables[(i1 + 1)].Columns.Count >= 3)) && doc.Tables[(i1 + 1)].Cell((1), (1)).Range.Text.ToUpper().StartsWith("QTY"))
+                if (((doc.Tables[(i + 1)].Rows.Count > 2) && (doc.Tables[(i + 1)].Columns.Count >= 3)) && doc.Tables[(i + 1)].Cell((1), (1)).Range.Text.ToUpper().StartsWith("QTY"))
                 {
-                    table = doc.Tables[(i1 + 1)];
+                    table = doc.Tables[(i + 1)];
                     break;
                 }
             }
@@ -106,60 +106,60 @@ static partial class Module1
             bool show_part_discount = (data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"] + ") AND (Discount > 0)").Length > 0);
             // A six-column table is taken to include a discount column, which moves the subtotal
             // from column 5 to column 6.
-            bool show_invoice_discounts = (table.Columns.Count == 6);
+            bool has_discount_column = (table.Columns.Count == 6);
             parts = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
-            for (int i2 = 0; i2 < parts.Length; i2++)
+            for (int j = 0; j < parts.Length; j++)
             {
                 // Progress runs from 50 towards 70 across the parts. parts.Length is never zero
                 // inside the loop, so the division is defined.
-                progress_dlg.set_major("Loading sale details...", ((i2 * 20) / parts.Length) + 50);
-                DataRow[] part = data.databaseDataSet.Stock.Select("ID = " + parts[i2]["PartID"]);
-                // Sale parts whose stock row is missing are skipped, but i2 still advances, so
+                progress_dlg.set_major("Loading sale details...", ((j * 20) / parts.Length) + 50);
+                DataRow[] part = data.databaseDataSet.Stock.Select("ID = " + parts[j]["PartID"]);
+                // Sale parts whose stock row is missing are skipped, but j still advances, so
                 // their table row stays empty.
                 if (part.Length == 1)
                 {
-                    // Row 1 is the header, so part i2 goes in row 2 + i2.
-                    table.Cell((2 + i2), 1).Range.Text = "" + Ddb.GetIntValue(parts[i2], "Quantity");
-                    table.Cell((2 + i2), 2).Range.Text = Ddb.GetStrValue(part[0], "PartNumber");
-                    table.Cell((2 + i2), 3).Range.Text = Ddb.GetStrValue(parts[i2], "Description");
-                    if (table.Cell((2 + i2), 1).WordWrap)
+                    // Row 1 is the header, so part j goes in row 2 + j.
+                    table.Cell((2 + j), 1).Range.Text = "" + Ddb.GetIntValue(parts[j], "Quantity");
+                    table.Cell((2 + j), 2).Range.Text = Ddb.GetStrValue(part[0], "PartNumber");
+                    table.Cell((2 + j), 3).Range.Text = Ddb.GetStrValue(parts[j], "Description");
+                    if (table.Cell((2 + j), 1).WordWrap)
                     {
                         // Points match Word's cell width and height units, so the measured text
                         // height can be compared with the cell height.
                         g.PageUnit = GraphicsUnit.Point;
-                        SizeF size = g.MeasureString(Ddb.GetStrValue(parts[i2], "Description"),
-                            new Font(table.Cell((2 + i2), 3).Range.Font.Name, table.Cell((2 + i2), 3).Range.Font.Size),
-                            (int)table.Cell((2 + i2), 3).Width);
-                        // rh is the whole number of template rows the description needs, for
+                        SizeF size = g.MeasureString(Ddb.GetStrValue(parts[j], "Description"),
+                            new Font(table.Cell((2 + j), 3).Range.Font.Name, table.Cell((2 + j), 3).Range.Font.Size),
+                            (int)table.Cell((2 + j), 3).Width);
+                        // desc_rows is the whole number of template rows the description needs, for
                         // example a 36 pt tall text in a 12 pt cell gives 3.
-                        int rh = (int)size.Height / (int)table.Cell((2 + i2), 3).Height;
-                        if ((2 + i2 + rh) > (table.Rows.Count - 2))
+                        int desc_rows = (int)size.Height / (int)table.Cell((2 + j), 3).Height;
+                        if ((2 + j + desc_rows) > (table.Rows.Count - 2))
                         {
                             // When the description would run into the last two rows, 48 extra rows
                             // are inserted below the current one.
-                            for (int rr = 0; rr < 48; rr++)
+                            for (int k = 0; k < 48; k++)
                             {
-                                object before = table.Rows[(3 + i2)];
+                                object before = table.Rows[(3 + j)];
                                 table.Rows.Add(ref before);
                             }
                         }
-                        // The loop only ends through the delete branch; if i2 is not below
-                        // Rows.Count - 1 while rh is above 1, it never exits.
-                        while (rh > 1)
+                        // The loop only ends through the delete branch; if j is not below
+                        // Rows.Count - 1 while desc_rows is above 1, it never exits.
+                        while (desc_rows > 1)
                         {
-                            if (i2 < (table.Rows.Count - 1))
+                            if (j < (table.Rows.Count - 1))
                             {
-                                table.Rows[(3 + i2)].Delete();
-                                rh--;
+                                table.Rows[(3 + j)].Delete();
+                                desc_rows--;
                             }
                         }
                     }
-                    decimal price = (decimal)Ddb.GetDecimalValue(parts[i2], "Price");
-                    table.Cell((2 + i2), 4).Range.Text = Strings.Decimal2DollarString(price);
-                    if (show_invoice_discounts)
+                    decimal price = Ddb.GetDecimalValue(parts[j], "Price");
+                    table.Cell((2 + j), 4).Range.Text = Strings.Decimal2DollarString(price);
+                    if (has_discount_column)
                     {
-                        decimal empty_discount = (decimal)default_discount;
-                        decimal discount = Ddb.GetDecimalValue(parts[i2],
+                        decimal empty_discount = default_discount;
+                        decimal discount = Ddb.GetDecimalValue(parts[j],
                             "Discount",
                             empty_discount);
                         string formatted_discount;
@@ -167,47 +167,47 @@ static partial class Module1
                             formatted_discount = string.Format("{0:f1}", (double)discount);
                         else
                             formatted_discount = "";
-                        table.Cell((2 + i2), 5).Range.Text = formatted_discount;
+                        table.Cell((2 + j), 5).Range.Text = formatted_discount;
                     }
-                    decimal sub = data.Functions.GetSalePartSubtotal(parts[i2]);
-                    int cell_idx;
-                    if (show_invoice_discounts)
-                        cell_idx = 6;
+                    decimal part_subtotal = data.Functions.GetSalePartSubtotal(parts[j]);
+                    int subtotal_column;
+                    if (has_discount_column)
+                        subtotal_column = 6;
                     else
-                        cell_idx = 5;
-                    table.Cell((2 + i2), cell_idx).Range.Text = Strings.Decimal2DollarString(sub);
+                        subtotal_column = 5;
+                    table.Cell((2 + j), subtotal_column).Range.Text = Strings.Decimal2DollarString(part_subtotal);
                 }
             }
             progress_dlg.set_major("Loading sale details...", 80);
-            decimal s = Ddb.GetDecimalValue(sale,
+            decimal sale_subtotal = Ddb.GetDecimalValue(sale,
                 "Subtotal");
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Subtotal>", (object)Strings.Decimal2DollarString(s));
-            decimal sc = Ddb.GetDecimalValue(sale,
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Subtotal>", Strings.Decimal2DollarString(sale_subtotal));
+            decimal shipping_cost = Ddb.GetDecimalValue(sale,
                 "ShippingCost");
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Shipping>", (object)Strings.Decimal2DollarString(sc));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Shipping>", Strings.Decimal2DollarString(shipping_cost));
             // The total includes tax, so the tax part is total * rate / (1 + rate). For example, a
             // total of 115 at 15% gives 115 * 0.15 / 1.15 = 15. The value passes through float, so
             // cents can drift on large totals.
-            decimal g2 = (decimal)(float)((float)Ddb.GetDecimalValue(sale,
-                "Total") * (gst / (1D + gst)));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<GST>", (object)Strings.Decimal2DollarString(g2));
-            decimal t = Ddb.GetDecimalValue(sale,
+            decimal gst = (decimal)(float)((float)Ddb.GetDecimalValue(sale,
+                "Total") * (tax_rate / (1D + tax_rate)));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<GST>", Strings.Decimal2DollarString(gst));
+            decimal total = Ddb.GetDecimalValue(sale,
                 "Total");
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Total>", (object)Strings.Decimal2DollarString(t));
-            decimal fa = Ddb.GetDecimalValue(sale,
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Total>", Strings.Decimal2DollarString(total));
+            decimal funds_applied = Ddb.GetDecimalValue(sale,
                 "FundsApplied");
             // Balance is the total less the funds already applied, and can go negative when more
             // has been applied than is owed.
-            decimal b = Ddb.GetDecimalValue(sale,
-                "Total") - fa;
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Balance>", (object)Strings.Decimal2DollarString(b));
-            Utilities.MSWord.FindAndReplace((Microsoft.Office.Interop.Word.Application)wApp,
-                (object)"<Comments>", (object)FormatSaleComment(options.myob.comment_format,
+            decimal balance = Ddb.GetDecimalValue(sale,
+                "Total") - funds_applied;
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Balance>", Strings.Decimal2DollarString(balance));
+            Utilities.MSWord.FindAndReplace(wApp,
+                "<Comments>", FormatSaleComment(options.myob.comment_format,
                 sale,
                 card[0],
                 data,

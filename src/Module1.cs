@@ -100,12 +100,12 @@ internal partial class Module1
             m_values[22] = source;
             m_values[23] = Ddb.GetStrValue(sale, "TrackingNumber");
             rows = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
-            string tmp;
+            string shipping_method;
             if (rows.Length != 0)
-                tmp = Ddb.GetStrValue(rows[0], "Label");
+                shipping_method = Ddb.GetStrValue(rows[0], "Label");
             else
-                tmp = "";
-            m_values[24] = tmp;
+                shipping_method = "";
+            m_values[24] = shipping_method;
             decimal shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
             m_values[25] = Strings.Decimal2DollarString(shipping_cost);
             decimal sale_subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
@@ -187,29 +187,26 @@ internal partial class Module1
         for (i = 0; i < m_strings.Length; i = i + 1)
             MacroData.add_macro(m_strings[i], m_values[i]);
 
-        string result;
-        result = MacroData.translate(inp);
-
-        return result;
+        return MacroData.translate(inp);
         }
     static internal string FormatCardNumber(string format, int card_id)
         {
         int i;
-        string post_fix = null;
+        string hashes = null;
         string result = null;
 
         // The whole format is uppercased first, so any literal letters in it come back in
         // capitals.
         result = format.ToUpper();
 
-        post_fix = "";
+        hashes = "";
         // Each pass replaces a bracketed run of one to ten '#' with the id zero-padded to that
         // width. For "c-[####]" and id 42 the result is "C-0042". An id longer than the run is
         // never cut, because D only sets a minimum number of digits.
         for (i = 1; i < 11; i = i + 1)
             {
-            post_fix = post_fix + "#";
-            result = result.Replace("[" + post_fix + "]", string.Format("{0:D" + i + "}", card_id));
+            hashes = hashes + "#";
+            result = result.Replace("[" + hashes + "]", string.Format("{0:D" + i + "}", card_id));
             }
 
         return result;
@@ -219,8 +216,7 @@ internal partial class Module1
         {
         // Line breaks from macros such as the address are turned into spaces, so the comment stays
         // on one line.
-        string result = TranslateSaleMacros(sale, card, data, options, comment_format).Replace("\r\n", " ");
-        return result;
+        return TranslateSaleMacros(sale, card, data, options, comment_format).Replace("\r\n", " ");
         }
     static internal bool CheckInvoiceTemplate(ProgressDialog progress_dlg, Options options)
         {
@@ -433,24 +429,24 @@ internal partial class Module1
                         , bool gstInclusive
                         , System.Drawing.Graphics g)
         {
-        int yVerticalSpace = 0;
+        int defaultDiscount = 0;
         int i;
         bool rv;
         Microsoft.Office.Interop.Word.Table parts_table = null;
         DataRow[] parts;
         int j;
-        float tax_rate, calc;
+        float tax_rate, gstDivisor;
         DataRow[] sale_customer_rows = null;
-        bool bFlag;
+        bool showDiscounts;
         int k, numLinesInDescription;
         DataRow[] shipping_rows = null;
-        int l;
+        int subtotalColumn;
         Exception err = null;
         string sInvoiceNumber;
         DataRow[] part_row = null;
         string discountStr;
-        decimal conversionAmount;
-        bool actualDescriptionColumnIndicator;
+        decimal displayPrice;
+        bool hasDiscountColumn;
         string cardName = null;
         decimal discountDecimal, saleSubtotal, saleShippingCost, subtotal, shipping, tax, total, funds_applied, balance;
 
@@ -540,10 +536,10 @@ internal partial class Module1
             parts_table.Rows.HeightRule = WdRowHeightRule.wdRowHeightAtLeast;
             // Discount figures are printed only when some line of the sale has a discount above
             // zero. Otherwise the discount cells stay blank.
-            bFlag = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"]
+            showDiscounts = data.databaseDataSet.SaleParts.Select("(SaleID = " + sale["ID"]
                         + ") AND (Discount > 0)").Length > 0;
             // A six column parts table carries an extra discount column.
-            actualDescriptionColumnIndicator = parts_table.Columns.Count == 6;
+            hasDiscountColumn = parts_table.Columns.Count == 6;
             parts = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]); // This selects the parts of the sale
             for (j = 0; j < parts.Length; j = j + 1)
                 {
@@ -562,13 +558,13 @@ internal partial class Module1
                         g.PageUnit = GraphicsUnit.Point;
                         // The description is measured in points at the cell's font and width, so
                         // the result can be compared with the cell height.
-                        SizeF sizeF0 = g.MeasureString(Ddb.GetStrValue(parts[j], "Description"),
+                        SizeF descSize = g.MeasureString(Ddb.GetStrValue(parts[j], "Description"),
                                 new System.Drawing.Font(parts_table.Cell(j + 2, 3).Range.Font.Name, 
                                          parts_table.Cell(j + 2, 3).Range.Font.Size),
-                                (int)(double)parts_table.Cell(j + 2, 3).Width);
+                                (int)parts_table.Cell(j + 2, 3).Width);
                         // Integer division of measured height by cell height estimates how many
                         // rows the text fills. Text under one full row height gives 0.
-                        numLinesInDescription = (int)(double)sizeF0.Height / (int)(double)parts_table.Cell(j + 2, 3).Height;
+                        numLinesInDescription = (int)descSize.Height / (int)parts_table.Cell(j + 2, 3).Height;
                         // When the text would run into the last two rows, 48 blank rows are
                         // inserted below the current one first.
                         if (j + 2 + numLinesInDescription > parts_table.Rows.Count - 2)
@@ -592,43 +588,43 @@ internal partial class Module1
                             }
                         }
 
-                    Decimal partCost = Ddb.GetDecimalValue(parts[j], "Price");
+                    Decimal partPrice = Ddb.GetDecimalValue(parts[j], "Price");
                     // Tax-inclusive invoices show stored prices as they are. Otherwise the tax is
                     // divided out, so $115.00 at 15% shows as $100.00.
                     if (gstInclusive == true)
                         {
-                        calc = 1.0f;
+                        gstDivisor = 1.0f;
                         }
                     else
                         {
-                        calc = (float)(1 + tax_rate);
+                        gstDivisor = (float)(1 + tax_rate);
                         }
-                    conversionAmount = (decimal)((float)partCost / calc);
-                    parts_table.Cell(j + 2, 4).Range.Text = Strings.Decimal2DollarString(conversionAmount);
+                    displayPrice = (decimal)((float)partPrice / gstDivisor);
+                    parts_table.Cell(j + 2, 4).Range.Text = Strings.Decimal2DollarString(displayPrice);
 
                     // Only a six-column table has the discount column, shown to one decimal place.
-                    if (actualDescriptionColumnIndicator) 
+                    if (hasDiscountColumn) 
                         {
                         discountStr = "";
-                        discountDecimal = Ddb.GetDecimalValue(parts[j], "Discount", yVerticalSpace);
-                        if (bFlag) discountStr = ((double)discountDecimal).ToString("f1");
+                        discountDecimal = Ddb.GetDecimalValue(parts[j], "Discount", defaultDiscount);
+                        if (showDiscounts) discountStr = ((double)discountDecimal).ToString("f1");
                         parts_table.Cell(j + 2, 5).Range.Text = discountStr;
                         }
 
-                    decimal conversionAmount2 = data.Functions.GetSalePartSubtotal(parts[j]);
+                    decimal displaySubtotal = data.Functions.GetSalePartSubtotal(parts[j]);
                     if (gstInclusive == true)
                         {
-                        calc = 1.0f;
+                        gstDivisor = 1.0f;
                         }
                     else
                         {
-                        calc = (float)(1 + tax_rate);
+                        gstDivisor = (float)(1 + tax_rate);
                         }
-                    conversionAmount2 = (decimal)((float)conversionAmount2 / calc);
+                    displaySubtotal = (decimal)((float)displaySubtotal / gstDivisor);
                     // The line total goes in the last column, which is 6 with a discount column
                     // and 5 without.
-                    if (actualDescriptionColumnIndicator) l = 6; else l = 5;
-                    parts_table.Cell(j + 2, l).Range.Text = Strings.Decimal2DollarString(conversionAmount2);
+                    if (hasDiscountColumn) subtotalColumn = 6; else subtotalColumn = 5;
+                    parts_table.Cell(j + 2, subtotalColumn).Range.Text = Strings.Decimal2DollarString(displaySubtotal);
                     }
                 }
 
@@ -639,26 +635,26 @@ internal partial class Module1
             saleSubtotal = Ddb.GetDecimalValue(sale, "Subtotal");
             if (gstInclusive == true)
                 {
-                calc = 1.0f;
+                gstDivisor = 1.0f;
                 }
             else
                 {
-                calc = (float)(1 + tax_rate);
+                gstDivisor = (float)(1 + tax_rate);
                 }
-            subtotal = (decimal)((float)saleSubtotal / calc);
+            subtotal = (decimal)((float)saleSubtotal / gstDivisor);
             MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(subtotal));
 
 
             saleShippingCost = Ddb.GetDecimalValue(sale, "ShippingCost");
             if (gstInclusive == true)
                 {
-                calc = 1.0f;
+                gstDivisor = 1.0f;
                 }
             else
                 {
-                calc = (float)(1 + tax_rate);
+                gstDivisor = (float)(1 + tax_rate);
                 }
-            shipping = (decimal)((float)saleShippingCost / calc);
+            shipping = (decimal)((float)saleShippingCost / gstDivisor);
             MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping));
 
             // The total already includes tax, so the tax part is total × r / (1 + r). At 15%,

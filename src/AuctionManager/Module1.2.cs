@@ -33,7 +33,7 @@ namespace AuctionManager
 			Document doc;
 
 			string inv_num;
-			string sale_name;
+			string card_name;
 			string doc_name;
 
 			Exception ex;
@@ -43,7 +43,7 @@ namespace AuctionManager
 			wApp = null;
 			doc = null;
 
-			sale_name = null;
+			card_name = null;
 			doc_name = null;
 
 			ex = null;
@@ -74,12 +74,12 @@ namespace AuctionManager
 				progress_dlg.set_major("Saving temporary file...", 100);
 
 				inv_num = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-				sale_name = data.GetCardName(sale.CardID);
+				card_name = data.GetCardName(sale.CardID);
 
 				// The PDF is written under the user's temp folder and named "<invoice number> -
 				// <customer name>.pdf". '/' and '|' are replaced because they aren't allowed in
 				// file names.
-				doc_name = options.files.user_path + "\\temp" + "\\" + inv_num + " - " + sale_name + ".pdf";
+				doc_name = options.files.user_path + "\\temp" + "\\" + inv_num + " - " + card_name + ".pdf";
 				doc_name = doc_name.Replace('/', '-').Replace('|', ' ');
 
 				// Any other invalid character in the name aborts the save with a message instead
@@ -105,7 +105,7 @@ namespace AuctionManager
 
 				// Passing false for SaveChanges quits Word without saving the filled template back
 				// over the original.
-				object obj = (object)false;
+				object obj = false;
 				wApp.Quit(ref obj, ref MSWord.oNull, ref MSWord.oNull);
 
 				new_filename = doc_name;
@@ -323,7 +323,6 @@ namespace AuctionManager
             }
 
 			Macros.MacroData macro_data;
-			string bf;
 
 			macro_data = new Macros.MacroData();
 
@@ -332,9 +331,7 @@ namespace AuctionManager
 			for (n = 0; n < macros.Length; n++)
 				Macros.MacroData.add_macro(macros[n], macro_values[n]);
 
-			bf = Macros.MacroData.translate(@in);
-
-			return (bf);
+			return (Macros.MacroData.translate(@in));
 		}
 
 		static internal string TranslateComment(string comment_format, DataRow sale, DataRow card, Database data, Options options)
@@ -501,27 +498,27 @@ namespace AuctionManager
 			DataRow[] card = null;
 			DataRow[] shipping_methods = null;
 			float tax_rate;
-			float rate;
+			float gst_divisor;
 
 			string invoice_number;
-			string company_name;
+			string card_name;
 
-			decimal shipping, gsta, total;
+			decimal shipping, gst, total;
 
 			// individual parts
 
 			DataRow[] parts = null;
 
-			int page_break;
+			int subtotal_column;
 			int n;
 
-			float height;
+			float desc_rows;
 
 			DataRow[] stock_part;
 
 			string discount_str;
 
-			DateTime sele_date;
+			DateTime sale_date;
 
 			Exception ex = null;
 
@@ -564,7 +561,7 @@ namespace AuctionManager
 				tax_rate = (float)(options.general.tax_rate / 100.0);
 
 				invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-				company_name = data.GetCardName(card[0]);
+				card_name = data.GetCardName(card[0]);
 
 				// Cover sheet
 
@@ -572,8 +569,8 @@ namespace AuctionManager
 				MSWord.FindAndReplace(wApp, "<Invoice Number>", invoice_number);
 
 				// Invoice date
-				sele_date = Ddb.GetDateTimeValue(sale, "Date");
-				MSWord.FindAndReplace(wApp, "<Date>", sele_date.ToShortDateString());
+				sale_date = Ddb.GetDateTimeValue(sale, "Date");
+				MSWord.FindAndReplace(wApp, "<Date>", sale_date.ToShortDateString());
 
 				// Customer / address
 				MSWord.FindAndReplace(wApp, "<Customer Address>", data.GetSaleCardAddress(sale, "" + (char)(11), true));
@@ -613,7 +610,7 @@ namespace AuctionManager
 					MessageBox.Show("There was an error loading the template document! Please see the log for details.", "Invoice Template Error");
 					// Word is closed without saving here, and false is returned. The caller gets
 					// no open document back.
-					object obj = (object)false;
+					object obj = false;
 					wApp.Quit(ref obj, ref MSWord.oNull, ref MSWord.oNull);
 					return (false);
 				}
@@ -628,14 +625,14 @@ namespace AuctionManager
 				else
 					discount_str = "";
 
-				int tot_width;
+				int discount_columns;
 
 				// A six-column table has a discount column at 5, which moves the line total to
 				// column 6. Any other width puts the total in column 5 and writes no discount.
 				if (table.Columns.Count == 6)
-					tot_width = 1;
+					discount_columns = 1;
 				else
-					tot_width = 0;
+					discount_columns = 0;
 
 				parts = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
 
@@ -671,12 +668,12 @@ namespace AuctionManager
 							// The number of rows the description spans is the measured text height
 							// over the cell height, both cast to int, so the result is truncated.
 							// For example, 40pt / 12pt gives 3.
-							height = (int)size.Height / (int)table.Cell(i + 2, 3).Height;
+							desc_rows = (int)size.Height / (int)table.Cell(i + 2, 3).Height;
 
 							// If the spanned rows would run past the table's last two rows, 48
 							// blank rows are inserted after the current row first, so the deletes
 							// below have rows to remove.
-							if ((i + 2 + (int)height) > (table.Rows.Count - 2))
+							if ((i + 2 + (int)desc_rows) > (table.Rows.Count - 2))
 							{
 								for (int k = 0; k < 48; k++)
 								{
@@ -687,12 +684,12 @@ namespace AuctionManager
 							
 							// For each extra row the description spans, one row below it is
 							// deleted, while rows are left below it.
-							while((height > 1) && (i < table.Rows.Count - 3))
+							while((desc_rows > 1) && (i < table.Rows.Count - 3))
 							{
 								if(i < table.Rows.Count - 3)
 								{
 									table.Rows[i + 3].Delete();
-									height = height - 1;
+									desc_rows = desc_rows - 1;
 								}
 							}
 						}
@@ -703,17 +700,17 @@ namespace AuctionManager
 
 						unit_price = Ddb.GetDecimalValue(parts[i], "Price");
 						if (gstInclusive)
-							rate = 1.0f;
+							gst_divisor = 1.0f;
 						else
-							rate = 1.0f + tax_rate;
+							gst_divisor = 1.0f + tax_rate;
 						// When prices are shown exclusive of tax, the stored tax-inclusive price
 						// is divided by (1 + rate). With a 15% rate, $11.50 becomes $10.00. When
-						// gstInclusive is set, the rate is 1 and the price is left unchanged.
-						unit_price = (decimal)((float)unit_price / rate);
+						// gstInclusive is set, the divisor is 1 and the price is left unchanged.
+						unit_price = (decimal)((float)unit_price / gst_divisor);
 						table.Cell(i + 2, 4).Range.Text = Strings.Decimal2DollarString(unit_price);
 						
 						// discount
-						if (tot_width == 1)
+						if (discount_columns == 1)
 						{
 							decimal default_discount = 0;
 							decimal discount;
@@ -732,22 +729,22 @@ namespace AuctionManager
 						}
 
 						// total
-						decimal subtotal_temp;
+						decimal part_subtotal;
 
-						subtotal_temp = data.Functions.GetSalePartSubtotal(parts[i]);
+						part_subtotal = data.Functions.GetSalePartSubtotal(parts[i]);
 
 						if (gstInclusive)
-							rate = 1.0f;
+							gst_divisor = 1.0f;
 						else
-							rate = 1.0f + tax_rate;
-						subtotal_temp = (decimal)((float)subtotal_temp / rate);
+							gst_divisor = 1.0f + tax_rate;
+						part_subtotal = (decimal)((float)part_subtotal / gst_divisor);
 
-						if (tot_width == 1)
-							page_break = 6;
+						if (discount_columns == 1)
+							subtotal_column = 6;
 						else
-							page_break = 5;
+							subtotal_column = 5;
 
-						table.Cell(i + 2, page_break).Range.Text = Strings.Decimal2DollarString(subtotal_temp);
+						table.Cell(i + 2, subtotal_column).Range.Text = Strings.Decimal2DollarString(part_subtotal);
 					}
 				}
 
@@ -757,26 +754,26 @@ namespace AuctionManager
 
 				// subtotals / totals
 
-				decimal sale_total = Ddb.GetDecimalValue(sale, "Subtotal");
+				decimal sale_subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
 
 				if (gstInclusive)
-					rate = 1.0f;
+					gst_divisor = 1.0f;
 				else
-					rate = 1.0f + tax_rate;
+					gst_divisor = 1.0f + tax_rate;
 
-				sale_total = (decimal)((float)sale_total / rate);
+				sale_subtotal = (decimal)((float)sale_subtotal / gst_divisor);
 
-				Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(sale_total));
+				Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(sale_subtotal));
 
 				shipping = Ddb.GetDecimalValue(sale, "ShippingCost");
-				shipping = (decimal)((float)shipping / rate);
+				shipping = (decimal)((float)shipping / gst_divisor);
 				MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping));
 
 				// This is the same tax-inclusive extraction as in TranslateMacros, and it uses the
 				// raw Total whatever gstInclusive is. With a 15% rate, a $230.00 total gives
 				// $30.00 GST.
-				gsta = (decimal)(float)((float)(Ddb.GetDecimalValue(sale, "Total")) * (tax_rate / (1.0 + tax_rate)));
-				MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(gsta));
+				gst = (decimal)(float)((float)(Ddb.GetDecimalValue(sale, "Total")) * (tax_rate / (1.0 + tax_rate)));
+				MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(gst));
 
 				total = Ddb.GetDecimalValue(sale, "Total");
 				MSWord.FindAndReplace(wApp, "<Total>", Strings.Decimal2DollarString(total));

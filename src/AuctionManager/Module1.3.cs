@@ -15,11 +15,10 @@ namespace AuctionManager
         {
             string [] strings = null ;
             string [] values = null ;
-            DataRow[] rows2 = null ; 
-            DataRow[] rows3 = null ;
-            string shipping ;
+            DataRow[] user_rows = null ; 
+            DataRow[] rows = null ;
+            string shipping_method ;
             string source ;
-            string out_str ;
             decimal subtotal ;
             decimal shipping_cost ;
             decimal other_costs ;
@@ -97,10 +96,10 @@ namespace AuctionManager
                 values[21] = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                 // A source or shipping method that cannot be found gives an empty label rather
                 // than an error.
-                rows3 = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
-                if (rows3.Length > 0)
+                rows = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
+                if (rows.Length > 0)
                 {
-                    source = "" + rows3[0]["Label"] ;
+                    source = "" + rows[0]["Label"] ;
                 }
                 else
                 {
@@ -108,16 +107,16 @@ namespace AuctionManager
                 }
                 values[22] = source;
                 values[23] = Ddb.GetStrValue(sale, "TrackingNumber");
-                rows3 = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
-                if (rows3.Length > 0)
+                rows = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
+                if (rows.Length > 0)
                 {
-                    shipping = Ddb.GetStrValue(rows3[0], "Label");
+                    shipping_method = Ddb.GetStrValue(rows[0], "Label");
                 }
                 else
                 {
-                    shipping = "";
+                    shipping_method = "";
                 }
-                values[24] = shipping;
+                values[24] = shipping_method;
                 shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
                 values[25] = Strings.Decimal2DollarString(shipping_cost);
                 subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
@@ -168,17 +167,17 @@ namespace AuctionManager
                 // Uses the current user's details. If that user ID is not found, the user named
                 // Admin is used instead. Sample details are used if neither lookup gives exactly
                 // one row.
-                rows2 = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
-                if (rows2.Length == 0)
+                user_rows = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
+                if (user_rows.Length == 0)
                 {
-                    rows2 = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
+                    user_rows = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
                 }
-                if (rows2.Length == 1)
+                if (user_rows.Length == 1)
                 {
-                    values[33] = "" + rows2[0]["FirstName"];
-                    values[34] = "" + rows2[0]["LastName"];
-                    values[35] = "" + rows2[0]["Title"];
-                    values[36] = "" + rows2[0]["Phone"];
+                    values[33] = "" + user_rows[0]["FirstName"];
+                    values[34] = "" + user_rows[0]["LastName"];
+                    values[35] = "" + user_rows[0]["Title"];
+                    values[36] = "" + user_rows[0]["Phone"];
                 }
                 else
                 {
@@ -207,23 +206,22 @@ namespace AuctionManager
                Macros.MacroData.add_macro(strings[idx], values[idx]);
             }
 
-            out_str = Macros.MacroData.translate(in_str);
-            return out_str;
+            return Macros.MacroData.translate(in_str);
         }
         //-------------------------------------------------------------------------------
         static internal string format_card_number(string format, int card_id)
         {
             int i;
-            string fstr = null;
-            string find_str = null;
-            fstr = format.ToUpper() ;
-            find_str = "";
+            string result = null;
+            string hashes = null;
+            result = format.ToUpper() ;
+            hashes = "";
             for (i = 1; i < 11; i += 1)
             {
-                find_str += "#" ;
-                fstr = fstr.Replace("[" + find_str + "]", String.Format("{0:D" + i + "}", card_id));
+                hashes += "#" ;
+                result = result.Replace("[" + hashes + "]", String.Format("{0:D" + i + "}", card_id));
             }
-            return fstr;
+            return result;
         }
         //----------------------------------------------------------------------------------------------
         // translate macros to card information.
@@ -240,11 +238,10 @@ namespace AuctionManager
         {
             string [] strings = null ;
             string [] values = null ;
-            DataRow[] rows2 = null ; 
-            DataRow[] rows3 = null ;
-            string shipping ;
+            DataRow[] user_rows = null ; 
+            DataRow[] rows = null ;
+            string shipping_method ;
             string source ;
-            string out_str ;
             decimal subtotal ;
             decimal shipping_cost ;
             decimal other_costs ;
@@ -316,10 +313,10 @@ namespace AuctionManager
                 // The invoice number depends on the format in the configuration and on the current
                 // user, so options must be present whenever a sale is given.
                 values[21] = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-                rows3 = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
-                if (rows3.Length > 0)
+                rows = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
+                if (rows.Length > 0)
                 {
-                    source = "" + rows3[0]["Label"] ;
+                    source = "" + rows[0]["Label"] ;
                 }
                 else
                 {
@@ -327,16 +324,16 @@ namespace AuctionManager
                 }
                 values[22] = source;
                 values[23] = Ddb.GetStrValue(sale, "TrackingNumber");
-                rows3 = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
-                if (rows3.Length > 0)
+                rows = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
+                if (rows.Length > 0)
                 {
-                    shipping = Ddb.GetStrValue(rows3[0], "Label");
+                    shipping_method = Ddb.GetStrValue(rows[0], "Label");
                 }
                 else
                 {
-                    shipping = "";
+                    shipping_method = "";
                 }
-                values[24] = shipping;
+                values[24] = shipping_method;
                 shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
                 values[25] = Strings.Decimal2DollarString(shipping_cost);
                 subtotal = Ddb.GetDecimalValue(sale, "Subtotal");
@@ -382,17 +379,17 @@ namespace AuctionManager
                 // Uses the current user's details. If that user ID is not found, the user named
                 // Admin is used instead. Sample details are used if neither lookup gives exactly
                 // one row.
-                rows2 = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
-                if (rows2.Length == 0)
+                user_rows = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
+                if (user_rows.Length == 0)
                 {
-                    rows2 = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
+                    user_rows = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
                 }
-                if (rows2.Length == 1)
+                if (user_rows.Length == 1)
                 {
-                    values[33] = "" + rows2[0]["FirstName"];
-                    values[34] = "" + rows2[0]["LastName"];
-                    values[35] = "" + rows2[0]["Title"];
-                    values[36] = "" + rows2[0]["Phone"];
+                    values[33] = "" + user_rows[0]["FirstName"];
+                    values[34] = "" + user_rows[0]["LastName"];
+                    values[35] = "" + user_rows[0]["Title"];
+                    values[36] = "" + user_rows[0]["Phone"];
                 }
                 else
                 {
@@ -419,8 +416,7 @@ namespace AuctionManager
                Macros.MacroData.add_macro(strings[idx], values[idx]);
             }
 
-            out_str = Macros.MacroData.translate(in_str);
-            return out_str;
+            return Macros.MacroData.translate(in_str);
         }
         //-----------------------------------------------------------------------------
 

@@ -108,11 +108,11 @@ namespace AuctionManager
             // Values are matched to macro names by array position, so vals[i] must line up with
             // the i-th macro string. The indexes filled below (0 to 36) assume the resource holds
             // at least that many entries.
-            string[] rows = AuctionManagerResources.Macros.Strings();
-            string[] vals = new string[rows.Length];
-            System.Data.DataRow[] drow0 = null;
-            System.Data.DataRow[] drow1 = null;
-            System.Data.DataRow[] drow2 = null;
+            string[] macro_names = AuctionManagerResources.Macros.Strings();
+            string[] vals = new string[macro_names.Length];
+            System.Data.DataRow[] source_rows = null;
+            System.Data.DataRow[] shipping_rows = null;
+            System.Data.DataRow[] user_rows = null;
             if (card != null)
             {
                 vals[0] = "" + card["Business"];
@@ -172,16 +172,16 @@ namespace AuctionManager
                 vals[20] = Utilities.Ddb.GetStrValue(sale, "PurchaseOrderNumber");
                 vals[21] = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
                 // Sales Source
-                drow0 = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
-                if (drow0.Length > 0)
-                    vals[22] = "" + drow0[0]["Label"];
+                source_rows = data.databaseDataSet.SaleSource.Select("ID = " + sale["Source"]);
+                if (source_rows.Length > 0)
+                    vals[22] = "" + source_rows[0]["Label"];
                 else
                     vals[22] = "";
                 vals[23] = Utilities.Ddb.GetStrValue(sale, "TrackingNumber");
                 // Shipping Method
-                drow1 = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
-                if (drow1.Length > 0)
-                    vals[24] = Utilities.Ddb.GetStrValue(drow1[0], "Label");
+                shipping_rows = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
+                if (shipping_rows.Length > 0)
+                    vals[24] = Utilities.Ddb.GetStrValue(shipping_rows[0], "Label");
                 else
                     vals[24] = "";
                 decimal ShippingCost = Utilities.Ddb.GetDecimalValue(sale, "ShippingCost");
@@ -192,8 +192,8 @@ namespace AuctionManager
                 // Whatever part of the grand total is not covered by the stored subtotal and
                 // shipping. For example, a total of 100.00, shipping of 10.00 and a subtotal of
                 // 80.00 give 10.00.
-                decimal PartsTotal = GrandTotal - ShippingTotal - Subtotal;
-                vals[26] = Utilities.Strings.Decimal2DollarString(PartsTotal);
+                decimal DiscountTotal = GrandTotal - ShippingTotal - Subtotal;
+                vals[26] = Utilities.Strings.Decimal2DollarString(DiscountTotal);
                 vals[27] = Utilities.Strings.Decimal2DollarString(GrandTotal);
                 // GST
                 float tax_rate;
@@ -232,18 +232,18 @@ namespace AuctionManager
                 vals[31] = data.Configuration.CompanyPhone;
                 vals[32] = data.Configuration.CompanyAddress;
 
-                drow2 = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
+                user_rows = data.databaseDataSet.Users.Select("ID = " + options.general.current_user_id);
                 // If the current user id has no row, the Admin account's details are used instead.
-                if (drow2.Length == 0)
-                    drow2 = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
+                if (user_rows.Length == 0)
+                    user_rows = data.databaseDataSet.Users.Select("Username = '" + "Admin" + "'");
                 // Only an exact single match is used. No match or several matches fall back to the
                 // fixed sample person.
-                if (drow2.Length == 1)
+                if (user_rows.Length == 1)
                 {
-                    vals[33] = "" + drow2[0]["FirstName"];
-                    vals[34] = "" + drow2[0]["LastName"];
-                    vals[35] = "" + drow2[0]["Title"];
-                    vals[36] = "" + drow2[0]["Phone"];
+                    vals[33] = "" + user_rows[0]["FirstName"];
+                    vals[34] = "" + user_rows[0]["LastName"];
+                    vals[35] = "" + user_rows[0]["Title"];
+                    vals[36] = "" + user_rows[0]["Phone"];
                 }
                 else
                 {
@@ -267,12 +267,11 @@ namespace AuctionManager
             Macros.MacroData data_macro = new Macros.MacroData();
             // Each macro is registered on MacroData itself and then used to translate the input.
             // Registrations from one call remain visible to the translate step of that call.
-            for (int i = 0; i < rows.Length; i++)
+            for (int i = 0; i < macro_names.Length; i++)
             {
-                Macros.MacroData.add_macro(rows[i], vals[i]);
+                Macros.MacroData.add_macro(macro_names[i], vals[i]);
             }
-            string result = Macros.MacroData.translate(@in);
-            return result;
+            return Macros.MacroData.translate(@in);
         }
         internal static string FillTradeMeComment(string comment_format, System.Data.DataRow sale, System.Data.DataRow card, SqlDatabase.Database data, Options options)
         {
@@ -340,11 +339,11 @@ namespace AuctionManager
             // This is the number of rows inserted to move a long item onto the next page.
             const int max_lines_per_item = 48;
 
-            int discount_num_columns = 0;
+            int default_discount = 0;
 
             Microsoft.Office.Interop.Word.Table table = null;
-            System.Data.DataRow[] drows0 = null, drows1 = null;
-            System.Data.DataRow[] drows2 = null;
+            System.Data.DataRow[] card_rows = null, shipping_rows = null;
+            System.Data.DataRow[] stock_rows = null;
             int c, i;
             Exception ex = null;
             try
@@ -352,8 +351,8 @@ namespace AuctionManager
                 progress_dlg.set_major("Loading sale details...", 10);
                 // Exactly one card and one shipping method must match the sale. Otherwise the sale
                 // is rejected before anything is written into the document.
-                drows0 = data.databaseDataSet.Cards.Select("ID = " + sale["CardID"]);
-                if (drows0.Length != 1)
+                card_rows = data.databaseDataSet.Cards.Select("ID = " + sale["CardID"]);
+                if (card_rows.Length != 1)
                 {
                     if (log != null)
                         log.Error("#FUN.LDSI.010", "Card '" + sale["CardID"] + "' not found.");
@@ -361,11 +360,11 @@ namespace AuctionManager
                     return false;
                 }
                 progress_dlg.set_major("Loading sale details...", 15);
-                drows1 = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
-                if (drows1.Length != 1)
+                shipping_rows = data.databaseDataSet.ShippingMethods.Select("ID = " + sale["ShippingMethodID"]);
+                if (shipping_rows.Length != 1)
                 {
                     if (log != null)
-                        log.Error("#FUN.LDSI.012", "Invalid shipping rows length (" + drows1.Length + ")");
+                        log.Error("#FUN.LDSI.012", "Invalid shipping rows length (" + shipping_rows.Length + ")");
                     MessageBox.Show("Error loading the sale data!", "Create Invoice Error");
                     return false;
                 }
@@ -374,15 +373,15 @@ namespace AuctionManager
                 float tax_rate;
                 tax_rate = (float)(options.general.tax_rate / 100.0);
                 String Invoice_No = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-                String Customer_Name = data.GetCardName(drows0[0]);
+                String Customer_Name = data.GetCardName(card_rows[0]);
                 // Address lines are joined with U+000B, Word's manual line break, so the address
                 // keeps its lines within one paragraph.
                 String Customer_Address = data.GetSaleCardAddress(sale, "" + '\u000B', true);
-                String Customer_EMail = Utilities.Ddb.GetStrValue(drows0[0], "Email");
-                String Customer_Telephone = Utilities.Ddb.GetStrValue(drows0[0], "Phone");
-                String Customer_Cellphone = Utilities.Ddb.GetStrValue(drows0[0], "CellPhone");
+                String Customer_EMail = Utilities.Ddb.GetStrValue(card_rows[0], "Email");
+                String Customer_Telephone = Utilities.Ddb.GetStrValue(card_rows[0], "Phone");
+                String Customer_Cellphone = Utilities.Ddb.GetStrValue(card_rows[0], "CellPhone");
                 String Customer_OrderNumber = "" + sale["PurchaseOrderNumber"];
-                String Shipping_Method = Utilities.Ddb.GetStrValue(drows1[0], "Label");
+                String Shipping_Method = Utilities.Ddb.GetStrValue(shipping_rows[0], "Label");
                 DateTime sale_date = Utilities.Ddb.GetDateTimeValue(sale, "Date");
 
                 // Placeholders are replaced through the Word application, which acts on its active
@@ -436,7 +435,7 @@ namespace AuctionManager
                     discount_active = true;
                 // A six-column table carries a discount column, and its line total sits in column
                 // 6. A five-column table puts the total in column 5, next to the price.
-                Boolean multicurrency_sales = (table.Columns.Count == 6);
+                Boolean has_discount_column = (table.Columns.Count == 6);
                 DataRow[] part_rows;
                 part_rows = data.databaseDataSet.SaleParts.Select("SaleID = " + sale["ID"]);
                 for (c = 0; c < part_rows.Length; c++)
@@ -444,15 +443,15 @@ namespace AuctionManager
                     // Progress moves from 50 towards 70 across the parts. For example, part 5 of
                     // 10 shows 60.
                     progress_dlg.set_major("Loading sale details...", (c * 20 / part_rows.Length) + 50);
-                    drows2 = data.databaseDataSet.Stock.Select("ID = " + part_rows[c]["PartID"]);
+                    stock_rows = data.databaseDataSet.Stock.Select("ID = " + part_rows[c]["PartID"]);
                     // A sale part whose stock id does not match exactly one stock row is skipped,
                     // and its table row stays blank.
-                    if (drows2.Length == 1)
+                    if (stock_rows.Length == 1)
                     {
                         // Quantity
                         table.Cell(c + 2, 1).Range.Text = "" + Utilities.Ddb.GetIntValue(part_rows[c], "Quantity");
                         // Part Number
-                        table.Cell(c + 2, 2).Range.Text = Utilities.Ddb.GetStrValue(drows2[0], "PartNumber");
+                        table.Cell(c + 2, 2).Range.Text = Utilities.Ddb.GetStrValue(stock_rows[0], "PartNumber");
                         // Description
                         table.Cell(c + 2, 3).Range.Text = Utilities.Ddb.GetStrValue(part_rows[c], "Description");
                         if (table.Cell(c + 2, 1).WordWrap)
@@ -460,12 +459,12 @@ namespace AuctionManager
                             // The text is measured in points so that it can be compared with the
                             // Word cell width and height, which Word reports in points.
                             g.PageUnit = GraphicsUnit.Point;
-                            SizeF msr = g.MeasureString(Utilities.Ddb.GetStrValue(part_rows[c], "Description"),
+                            SizeF desc_size = g.MeasureString(Utilities.Ddb.GetStrValue(part_rows[c], "Description"),
                                 new Font(table.Cell(c + 2, 3).Range.Font.Name, table.Cell(c + 2, 3).Range.Font.Size), (int)table.Cell(c + 2, 3).Width);
                             // The number of template rows the wrapped description would span,
                             // found as measured text height divided by one cell height. For
                             // example, 60 pt of text in 14 pt cells gives 4.
-                            i = (int)msr.Height / (int)table.Cell(c + 2, 3).Height;
+                            i = (int)desc_size.Height / (int)table.Cell(c + 2, 3).Height;
                             // If the description would reach into the last two rows, which are
                             // kept for the page end, max_lines_per_item blank rows are inserted
                             // below so the item moves down.
@@ -489,16 +488,16 @@ namespace AuctionManager
                             }
                         }
                         // Our Price
-                        decimal tempCost = Utilities.Ddb.GetDecimalValue(part_rows[c], "Price");
+                        decimal price = Utilities.Ddb.GetDecimalValue(part_rows[c], "Price");
                         // Price without GST when gstInclusive is false: stored price / (1 + rate).
                         // For example, 115.00 at 15% shows 100.00. When gstInclusive is true the
                         // price is shown as stored.
-                        tempCost = (decimal)((float)tempCost / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
-                        table.Cell(c + 2, ourprice_column).Range.Text = Utilities.Strings.Decimal2DollarString(tempCost);
+                        price = (decimal)((float)price / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
+                        table.Cell(c + 2, ourprice_column).Range.Text = Utilities.Strings.Decimal2DollarString(price);
                         // Discount
-                        if (multicurrency_sales)
+                        if (has_discount_column)
                         {
-                            decimal discount = Utilities.Ddb.GetDecimalValue(part_rows[c], "Discount", discount_num_columns);
+                            decimal discount = Utilities.Ddb.GetDecimalValue(part_rows[c], "Discount", default_discount);
                             // Discounts are printed with one decimal only when any part of this
                             // sale has a discount. Otherwise the column is left empty for every
                             // line.
@@ -511,7 +510,7 @@ namespace AuctionManager
                         // GetSalePartSubtotal.
                         line_total = (decimal)((float)line_total / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
 
-                        int column = multicurrency_sales ? total_column : ourprice_column + 1;
+                        int column = has_discount_column ? total_column : ourprice_column + 1;
                         table.Cell(c + 2, column).Range.Text = Utilities.Strings.Decimal2DollarString(line_total);
                     }
                 }

@@ -24,11 +24,11 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc = null;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
       string filename = null;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -59,12 +59,12 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
         // The name is built from the invoice number and the card name, for example "INV-7" and
         // "Smith" give "<user_path>\temp\INV-7 - Smith.pdf"; two sales with the same number and
         // card name write the same file.
-        filename = options.files.user_path+"\\temp"+"\\"+tmpinvnum+" - "+tmpcard+".pdf";
+        filename = options.files.user_path+"\\temp"+"\\"+invoiceNumber+" - "+cardName+".pdf";
         // Slashes and pipes from the invoice number or card name are replaced first, so only the
         // remaining invalid characters make the check below reject the path.
         filename = filename.Replace('/', '-').Replace('|', ' ');
@@ -114,11 +114,11 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc = null;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
       string filename = null;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -145,9 +145,9 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.SVSI.019", "File path contains invalid characters '" + filename + "'."); }
@@ -190,11 +190,11 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc = null;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
       string filename = null;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -219,11 +219,11 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 100);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
         // The commercial invoice uses the same file name as the invoice for the same sale, so
         // producing both one after the other writes to the same path.
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.SVCI.019", "File path contains invalid characters '" + filename + "'."); }
@@ -265,10 +265,10 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -294,9 +294,9 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.PRSI.019", "File path contains invalid characters '" + filename + "'."); }
@@ -312,7 +312,7 @@ namespace AuctionManager {
         // Show Word to the dialog
         object objfalse = false;
         object oNull = Utilities.MSWord.oNull;
-        object missing = false;
+        object background = false;
         object objfilename = filename;
         object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
         // The document is saved again under the PDF file name in PDF format;
@@ -330,7 +330,7 @@ namespace AuctionManager {
         if (wdResult == -1) {
           // Printing happens only after the dialog is accepted; the first argument is passed as
           // false.
-          pWordDoc.PrintOut(ref missing, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+          pWordDoc.PrintOut(ref background, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
         }
 
         // Close the Word active window
@@ -361,10 +361,10 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -390,9 +390,9 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.PRCI.019", "File path contains invalid characters '" + filename + "'."); }
@@ -408,7 +408,7 @@ namespace AuctionManager {
         // Show Word to the dialog
         object objfalse = false;
         object oNull = Utilities.MSWord.oNull;
-        object missing = false;
+        object background = false;
         object objfilename = filename;
         object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
         pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
@@ -417,7 +417,7 @@ namespace AuctionManager {
         pWordApp.Visible = true;
         int wdResult = pWordApp.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFilePrint].Display(ref oNull);
         if (wdResult == -1) {
-          pWordDoc.PrintOut(ref missing, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+          pWordDoc.PrintOut(ref background, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
         }
 
         // Close the Word active window
@@ -448,10 +448,10 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -472,14 +472,14 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.packing_list_template_filename);
 
         // Write and print the Word document
-        if (!(global::Module1.pu(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+        if (!(global::Module1.FillPackingSlipTemplate(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
           return false;
         }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.PRSP.019", "File path contains invalid characters '" + filename + "'."); }
@@ -495,7 +495,7 @@ namespace AuctionManager {
         // Show Word to the dialog
         object objfalse = false;
         object oNull = Utilities.MSWord.oNull;
-        object missing = false;
+        object background = false;
         object objfilename = filename;
         object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
         pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
@@ -504,7 +504,7 @@ namespace AuctionManager {
         pWordApp.Visible = true;
         int wdResult = pWordApp.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFilePrint].Display(ref oNull);
         if (wdResult == -1) {
-          pWordDoc.PrintOut(ref missing, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+          pWordDoc.PrintOut(ref background, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
         }
 
         // Close the Word active window
@@ -535,10 +535,10 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -564,9 +564,9 @@ namespace AuctionManager {
         }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.PRSQ.019", "File path contains invalid characters '" + filename + "'."); }
@@ -582,7 +582,7 @@ namespace AuctionManager {
         // Show Word to the dialog
         object objfalse = false;
         object oNull = Utilities.MSWord.oNull;
-        object missing = false;
+        object background = false;
         object objfilename = filename;
         object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
         pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
@@ -591,7 +591,7 @@ namespace AuctionManager {
         pWordApp.Visible = true;
         int wdResult = pWordApp.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFilePrint].Display(ref oNull);
         if (wdResult == -1) {
-          pWordDoc.PrintOut(ref missing, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+          pWordDoc.PrintOut(ref background, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
         }
 
         // Close the Word active window
@@ -622,10 +622,10 @@ namespace AuctionManager {
       Microsoft.Office.Interop.Word.ApplicationClass pWordApp = null;
       Microsoft.Office.Interop.Word.Document pWordDoc;
       Exception ex;
-      string tmpinvnum = null;
-      string tmpcard;
+      string invoiceNumber = null;
+      string cardName;
 
-      tmpcard = null;
+      cardName = null;
       filename = null;
       ex = null;
 
@@ -653,14 +653,14 @@ namespace AuctionManager {
         pWordDoc = Utilities.MSWord.OpenWordDocument(pWordApp, options.sales.service_order_template_filename);
 
         // Write and print the Word document
-        if (!(global::Module1.pv(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
+        if (!(global::Module1.FillServiceOrderTemplate(pWordApp, pWordDoc, pd, options, data, log, sale, g))) {
           return false;
         }
         // Save the file
         pd.set_major("Saving temporary file...", 90);
-        tmpinvnum = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
-        tmpcard = data.GetCardName(sale.CardID);
-        filename = options.files.user_path + "\\temp" + "\\" + tmpinvnum + " - " + tmpcard + ".pdf";
+        invoiceNumber = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat, sale, options.general.current_user_id);
+        cardName = data.GetCardName(sale.CardID);
+        filename = options.files.user_path + "\\temp" + "\\" + invoiceNumber + " - " + cardName + ".pdf";
         filename = filename.Replace('/', '-').Replace('|', ' ');
         if (Utilities.Files.FilePathHasInvalidChars(filename) == true) {
           if (log != null) { log.Error("#FUN.PRSO.019", "File path contains invalid characters '" + filename + "'."); }
@@ -676,7 +676,7 @@ namespace AuctionManager {
         // Show Word to the dialog
         object objfalse = false;
         object oNull = Utilities.MSWord.oNull;
-        object missing = false;
+        object background = false;
         object objfilename = filename;
         object pdfformat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
         pWordDoc.SaveAs(ref objfilename, ref pdfformat, ref oNull, ref oNull, ref objfalse, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
@@ -685,7 +685,7 @@ namespace AuctionManager {
         pWordApp.Visible = true;
         int wdResult = pWordApp.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFilePrint].Display(ref oNull);
         if (wdResult == -1) {
-          pWordDoc.PrintOut(ref missing, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
+          pWordDoc.PrintOut(ref background, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull, ref oNull);
         }
 
         // Close the Word active window
