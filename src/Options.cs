@@ -161,8 +161,7 @@ public class GeneralOptions : IDisposable
         crash_auto_submit = true;
         crash_attach_logs = true;
 
-        DateTime datetimenow = DateTime.Now;
-        last_statistics_sent_time = datetimenow;
+        last_statistics_sent_time = DateTime.Now;
         last_username = "Admin";
         current_user_id = -1;
         // The units of this timeout are not shown here.

@@ -163,9 +163,7 @@ namespace AuctionManager
                 return;
             }
 
-            decimal decimalPrice = Ddb.GetDecimalValue( row, "Price" );
-            
-            add_build_part( parts[0], Ddb.GetIntValue( row, "ID" ), Ddb.GetIntValue( row, "Quantity" ), "" + row["Description"], decimalPrice );
+            add_build_part( parts[0], Ddb.GetIntValue( row, "ID" ), Ddb.GetIntValue( row, "Quantity" ), "" + row["Description"], Ddb.GetDecimalValue( row, "Price" ) );
         }
 
         /// <summary>
@@ -181,7 +179,7 @@ namespace AuctionManager
             }
 
             // Update the price
-            decimal decimalPrice;
+            decimal webshopPrice;
             int quantity = (int)Strings.Calculation("" + PartsTable.Rows[rowIndex].Cells[2].Value);
 
             PartsTable.Rows[rowIndex].Cells[0].Value = "" + row["PartNumber"];
@@ -194,16 +192,16 @@ namespace AuctionManager
             PartsTable.Rows[rowIndex].Cells["PartNumber"].ToolTipText = tooltip;
 
             // Create a tool tip on the price column showing the current webshop price
-            decimalPrice = data.Functions.GetWebshopPrice( "" + row["PartNumber"], quantity );
-            if (decimalPrice == decimal.MinValue)
-                decimalPrice = 0;
+            webshopPrice = data.Functions.GetWebshopPrice( "" + row["PartNumber"], quantity );
+            if (webshopPrice == decimal.MinValue)
+                webshopPrice = 0;
             
-            tooltip = "Webshop price is " + Strings.Decimal2DollarString( decimalPrice ) + " ea.";
+            tooltip = "Webshop price is " + Strings.Decimal2DollarString( webshopPrice ) + " ea.";
 
             PartsTable.Rows[rowIndex].Cells["Price"].ToolTipText = tooltip;
 
             // Webshop value
-            decimal quantityWebshopPrice = ( ( (decimal)quantity ) * decimalPrice );
+            decimal quantityWebshopPrice = ( ( (decimal)quantity ) * webshopPrice );
             tooltip = "Webshop value is " + Strings.Decimal2DollarString( quantityWebshopPrice ) + " for " + quantity + ".";
             
             PartsTable.Rows[rowIndex].Cells["Subtotal"].ToolTipText = tooltip;
@@ -248,9 +246,9 @@ namespace AuctionManager
                 decimal webshopPartEquivalent = webshopPrice - subtotal;
 
                 // Show how far the package total is from the webshop price
-                string webshopPriceString = Strings.Decimal2DollarString(webshopPartEquivalent, 3);
+                string balanceString = Strings.Decimal2DollarString(webshopPartEquivalent, 3);
 
-                tooltip.SetToolTip(TextBox_BuildTotal, webshopPriceString + " out of balance (Webshop price is " + Strings.Decimal2DollarString( webshopPrice, 3 ) + ")");
+                tooltip.SetToolTip(TextBox_BuildTotal, balanceString + " out of balance (Webshop price is " + Strings.Decimal2DollarString( webshopPrice, 3 ) + ")");
             }
             else
             {
@@ -260,7 +258,7 @@ namespace AuctionManager
 
         private void EditStockItemDialog_Load( object sender, EventArgs e )
         {
-            const int enabled_state = 0x01;
+            const int single_unit = 0x01;
 
             resources = new Images();
 
@@ -291,9 +289,9 @@ namespace AuctionManager
                 }
                 else
                 {
-                    // enabled_state is 1, so the box is ticked only when the parts are sold in
+                    // single_unit is 1, so the box is ticked only when the parts are sold in
                     // lots larger than one.
-                    CheckBox_EditSellQuantity.Checked   = (part.SellQuantity > enabled_state);
+                    CheckBox_EditSellQuantity.Checked   = (part.SellQuantity > single_unit);
                     TextBox_SellQuantity.Enabled        = CheckBox_EditSellQuantity.Checked;
                     TextBox_SellQuantity.Text           = "" + Ddb.GetIntValue( part, "SellQuantity" );
                 }
@@ -310,11 +308,9 @@ namespace AuctionManager
                 }
                 else
                 {
-                    decimal checkVal = (decimal)1;
-
                     // The buy box is ticked only for multipliers above 1, while single mode below
                     // ticks it for any value other than 1.
-                    CheckBox_EditBuyQuantity.Checked = part.BuyMultiplier > checkVal;
+                    CheckBox_EditBuyQuantity.Checked = part.BuyMultiplier > 1;
                     TextBox_BuyQuantity.Enabled = (CheckBox_EditBuyQuantity.Checked);
 
                     decimal buyMultiple = Ddb.GetDecimalValue(part, "BuyMultiplier");
@@ -518,7 +514,7 @@ namespace AuctionManager
                         // Each bucket sums the quantities sold in the half-open range from
                         // query_start up to but not including query_end. Cancelled sales, quotes
                         // and service orders are excluded.
-                        sales_sum = sales.Compute( "Sum([SaleParts.Quantity])", "(Sales.Date >= " + Expression.DateTime( query_start ) + ") AND (Sales.Date < " + Expression.DateTime( query_end ) + ") AND (Sales.Status <> " + (Int32)Sale.Status.Cancelled + ") AND (Sales.Status <> " + (Int32)Sale.Status.Quote + ") AND ((Sales.IsServiceOrder IS NULL) OR (Sales.IsServiceOrder = 0))" );
+                        sales_sum = sales.Compute( "Sum([SaleParts.Quantity])", "(Sales.Date >= " + Expression.DateTime( query_start ) + ") AND (Sales.Date < " + Expression.DateTime( query_end ) + ") AND (Sales.Status <> " + Sale.Status.Cancelled + ") AND (Sales.Status <> " + Sale.Status.Quote + ") AND ((Sales.IsServiceOrder IS NULL) OR (Sales.IsServiceOrder = 0))" );
 
                         // Sum over no matching rows returns DBNull, which is shown as 0.
                         if ( sales_sum == System.DBNull.Value )
@@ -576,8 +572,8 @@ namespace AuctionManager
                 int stockID             = -1;    // Used to recall the part after adding it
 
                 DataRow[] rows          = null;
-                DataRow[] tableRow      = null;
-                DataRow[] partsRow      = null;
+                DataRow[] stockRows     = null;
+                DataRow[] builtRows     = null;
                 String    partNumber    = null;
                 String    description   = null;
 
@@ -653,9 +649,7 @@ namespace AuctionManager
                 // below.
                 if ( TextBox_SupplierPrice.Text != "***" )
                 {
-                    decimal value = (decimal)Strings.Calculation( TextBox_SupplierPrice.Text );
-
-                    part.SupplierPrice = value;
+                    part.SupplierPrice = Strings.Calculation( TextBox_SupplierPrice.Text );
                 }
 
                 if ( ComboBox_Suppliers.Items.Count > 0 )
@@ -688,9 +682,7 @@ namespace AuctionManager
 
                 if ( TextBox_SellQuantity.Text != "***" )
                 {
-                    decimal value = (decimal)Strings.Calculation( TextBox_SellQuantity.Text );
-
-                    part.SellQuantity = (int)value;
+                    part.SellQuantity = (int)Strings.Calculation( TextBox_SellQuantity.Text );
                 }
 
                 if ( TextBox_SellUnits.Text != "***" )
@@ -700,9 +692,7 @@ namespace AuctionManager
 
                 if ( TextBox_BuyQuantity.Text != "***" )
                 {
-                    decimal value = (decimal)Strings.Calculation( TextBox_BuyQuantity.Text );
-
-                    part.BuyMultiplier = value;
+                    part.BuyMultiplier = Strings.Calculation( TextBox_BuyQuantity.Text );
                 }
 
                 if ( TextBox_BuyUnits.Text != "***" )
@@ -781,21 +771,21 @@ namespace AuctionManager
                         partNumber      = "" + PartsTable.Rows[i].Cells["PartNumber"].Value;
                         description     = "" + PartsTable.Rows[i].Cells["Description"].Value;
                         quantity    = (int)Strings.Calculation("" + PartsTable.Rows[i].Cells["Quantity"].Value);
-                        price       = (decimal)Strings.DollarString2Decimal("" + PartsTable.Rows[i].Cells["Price"].Value);
+                        price       = Strings.DollarString2Decimal("" + PartsTable.Rows[i].Cells["Price"].Value);
 
                         // The component is matched by part number, not by the hidden ID. A row
                         // matches only when exactly one stock part has that number. Rows that
                         // match no stock part, or several, are not written, and any stored row for
                         // them is then deleted as stale.
-                        tableRow        = data.databaseDataSet.Stock.Select("PartNumber = '" + partNumber + "'");
+                        stockRows       = data.databaseDataSet.Stock.Select("PartNumber = '" + partNumber + "'");
 
                         // Check to see if this part has stock
-                        if ( tableRow.Length == 1 )
+                        if ( stockRows.Length == 1 )
                         {
                             // Integer division gives how many whole packages this component can
                             // supply. For example, a count of 25 with 4 per package gives 6, and
                             // the remainder is dropped.
-                            int quantity_avaliable = Ddb.GetIntValue( tableRow[0], "Count" ) / quantity;
+                            int quantity_avaliable = Ddb.GetIntValue( stockRows[0], "Count" ) / quantity;
 
                             // Make sure the minimum value is found on the first found stock item,
                             // otherwise, if a lower count doesn't exist, it will force no stock built
@@ -806,21 +796,21 @@ namespace AuctionManager
                                 found = true;
                             }
 
-                            curMin += Ddb.GetIntValue( tableRow[0], "Min" );
-                            curMinOperating += Ddb.GetIntValue( tableRow[0], "MinOperating" );
+                            curMin += Ddb.GetIntValue( stockRows[0], "Min" );
+                            curMinOperating += Ddb.GetIntValue( stockRows[0], "MinOperating" );
 
                             // Find the build part in the table
-                            partsRow = data.databaseDataSet.BuiltStock.Select( "ID = " + id );
+                            builtRows = data.databaseDataSet.BuiltStock.Select( "ID = " + id );
 
                             // A non-negative ID found in BuiltStock means the row came from the
                             // stored package, so it is updated in place. Rows added in this
                             // session carry -1 and become new BuiltStock rows.
-                            if ( ( id >= 0 ) && ( partsRow.Length >= 1 ) )
+                            if ( ( id >= 0 ) && ( builtRows.Length >= 1 ) )
                             {
-                                partsRow[0]["BuiltID"]      = Ddb.GetIntValue( part, "ID" );
-                                partsRow[0]["Quantity"]     = quantity;
-                                partsRow[0]["Price"]        = price;
-                                partsRow[0]["Description"]  = description;
+                                builtRows[0]["BuiltID"]      = Ddb.GetIntValue( part, "ID" );
+                                builtRows[0]["Quantity"]     = quantity;
+                                builtRows[0]["Price"]        = price;
+                                builtRows[0]["Description"]  = description;
                             }
                             else
                             {
@@ -829,7 +819,7 @@ namespace AuctionManager
                                 // part.ID here is the reloaded ID, so new build rows point at the
                                 // saved stock row even when the part was added in this session.
                                 newRow.BuiltID              = part.ID;
-                                newRow.PartID               = Ddb.GetIntValue( tableRow[0], "ID" );
+                                newRow.PartID               = Ddb.GetIntValue( stockRows[0], "ID" );
                                 newRow.Quantity             = quantity;
                                 newRow.Price                = price;
                                 newRow.Description          = description;
@@ -893,8 +883,7 @@ namespace AuctionManager
                     {
                         // Save failures are only logged. The dialog still closes, and the
                         // in-memory rows keep their edits.
-                        bool result = data.UpdateTable( data.databaseDataSet.Stock, options.general.current_user_id, true );
-                        if ( result == true )
+                        if ( data.UpdateTable( data.databaseDataSet.Stock, options.general.current_user_id, true ) == true )
                         {
                             log.Activity( "Part '" + part.PartNumber + "' saved from the dialog." );
                         }
@@ -1029,7 +1018,7 @@ namespace AuctionManager
         private void Button_BuildAdd_Click( object sender, EventArgs e )
         {
             // -1 makes add_build_part use the webshop price.
-            int pricePivot = -1;
+            int noPriceOverride = -1;
 
             SelectPartDialog partDialog = new SelectPartDialog();
 
@@ -1051,7 +1040,7 @@ namespace AuctionManager
                         if ( row.Length > 0 )
                         {
                             // A negative price uses the webshop price
-                            decimal priceOverride = pricePivot;
+                            decimal priceOverride = noPriceOverride;
 
                             // New rows start with the component's own sell quantity, and carry -1
                             // because they are not yet stored.
@@ -1116,14 +1105,14 @@ namespace AuctionManager
                 TextBox_PartNumber.Text.IndexOf('\'') >= 0 ||
                 TextBox_PartNumber.Text.IndexOf('"') >= 0)
             {
-                int temp = TextBox_PartNumber.SelectionStart;
+                int caret = TextBox_PartNumber.SelectionStart;
 
                 MessageBox.Show("That part number contains an invalid character!", "Part Number Error");
                 TextBox_PartNumber.Text = TextBox_PartNumber.Text.Replace("*", "").Replace(",", "").Replace(";", "").Replace("'", "").Replace("\"", "");
                 TextBox_PartNumber.Focus();
                 // Restores the caret near where it was, because assigning Text moves it to the
                 // start.
-                TextBox_PartNumber.SelectionStart = temp;
+                TextBox_PartNumber.SelectionStart = caret;
             }
 
             changed = true;
@@ -1196,7 +1185,7 @@ namespace AuctionManager
             decimal price;
             int     quantity;
 
-            decimal quantityPrice;
+            decimal decimalQuantity;
             decimal unitPrice;
 
             if ( e.RowIndex == -1 )
@@ -1225,9 +1214,9 @@ namespace AuctionManager
                 else if ( PartsTable.Columns[e.ColumnIndex].Name.Equals( "Price" ) == true )
                     PartsTable.Rows[e.RowIndex].Cells["Price"].Value = Strings.Decimal2DollarString(price, 3);
 
-                quantityPrice   = (decimal)quantity;
+                decimalQuantity = (decimal)quantity;
                 unitPrice       = price;
-                subtotal        = unitPrice * quantityPrice;
+                subtotal        = unitPrice * decimalQuantity;
 
                 PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString(subtotal, 3);
 
@@ -1241,10 +1230,10 @@ namespace AuctionManager
 
                 PartsTable.Rows[e.RowIndex].Cells["Subtotal"].Value = Strings.Decimal2DollarString( subtotal, 3 );
                 
-                quantityPrice                           = (decimal)quantity;
+                decimalQuantity                         = (decimal)quantity;
                 // Editing the subtotal works the unit price back out. For example, 10.000 for 4
                 // units gives 2.500.
-                price                                   = subtotal / quantityPrice;
+                price                                   = subtotal / decimalQuantity;
                 PartsTable.Rows[e.RowIndex].Cells["Price"].Value    = Strings.Decimal2DollarString(price, 3);
 
                 update_part_balance();
@@ -1269,7 +1258,7 @@ namespace AuctionManager
                 return;
             }
 
-            DataGridView temp = (DataGridView)sender;
+            DataGridView grid = (DataGridView)sender;
 
             // Column 0 is the prt number
             if ( e.ColumnIndex == 0 )
@@ -1279,7 +1268,7 @@ namespace AuctionManager
                 partDialog.options          = options;
                 partDialog.allow_multiple   = false;
                 partDialog.show_built       = false;
-                partDialog.filter           = "" + temp.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                partDialog.filter           = "" + grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 
                 if ( partDialog.ShowDialog() == DialogResult.OK )
                 {

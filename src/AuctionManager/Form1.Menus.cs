@@ -174,8 +174,8 @@ namespace AuctionManager {
             try {
                 // Log lines are "time, level, code, message", tab separated. The last ten are the recent ones.
                 foreach (string line in File.ReadAllLines(options.files.user_path + "\\log.txt")) {
-                    string[] f = line.Split('\t');
-                    if (f.Length > 3 && f[2] == "#FRM.CRASH.001") crashes.Rows.Add(f[0], f[3]);
+                    string[] fields = line.Split('\t');
+                    if (fields.Length > 3 && fields[2] == "#FRM.CRASH.001") crashes.Rows.Add(fields[0], fields[3]);
                     if (crashes.Rows.Count > 10) crashes.Rows.RemoveAt(0);
                 }
             } catch (Exception ex) {

@@ -67,8 +67,7 @@ namespace AuctionManager
 			user_row["Password"] = "";
 			user_row["Title"] = "";
 			user_row["Phone"] = "";
-			DateTime now = DateTime.Now;
-			user_row["LastLogin"] = now;
+			user_row["LastLogin"] = DateTime.Now;
 			user_row["Administrator"] = false;
 			data.databaseDataSet.Users.Rows.Add(user_row);
 			ListBox_Users.Items.Add(Ddb.GetStrValue(user_row, "Username"));
@@ -118,22 +117,22 @@ namespace AuctionManager
 
 		private void Button_UsersChangePassword_Click(object sender, System.EventArgs e)
 		{
-			TextInputDialog txt;
+			TextInputDialog dialog;
 			DataRow[] drow = null;
-			txt = null;
+			dialog = null;
 			drow = data.databaseDataSet.Users.Select("ID = " + current_users_id);
 			if (drow.Length != 0)
 			{
-				txt = new TextInputDialog();
-				txt.TextBox.UseSystemPasswordChar = true;
+				dialog = new TextInputDialog();
+				dialog.TextBox.UseSystemPasswordChar = true;
 				if (Ddb.GetStrValue(drow[0], "Password").Length != 0)
 				{
-					txt.Text = "Enter the current password for " + drow[0]["Username"];
-					txt.Label.Text = "Password:";
-					txt.TopMost = true;
-					if (txt.ShowDialog() == DialogResult.OK)
+					dialog.Text = "Enter the current password for " + drow[0]["Username"];
+					dialog.Label.Text = "Password:";
+					dialog.TopMost = true;
+					if (dialog.ShowDialog() == DialogResult.OK)
 					{
-						if (txt.TextBox.Text != "" + drow[0]["Password"])
+						if (dialog.TextBox.Text != "" + drow[0]["Password"])
 						{
 							System.Windows.Forms.MessageBox.Show("The password is incorrect!", "Password Error");
 							return;
@@ -144,13 +143,13 @@ namespace AuctionManager
 						return;
 					}
 				}
-				txt.Text = "Enter the new password for " + drow[0]["Username"];
-				txt.TextBox.Text = "";
-				if (txt.ShowDialog() == DialogResult.OK)
+				dialog.Text = "Enter the new password for " + drow[0]["Username"];
+				dialog.TextBox.Text = "";
+				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					bool ok;
 					ok = true;
-					if (txt.TextBox.Text.Length == 0)
+					if (dialog.TextBox.Text.Length == 0)
 					{
 						int answer;
 						if (System.Windows.Forms.MessageBox.Show("This will remove the password for user '" + drow[0]["Username"] + "'. Are you sure you want to continue?", "Remove Password Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -165,7 +164,7 @@ namespace AuctionManager
 					}
 					else
 					{
-						if (txt.TextBox.Text.Length < 6)
+						if (dialog.TextBox.Text.Length < 6)
 						{
 							System.Windows.Forms.MessageBox.Show("Your password must be at least 6 characters. Please enter a new password.", "Password Error");
 							ok = false;
@@ -173,7 +172,7 @@ namespace AuctionManager
 					}
 					if (ok)
 					{
-						drow[0]["Password"] = txt.TextBox.Text;
+						drow[0]["Password"] = dialog.TextBox.Text;
 					}
 				}
 			}
@@ -186,17 +185,16 @@ namespace AuctionManager
 		private void ListBox_Users_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			DataRow[] drow = null;
-			DataRow[] drow2 = null;
+			DataRow[] selected_rows = null;
 			int i;
-			DataRow[] drow3 = null;
-			drow2 = null;
+			DataRow[] same_name_rows = null;
 			if (!editing && current_users_id >= 0)
 			{
 				drow = data.databaseDataSet.Users.Select("ID = " + current_users_id);
 				if (drow.Length != 0)
 				{
-					drow3 = data.databaseDataSet.Users.Select("(ID <> " + current_users_id + ") AND (Username = '" + TextBox_UsersUsername.Text.Replace("'", "''") + "')");
-					if (drow3.Length != 0)
+					same_name_rows = data.databaseDataSet.Users.Select("(ID <> " + current_users_id + ") AND (Username = '" + TextBox_UsersUsername.Text.Replace("'", "''") + "')");
+					if (same_name_rows.Length != 0)
 					{
 						System.Windows.Forms.MessageBox.Show("The username '" + TextBox_UsersUsername.Text + "' is already in use. Please change the username.", "Data Error");
 						editing = true;
@@ -259,25 +257,25 @@ namespace AuctionManager
 			CheckBox_UserAdminEnabled.Enabled = false;
 			if (ListBox_Users.SelectedIndex >= 0)
 			{
-				drow2 = data.databaseDataSet.Users.Select("Username = '" + ListBox_Users.Text.Replace("'", "''") + "'");
-				if (drow2.Length != 0)
+				selected_rows = data.databaseDataSet.Users.Select("Username = '" + ListBox_Users.Text.Replace("'", "''") + "'");
+				if (selected_rows.Length != 0)
 				{
-					current_users_id = (int)drow2[0]["ID"];
+					current_users_id = (int)selected_rows[0]["ID"];
 					editing = true;
-					TextBox_UsersUsername.Text = "" + drow2[0]["Username"];
-					TextBox_UsersFirstName.Text = "" + drow2[0]["FirstName"];
-					TextBox_UsersLastName.Text = "" + drow2[0]["LastName"];
-					TextBox_UsersTitle.Text = "" + drow2[0]["Title"];
-					TextBox_UsersPhone.Text = "" + drow2[0]["Phone"];
-					CheckBox_UserAdminEnabled.Checked = Ddb.GetBoolValue(drow2[0], "Administrator");
+					TextBox_UsersUsername.Text = "" + selected_rows[0]["Username"];
+					TextBox_UsersFirstName.Text = "" + selected_rows[0]["FirstName"];
+					TextBox_UsersLastName.Text = "" + selected_rows[0]["LastName"];
+					TextBox_UsersTitle.Text = "" + selected_rows[0]["Title"];
+					TextBox_UsersPhone.Text = "" + selected_rows[0]["Phone"];
+					CheckBox_UserAdminEnabled.Checked = Ddb.GetBoolValue(selected_rows[0], "Administrator");
 					editing = false;
-					if (Ddb.GetStrValue(drow2[0], "Username") != "Admin" && isAdministrator)
+					if (Ddb.GetStrValue(selected_rows[0], "Username") != "Admin" && isAdministrator)
 					{
 						TextBox_UsersUsername.Enabled = true;
 						Button_UsersRemove.Enabled = true;
 						CheckBox_UserAdminEnabled.Enabled = true;
 					}
-					if (Ddb.GetIntValue(drow2[0], "ID") == options.general.current_user_id || isAdministrator)
+					if (Ddb.GetIntValue(selected_rows[0], "ID") == options.general.current_user_id || isAdministrator)
 					{
 						Button_UsersChangePassword.Enabled = true;
 						TextBox_UsersFirstName.Enabled = true;
@@ -295,17 +293,17 @@ namespace AuctionManager
 
 		private void EmailStart_TextChanged(object sender, System.EventArgs e)
 		{
-			string html_end;
-			string text2 = null;
-			html_end = null;
+			string html;
+			string text = null;
+			html = null;
 			this.webBrowser_EmailStart.DocumentText = "";
 			System.Threading.Thread.Sleep(15);
-			text2 = TextBox_EmailStart.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
-			html_end = Module1.TranslateMacros(null, null, data, this.options, text2);
-			html_end = html_end + "[Email Body Will Insert Here]";
-			text2 = TextBox_EmailEnd.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
-			html_end = html_end + Module1.TranslateMacros(null, null, data, this.options, text2);
-			this.webBrowser_EmailStart.DocumentText = html_end;
+			text = TextBox_EmailStart.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
+			html = Module1.TranslateMacros(null, null, data, this.options, text);
+			html = html + "[Email Body Will Insert Here]";
+			text = TextBox_EmailEnd.Text.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
+			html = html + Module1.TranslateMacros(null, null, data, this.options, text);
+			this.webBrowser_EmailStart.DocumentText = html;
 			if (editing)
 			{
 			}
@@ -318,16 +316,16 @@ namespace AuctionManager
 		private void htmlTextCreateLink_Clicked(object sender, System.EventArgs e)
 		{
 			string text;
-			string text2 = null;
+			string start_text = null;
 			text = null;
 			if (TextBox_EmailStart.Focused)
 			{
-				text2 = TextBox_EmailStart.SelectedText;
-				if (text2.Length >= 7 && text2.Substring(0, 7) != "http://" && !text2.StartsWith("https://", StringComparison.Ordinal))
+				start_text = TextBox_EmailStart.SelectedText;
+				if (start_text.Length >= 7 && start_text.Substring(0, 7) != "http://" && !start_text.StartsWith("https://", StringComparison.Ordinal))
 				{
-					text2 = "http://" + text2;
+					start_text = "http://" + start_text;
 				}
-				TextBox_EmailStart.SelectedText = "<a href=\"" + text2 + "\">" + TextBox_EmailStart.SelectedText + "</a>";
+				TextBox_EmailStart.SelectedText = "<a href=\"" + start_text + "\">" + TextBox_EmailStart.SelectedText + "</a>";
 			}
 			else if (TextBox_EmailEnd.Focused)
 			{
@@ -455,7 +453,7 @@ namespace AuctionManager
 		private void ListBox_ShippingMethods_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			DataRow[] result = null;
-			DataRow[] result2 = null;
+			DataRow[] selected_rows = null;
 			if (editing)
 			{
 			}
@@ -519,8 +517,8 @@ namespace AuctionManager
 				else
 				{
 					editing = true;
-					result2 = data.databaseDataSet.ShippingMethods.Select("ID = '" + shipping_method_ids[shipping_method_index] + "'");
-					if (result2.Length != 0)
+					selected_rows = data.databaseDataSet.ShippingMethods.Select("ID = '" + shipping_method_ids[shipping_method_index] + "'");
+					if (selected_rows.Length != 0)
 					{
 						ComboBox_ShippingMethodEmailTemplate.Enabled = true;
 						TextBox_ShippingMethodLabel.Enabled = true;
@@ -534,13 +532,13 @@ namespace AuctionManager
 						}
 						TextBox_ShippingMethodMYOBField.Enabled = true;
 						RadioButton_ShippingMethodDefault.Enabled = true;
-						TextBox_ShippingMethodLabel.Text = (string)Ddb.GetValue(result2[0], "Label", data.databaseDataSet.ShippingMethods);
-						ComboBox_ShippingMethodEmailTemplate.SelectedIndex = Array.IndexOf<int>(email_template_ids, (int)result2[0]["EmailTemplateID"]);
-						TextBox_ShippingMethodTrackingURL.Text = (string)Ddb.GetValue(result2[0], "TrackingURL", data.databaseDataSet.ShippingMethods);
-						TextBox_ShippingMethodDeliveredTerm.Text = (string)Ddb.GetValue(result2[0], "DeliveredSearchTerm", data.databaseDataSet.ShippingMethods);
-						TextBox_ShippingMethodTrackingPrefix.Text = (string)Ddb.GetValue(result2[0], "TrackingPrefix", data.databaseDataSet.ShippingMethods);
-						TextBox_ShippingMethodWebshopSearchText.Text = (string)Ddb.GetValue(result2[0], "WebshopSearchText", data.databaseDataSet.ShippingMethods);
-						TextBox_ShippingMethodMYOBField.Text = (string)Ddb.GetValue(result2[0], "MYOBShipViaField", data.databaseDataSet.ShippingMethods);
+						TextBox_ShippingMethodLabel.Text = (string)Ddb.GetValue(selected_rows[0], "Label", data.databaseDataSet.ShippingMethods);
+						ComboBox_ShippingMethodEmailTemplate.SelectedIndex = Array.IndexOf<int>(email_template_ids, (int)selected_rows[0]["EmailTemplateID"]);
+						TextBox_ShippingMethodTrackingURL.Text = (string)Ddb.GetValue(selected_rows[0], "TrackingURL", data.databaseDataSet.ShippingMethods);
+						TextBox_ShippingMethodDeliveredTerm.Text = (string)Ddb.GetValue(selected_rows[0], "DeliveredSearchTerm", data.databaseDataSet.ShippingMethods);
+						TextBox_ShippingMethodTrackingPrefix.Text = (string)Ddb.GetValue(selected_rows[0], "TrackingPrefix", data.databaseDataSet.ShippingMethods);
+						TextBox_ShippingMethodWebshopSearchText.Text = (string)Ddb.GetValue(selected_rows[0], "WebshopSearchText", data.databaseDataSet.ShippingMethods);
+						TextBox_ShippingMethodMYOBField.Text = (string)Ddb.GetValue(selected_rows[0], "MYOBShipViaField", data.databaseDataSet.ShippingMethods);
 						RadioButton_ShippingMethodDefault.Checked = (sales_default_shipping_method == shipping_method_ids[shipping_method_index]);
 					}
 					editing = false;
@@ -572,8 +570,7 @@ namespace AuctionManager
 
 		private void TextBox_TrademeWarnBalance_Leave(object sender, System.EventArgs e)
 		{
-			decimal d = Utilities.Strings.DollarString2Decimal(TextBox_TrademeWarnBalance.Text);
-			TextBox_TrademeWarnBalance.Text = Utilities.Strings.Decimal2DollarString(d);
+			TextBox_TrademeWarnBalance.Text = Utilities.Strings.Decimal2DollarString(Utilities.Strings.DollarString2Decimal(TextBox_TrademeWarnBalance.Text));
 		}
 
 		private void CheckBox_TrademeColourCurrentClosing_CheckedChanged(object sender, System.EventArgs e)
@@ -593,23 +590,20 @@ namespace AuctionManager
 
 		private void Button_TrademeColourCurrentClosing_Click(object sender, System.EventArgs e)
 		{
-			Color c;
 			var text_box = TextBox_TrademeColourCurrentClosing;
-			Color c2 = text_box.BackColor;
-			this.colorDialog.Color = c2;
+			this.colorDialog.Color = text_box.BackColor;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
-				c = this.colorDialog.Color;
-				text_box.BackColor = c;
+				text_box.BackColor = this.colorDialog.Color;
 			}
 			changed = true;
 		}
 
 		private void Button_TrademeColourCurrentClosingDefault_Click(object sender, System.EventArgs e)
 		{
-			TrademeOptions options;
-			options = new TrademeOptions();
-			TextBox_TrademeColourCurrentClosing.BackColor = options.colour_currentclosing;
+			TrademeOptions defaults;
+			defaults = new TrademeOptions();
+			TextBox_TrademeColourCurrentClosing.BackColor = defaults.colour_currentclosing;
 			changed = true;
 		}
 
@@ -630,23 +624,20 @@ namespace AuctionManager
 
 		private void Button_TrademeColourCurrentBids_Click(object sender, System.EventArgs e)
 		{
-			Color c;
 			var text_box = TextBox_TrademeColourCurrentBids;
-			Color c2 = text_box.BackColor;
-			this.colorDialog.Color = c2;
+			this.colorDialog.Color = text_box.BackColor;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
-				c = this.colorDialog.Color;
-				text_box.BackColor = c;
+				text_box.BackColor = this.colorDialog.Color;
 			}
 			changed = true;
 		}
 
 		private void Button_TrademeColourCurrentBidsDefault_Click(object sender, System.EventArgs e)
 		{
-			TrademeOptions options;
-			options = new TrademeOptions();
-			TextBox_TrademeColourCurrentBids.BackColor = options.colour_currentbid;
+			TrademeOptions defaults;
+			defaults = new TrademeOptions();
+			TextBox_TrademeColourCurrentBids.BackColor = defaults.colour_currentbid;
 			changed = true;
 		}
 
@@ -667,23 +658,20 @@ namespace AuctionManager
 
 		private void Button_TrademeColourCurrentQuestions_Click(object sender, System.EventArgs e)
 		{
-			Color c;
 			var text_box = TextBox_TrademeColourCurrentQuestions;
-			Color c2 = text_box.BackColor;
-			this.colorDialog.Color = c2;
+			this.colorDialog.Color = text_box.BackColor;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
-				c = this.colorDialog.Color;
-				text_box.BackColor = c;
+				text_box.BackColor = this.colorDialog.Color;
 			}
 			changed = true;
 		}
 
 		private void Button_TrademeColourCurrentQuestionsDefault_Click(object sender, System.EventArgs e)
 		{
-			TrademeOptions options;
-			options = new TrademeOptions();
-			TextBox_TrademeColourCurrentQuestions.BackColor = options.colour_currentquestions;
+			TrademeOptions defaults;
+			defaults = new TrademeOptions();
+			TextBox_TrademeColourCurrentQuestions.BackColor = defaults.colour_currentquestions;
 			changed = true;
 		}
 
@@ -704,23 +692,20 @@ namespace AuctionManager
 
 		private void Button_TrademeColourSoldAddress_Click(object sender, System.EventArgs e)
 		{
-			Color c;
 			var text_box = TextBox_TrademeColourSoldAddress;
-			Color c2 = text_box.BackColor;
-			this.colorDialog.Color = c2;
+			this.colorDialog.Color = text_box.BackColor;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
-				c = this.colorDialog.Color;
-				text_box.BackColor = c;
+				text_box.BackColor = this.colorDialog.Color;
 			}
 			changed = true;
 		}
 
 		private void Button_TrademeColourSoldAddressDefault_Click(object sender, System.EventArgs e)
 		{
-			TrademeOptions options;
-			options = new TrademeOptions();
-			TextBox_TrademeColourSoldAddress.BackColor = options.colour_soldaddress;
+			TrademeOptions defaults;
+			defaults = new TrademeOptions();
+			TextBox_TrademeColourSoldAddress.BackColor = defaults.colour_soldaddress;
 			changed = true;
 		}
 
@@ -741,23 +726,20 @@ namespace AuctionManager
 
 		private void Button_TrademeColourSoldFeedback_Click(object sender, System.EventArgs e)
 		{
-			Color c;
 			var text_box = TextBox_TrademeColourSoldFeedback;
-			Color c2 = text_box.BackColor;
-			this.colorDialog.Color = c2;
+			this.colorDialog.Color = text_box.BackColor;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
-				c = this.colorDialog.Color;
-				text_box.BackColor = c;
+				text_box.BackColor = this.colorDialog.Color;
 			}
 			changed = true;
 		}
 
 		private void Button_TrademeColourSoldFeedbackDefault_Click(object sender, System.EventArgs e)
 		{
-			TrademeOptions options;
-			options = new TrademeOptions();
-			TextBox_TrademeColourSoldFeedback.BackColor = options.colour_soldfeedback;
+			TrademeOptions defaults;
+			defaults = new TrademeOptions();
+			TextBox_TrademeColourSoldFeedback.BackColor = defaults.colour_soldfeedback;
 			changed = true;
 		}
 

@@ -56,7 +56,7 @@ namespace AuctionManager
         private void update_history_graph(int type)
         {
             GraphValue[] graph = null;
-            int graph_length;
+            int index;
             const int months = 25;              // Number of months to graph
             int count_sold = 0;
             decimal sold_total;
@@ -164,7 +164,7 @@ namespace AuctionManager
 
                 // Each month is the half-open range [count_date, next_count_date), so a record on
                 // the first of a month falls only in that month.
-                for (graph_length = 0; graph_length < graph.Length; graph_length++)
+                for (index = 0; index < graph.Length; index++)
                 {
                     // Compute totals
                     next_count_date = count_date.AddMonths(1);
@@ -191,33 +191,33 @@ namespace AuctionManager
                         + ") AND (Sales.Status <> "
                         + Sale.Status.Quote
                         + ") AND ((Sales.IsServiceOrder IS NULL) OR (Sales.IsServiceOrder = 0))";
-                    graph[graph_length] = new GraphValue();
+                    graph[index] = new GraphValue();
                     count =
                         Ddb.ComputeInt(parts_sold, "Sum([SaleParts.Quantity])", criteria);
                     sold_total =
                         Ddb.ComputeDecimal(parts_sold, "Sum(Total)", criteria);
                     if (type == 0)
                     {
-                        graph[graph_length].Value = count;    // Count value
+                        graph[index].Value = count;    // Count value
                     }
                     else if (type == 1)
                     {
-                        graph[graph_length].Value = (double)sold_total; // Turnover value
+                        graph[index].Value = (double)sold_total; // Turnover value
                     }
                     else if (type == 2)
                     {
-                        if (count > 0) { graph[graph_length].Value = (double)sold_total / count; }
-                        else { graph[graph_length].Value = GraphValue.InvalidValue; }
+                        if (count > 0) { graph[index].Value = (double)sold_total / count; }
+                        else { graph[index].Value = GraphValue.InvalidValue; }
                     }
                     else if (type == 3)
                     {
                         if (count_cost >= 0 && count > 0)
                         {
                             double count_avg_sale_price = (double)sold_total / count;   // Average Sale Price in this month
-                            graph[graph_length].Value =
+                            graph[index].Value =
                                 count_avg_sale_price / (1.0 + this.options.general.tax_rate / 100.0) - count_cost; // Average Profit
                         }
-                        else { graph[graph_length].Value = GraphValue.InvalidValue; }
+                        else { graph[index].Value = GraphValue.InvalidValue; }
                     }
                     else if (type == 4)
                     {
@@ -233,22 +233,22 @@ namespace AuctionManager
                             + ")";
                         count =
                             Ddb.ComputeInt(parts_bought, "Sum([PurchaseOrderParts.ReceivedQuantity])", criteria_buys);
-                        graph[graph_length].Value = count;    // Count value
+                        graph[index].Value = count;    // Count value
                     }
                     else if (type == 5)
                     {
                         if (count_cost >= 0)
                         {
-                            graph[graph_length].Value = count_cost; // Count value
+                            graph[index].Value = count_cost; // Count value
                         }
-                        else { graph[graph_length].Value = GraphValue.InvalidValue; }
+                        else { graph[index].Value = GraphValue.InvalidValue; }
                     }
 
                     // Graph (x.50) is the start of the month
-                    graph[graph_length].Date = count_date;
+                    graph[index].Date = count_date;
                     // The label is built from the month and year of the bucket start, matching the
                     // Date set above.
-                    graph[graph_length].Label = Time.MonthString(count_date, true) + " " + Time.YearString(count_date, true);
+                    graph[index].Label = Time.MonthString(count_date, true) + " " + Time.YearString(count_date, true);
 
                     // Next month
                     count_date = next_count_date;
@@ -716,7 +716,7 @@ namespace AuctionManager
 			DataGridViewTextBoxColumn column = null;
 			// Tax divisor, for example tax_rate 10 gives 1.1. options must be set before the
 			// dialog loads.
-			Double particular_tax_rate = 1.0 + this.options.general.tax_rate / 100.0; // Held in preference to reduce calls when performing analysis
+			Double tax_divisor = 1.0 + this.options.general.tax_rate / 100.0; // Held in preference to reduce calls when performing analysis
 			
 			this.resources = new Images();
 			this.Button_OK.Image = this.resources.image_button_ok;
@@ -828,7 +828,7 @@ namespace AuctionManager
 
             // Count performance
             DataTable parts_sold;
-            DataColumn column2;
+            DataColumn subtotal_column;
 
             parts_sold = Ddb.JoinTables(
                 this.data.databaseDataSet.Sales,
@@ -836,14 +836,14 @@ namespace AuctionManager
                 "ID", "SaleID",
                 "PartID = " + part["ID"]);
 
-            column2 = new DataColumn();
-            column2.ColumnName = "Subtotal";
-            column2.DataType = typeof(decimal);
+            subtotal_column = new DataColumn();
+            subtotal_column.ColumnName = "Subtotal";
+            subtotal_column.DataType = typeof(decimal);
             // Sale line value after the percentage discount, with a missing discount treated as 0.
             // Example: price 50, quantity 2, discount 10 gives 50 * 2 * 0.9 = 90. The graph's
             // Total column omits the discount, so graph turnover can exceed the table turnover.
-            column2.Expression = "[SaleParts.Price]*[SaleParts.Quantity]*(1-CONVERT(ISNULL([SaleParts.Discount], 0), System.Double)/100.0)";
-            parts_sold.Columns.Add(column2);
+            subtotal_column.Expression = "[SaleParts.Price]*[SaleParts.Quantity]*(1-CONVERT(ISNULL([SaleParts.Discount], 0), System.Double)/100.0)";
+            parts_sold.Columns.Add(subtotal_column);
 
             DataRow[] rows;
             int count = 0;
@@ -948,25 +948,25 @@ namespace AuctionManager
             {
                 progress_dialog.set_major((((i * 20) / rows.Length) + 20));
                 int purchase_count;
-                decimal unit_cost;                                      // SUbTotal
+                decimal line_cost;                                      // SUbTotal
                 purchase_count =
                     Ddb.GetIntValue(rows[i], "PurchaseOrderParts.ReceivedQuantity");
-                unit_cost = 0.0M;
+                line_cost = 0.0M;
                 decimal exchange_rate = Ddb.GetDecimalValue(rows[i], "PurchaseOrders.ExchangeRate");
                 if (Ddb.GetBoolValue(rows[i], "PurchaseOrders.GST"))             // GST?
                 {
-                    decimal pc = purchase_count;
+                    decimal quantity = purchase_count;
                     // The tax-inclusive line total is divided by 1 + tax rate. The value passes
                     // through float here, so only about seven significant digits survive.
-                    unit_cost =                                         // Adjusted for GST in the part price
-                        (decimal)(float)((float)(Ddb.GetDecimalValue(rows[i], "PurchaseOrderParts.Price") * pc) /
-                        particular_tax_rate);   // Inclusive of GST
+                    line_cost =                                         // Adjusted for GST in the part price
+                        (decimal)(float)((float)(Ddb.GetDecimalValue(rows[i], "PurchaseOrderParts.Price") * quantity) /
+                        tax_divisor);   // Inclusive of GST
                 }
                 else                                                // No GST
                 {
-                    decimal pc = purchase_count;
-                    unit_cost =                                         // Not Adjusted for GST
-                        Ddb.GetDecimalValue(rows[i], "PurchaseOrderParts.Price") * pc;
+                    decimal quantity = purchase_count;
+                    line_cost =                                         // Not Adjusted for GST
+                        Ddb.GetDecimalValue(rows[i], "PurchaseOrderParts.Price") * quantity;
                 }
                 if (this.data.Configuration.DivideShippingCosts)
                 {
@@ -975,34 +975,34 @@ namespace AuctionManager
                     // A zero subtotal leaves the multiplier at 1, which avoids dividing by zero.
                     if (Ddb.GetDecimalValue(rows[i], "PurchaseOrders.Subtotal") > 0)
                     {
-                        multiple = (decimal) 1 + (Ddb.GetDecimalValue(rows[i], "PurchaseOrders.Shipping") / (decimal)Ddb.GetDecimalValue(rows[i], "PurchaseOrders.Subtotal"));
+                        multiple = (decimal) 1 + (Ddb.GetDecimalValue(rows[i], "PurchaseOrders.Shipping") / Ddb.GetDecimalValue(rows[i], "PurchaseOrders.Subtotal"));
                     }
-                    unit_cost *= multiple;
+                    line_cost *= multiple;
                 }
                 // Converts the line cost by the order's exchange rate after tax and shipping are
                 // applied. It goes through float as well.
-                unit_cost = (decimal)((float)unit_cost / (float)exchange_rate); 
+                line_cost = (decimal)((float)line_cost / (float)exchange_rate); 
                 count_buy += purchase_count;
-                count_buy_cost += unit_cost;
+                count_buy_cost += line_cost;
                 date_check = now.AddMonths(-12);
                 if (System.DateTime.Compare((System.DateTime)rows[i]["PurchaseOrders.Date"], date_check) >= 0)
                 {
                     count_buy_12 += purchase_count;
-                    count_buy_cost_12 += unit_cost;
+                    count_buy_cost_12 += line_cost;
                 }
 
                 date_check = now.AddMonths(-6);
                 if (System.DateTime.Compare((System.DateTime)rows[i]["PurchaseOrders.Date"], date_check) >= 0)
                 {
                     count_buy_6 += purchase_count;
-                    count_buy_cost_6 += unit_cost;
+                    count_buy_cost_6 += line_cost;
                 }
 
                 date_check = now.AddMonths(-3);
                 if (System.DateTime.Compare((System.DateTime)rows[i]["PurchaseOrders.Date"], date_check) >= 0)
                 {
                     count_buy_3 += purchase_count;
-                    count_buy_cost_3 += unit_cost;
+                    count_buy_cost_3 += line_cost;
                 }
             }
 
@@ -1023,7 +1023,7 @@ namespace AuctionManager
             for (int i = 0; i < part_sale_invoice.Length; i++)
             {
                 progress_dialog.set_major(((i * 20) / part_sale_invoice.Length) + 40);
-                DataRow[] child_rows = ((DataTable) this.data.databaseDataSet.SaleParts).Select("[SaleID] = " + part_sale_invoice[i]);
+                DataRow[] child_rows = this.data.databaseDataSet.SaleParts.Select("[SaleID] = " + part_sale_invoice[i]);
                 // Cleared for each invoice, so associated_counter counts invoices containing a
                 // part rather than lines or units.
                 System.Array.Resize(ref counted_sale_parts, 0);
@@ -1047,8 +1047,7 @@ namespace AuctionManager
                         // Quantity and turnover add up over every line of the part in these
                         // invoices. The Association percentage counts each invoice only once.
                         associated_count[pos] += Ddb.GetIntValue(child_rows[j], "Quantity");
-                        decimal subtotal = data.Functions.GetSalePartSubtotal(child_rows[j]);
-                        associated_turnover[pos] += subtotal;
+                        associated_turnover[pos] += data.Functions.GetSalePartSubtotal(child_rows[j]);
                         if (System.Array.IndexOf(counted_sale_parts, (int)child_rows[j]["PartID"]) == -1)
                         {
                             System.Array.Resize(ref counted_sale_parts, counted_sale_parts.Length + 1);
@@ -1059,11 +1058,11 @@ namespace AuctionManager
                 System.Array.Resize(ref associated_counter, associated_parts.Length);
                 for (int j = 0; j < counted_sale_parts.Length; j++)
                 {
-                    int counted_part;
-                    counted_part = System.Array.IndexOf(associated_parts, counted_sale_parts[j]);
-                    if (counted_part != -1)
+                    int part_index;
+                    part_index = System.Array.IndexOf(associated_parts, counted_sale_parts[j]);
+                    if (part_index != -1)
                     {
-                        associated_counter[counted_part]++;
+                        associated_counter[part_index]++;
                     }
                 }
             }
@@ -1072,48 +1071,48 @@ namespace AuctionManager
             System.Array.Resize(ref top_associations, 0);
             // Picks up to 10 parts by repeated selection of the highest invoice percentage not yet
             // taken. Ties keep the earlier part. A part whose integer percentage truncates to 0 is
-            // never picked, because the test is strictly greater than temp_count.
+            // never picked, because the test is strictly greater than best_percentage.
             for(int i = 0; i < 10; i++)
             {
                 progress_dialog.set_major((i * 2 + 60));
-                int temp_count = 0;
-                int temp_id = -1;
+                int best_percentage = 0;
+                int best_part_id = -1;
                 for (int j = 0; j < associated_parts.Length; j++)
                 {
                     // Integer percentage of invoices holding both parts. Example: 7 of 20 invoices
                     // gives 35. When there are no invoices, associated_parts is empty, so this
                     // division is never reached.
-                    if (System.Array.IndexOf(top_associations, associated_parts[j]) == -1 && associated_counter[j] * 100 / part_sale_invoice.Length > temp_count)
+                    if (System.Array.IndexOf(top_associations, associated_parts[j]) == -1 && associated_counter[j] * 100 / part_sale_invoice.Length > best_percentage)
                     {
-                        temp_count = associated_counter[j] * 100 / part_sale_invoice.Length;
-                        temp_id = associated_parts[j];
+                        best_percentage = associated_counter[j] * 100 / part_sale_invoice.Length;
+                        best_part_id = associated_parts[j];
                     }
                 }
-                if (temp_id == -1) { break; }
-                int temp_pos = System.Array.IndexOf(top_associations, temp_id);
+                if (best_part_id == -1) { break; }
+                int temp_pos = System.Array.IndexOf(top_associations, best_part_id);
                 if (temp_pos == -1)
                 {
                     temp_pos = top_associations.Length;
                     System.Array.Resize(ref top_associations, temp_pos + 1);
-                    top_associations[temp_pos] = temp_id;
+                    top_associations[temp_pos] = best_part_id;
                 }
             }
 
             for (int i = 0; i < top_associations.Length; i++)
             {
-                int counted_part;
-                counted_part = System.Array.IndexOf(associated_parts, top_associations[i]);
-                if (counted_part != -1)
+                int part_index;
+                part_index = System.Array.IndexOf(associated_parts, top_associations[i]);
+                if (part_index != -1)
                 {
                     // A part missing from Stock is skipped and leaves no row.
-                    DataRow[] part_detail = ((DataTable) this.data.databaseDataSet.Stock).Select("ID = " + associated_parts[counted_part]);
+                    DataRow[] part_detail = this.data.databaseDataSet.Stock.Select("ID = " + associated_parts[part_index]);
                     if (part_detail.Length > 0)
                     {
                         DataRow row = this.tablesDataSet.Tables["AssociatedParts"].NewRow();
                         row["Part"] = part_detail[0]["Description"] + " (" + part_detail[0]["PartNumber"] + ")";
-                        row["Total"] = associated_count[counted_part];
-                        row["Turnover"] = Strings.Decimal2DollarString(associated_turnover[counted_part], 2);
-                        row["Association"] = (associated_counter[counted_part] * 100 / part_sale_invoice.Length) + "%";
+                        row["Total"] = associated_count[part_index];
+                        row["Turnover"] = Strings.Decimal2DollarString(associated_turnover[part_index], 2);
+                        row["Association"] = (associated_counter[part_index] * 100 / part_sale_invoice.Length) + "%";
                         this.tablesDataSet.Tables["AssociatedParts"].Rows.Add(row);
                     }
                 }
@@ -1163,13 +1162,13 @@ namespace AuctionManager
 			details_row["Label"] = "Average Profit";
 			// Profit per unit is the tax-free average sale price minus the average purchase cost.
 			// Both counts must be positive, otherwise $0.00 is shown.
-			if (count_buy > 0 && count > 0) { details_row["Total"] = Strings.Decimal2DollarString((decimal)((float)count_total / particular_tax_rate / count - ((double)(float)count_buy_cost / count_buy)), 2); }
+			if (count_buy > 0 && count > 0) { details_row["Total"] = Strings.Decimal2DollarString((decimal)((float)count_total / tax_divisor / count - ((double)(float)count_buy_cost / count_buy)), 2); }
 			else { details_row["Total"] = "$0.00"; }
-			if (count_buy_12 > 0 && count_12 > 0) { details_row["12 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_12 / particular_tax_rate / count_12 - ((double)(float)count_buy_cost_12 / count_buy_12)), 2); }
+			if (count_buy_12 > 0 && count_12 > 0) { details_row["12 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_12 / tax_divisor / count_12 - ((double)(float)count_buy_cost_12 / count_buy_12)), 2); }
 			else { details_row["12 Months"] = "$0.00"; }
-			if (count_buy_6 > 0 && count_6 > 0) { details_row["6 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_6 / particular_tax_rate / count_6 - ((double)(float)count_buy_cost_6 / count_buy_6)), 2); }
+			if (count_buy_6 > 0 && count_6 > 0) { details_row["6 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_6 / tax_divisor / count_6 - ((double)(float)count_buy_cost_6 / count_buy_6)), 2); }
 			else { details_row["6 Months"] = "$0.00"; }
-			if (count_buy_3 > 0 && count_3 > 0) { details_row["3 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_3 / particular_tax_rate / count_3 - ((double)(float)count_buy_cost_3 / count_buy_3)), 2); }
+			if (count_buy_3 > 0 && count_3 > 0) { details_row["3 Months"] = Strings.Decimal2DollarString((decimal)((float)count_total_3 / tax_divisor / count_3 - ((double)(float)count_buy_cost_3 / count_buy_3)), 2); }
 			else { details_row["3 Months"] = "$0.00"; }
 			this.tablesDataSet.Tables["Details"].Rows.Add(details_row);
 			
@@ -1177,13 +1176,13 @@ namespace AuctionManager
 			details_row["Label"] = "Average Margin";
             // Margin is profit divided by the tax-free sale price. Example: net price 100 and cost
             // 60 give 40.0%. The cell is left blank when either count is zero.
-            if (count_buy > 0 && count > 0) { details_row["Total"] = (((float)count_total / particular_tax_rate / count - ((double)(float)count_buy_cost / count_buy)) / ((float)count_total / particular_tax_rate / count)).ToString("P1"); }
+            if (count_buy > 0 && count > 0) { details_row["Total"] = (((float)count_total / tax_divisor / count - ((double)(float)count_buy_cost / count_buy)) / ((float)count_total / tax_divisor / count)).ToString("P1"); }
 			else { details_row["Total"] = ""; }
-            if (count_buy_12 > 0 && count_12 > 0) { details_row["12 Months"] = (((float)count_total_12 / particular_tax_rate / count_12 - ((double)(float)count_buy_cost_12 / count_buy_12)) / ((float)count_total_12 / particular_tax_rate / count_12)).ToString("P1"); }
+            if (count_buy_12 > 0 && count_12 > 0) { details_row["12 Months"] = (((float)count_total_12 / tax_divisor / count_12 - ((double)(float)count_buy_cost_12 / count_buy_12)) / ((float)count_total_12 / tax_divisor / count_12)).ToString("P1"); }
 			else { details_row["12 Months"] = ""; }
-            if (count_buy_6 > 0 && count_6 > 0) { details_row["6 Months"] = (((float)count_total_6 / particular_tax_rate / count_6 - ((double)(float)count_buy_cost_6 / count_buy_6)) / ((float)count_total_6 / particular_tax_rate / count_6)).ToString("P1"); }
+            if (count_buy_6 > 0 && count_6 > 0) { details_row["6 Months"] = (((float)count_total_6 / tax_divisor / count_6 - ((double)(float)count_buy_cost_6 / count_buy_6)) / ((float)count_total_6 / tax_divisor / count_6)).ToString("P1"); }
 			else { details_row["6 Months"] = ""; }
-            if (count_buy_3 > 0 && count_3 > 0) { details_row["3 Months"] = (((float)count_total_3 / particular_tax_rate / count_3 - ((double)(float)count_buy_cost_3 / count_buy_3)) / ((float)count_total_3 / particular_tax_rate / count_3)).ToString("P1"); }
+            if (count_buy_3 > 0 && count_3 > 0) { details_row["3 Months"] = (((float)count_total_3 / tax_divisor / count_3 - ((double)(float)count_buy_cost_3 / count_buy_3)) / ((float)count_total_3 / tax_divisor / count_3)).ToString("P1"); }
 			else { details_row["3 Months"] = ""; }
 			this.tablesDataSet.Tables["Details"].Rows.Add(details_row);
 
@@ -1194,12 +1193,12 @@ namespace AuctionManager
             if (count > 0) { average_price = (decimal)((float)count_total / (float)count); }
             else { average_price = (decimal)0.0; }
             // Strips tax from the average sale price; example 110 with tax_rate 10 gives 100.
-            decimal tax_average_price = (decimal)((float)average_price / particular_tax_rate);
-            this.Label_Averages.Text = "Average Sale Price: " + Strings.Decimal2DollarString(average_price, 2) + " (" + Strings.Decimal2DollarString(tax_average_price, 2) + " + GST)";
+            decimal average_price_excl_tax = (decimal)((float)average_price / tax_divisor);
+            this.Label_Averages.Text = "Average Sale Price: " + Strings.Decimal2DollarString(average_price, 2) + " (" + Strings.Decimal2DollarString(average_price_excl_tax, 2) + " + GST)";
             if (count_buy > 0)
             {
                 this.Label_Averages.Text += ",  Average Purchase Price: " + Strings.Decimal2DollarString(average_cost, 2);
-                decimal average_profit = (decimal)((float)average_price / particular_tax_rate) - average_cost;
+                decimal average_profit = (decimal)((float)average_price / tax_divisor) - average_cost;
                 this.Label_Averages.Text += ", Average Profit: " + Strings.Decimal2DollarString(average_profit, 2);
             }
             else
@@ -1211,7 +1210,7 @@ namespace AuctionManager
             this.Label_Totals.Text += ", Total Purchased: " + count_buy + " (" + Strings.Decimal2DollarString(count_buy_cost, 0) + ")";
             // Total profit is per-unit profit times units sold, not the sum of each sale's own
             // profit.
-            decimal total_profit = ((decimal)((float)average_price / particular_tax_rate) - average_cost) * (decimal)count;
+            decimal total_profit = ((decimal)((float)average_price / tax_divisor) - average_cost) * (decimal)count;
             this.Label_Totals.Text += ", Total Profit: " + Strings.Decimal2DollarString(total_profit, 0);
 				
 			this.Label_PartNumber.Text = "Part: " + part["Description"] + " (" + part["PartNumber"] + ")";

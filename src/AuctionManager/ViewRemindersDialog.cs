@@ -525,7 +525,7 @@ namespace AuctionManager
 		reminderDialog = null;
 
 		int id;
-		DataRow reminderRow = null;
+		DataRow displayRow = null;
 		
 		id = Strings.ToInt((string)RemindersTable.CurrentRow.Cells["ColumnID"].Value);
 		foundParentRows = data.databaseDataSet.Reminders.Select("ID = " + id);
@@ -548,9 +548,9 @@ namespace AuctionManager
 					// The display row is rebuilt from the edited source row and copied column by
 					// column. This updates the bound row in place, so its position in the grid
 					// stays the same.
-					reminderRow = reminders_table_row(foundParentRows[0]);
+					displayRow = reminders_table_row(foundParentRows[0]);
 					for(i = 0; i < tablesDataSet.Tables["Reminders"].Columns.Count; i++)
-						foundDisplayRows[0][i] = reminderRow[i];
+						foundDisplayRows[0][i] = displayRow[i];
 
 					RemindersTable.Refresh();
 					}
@@ -566,8 +566,6 @@ namespace AuctionManager
 		{
 		DataRow[] foundDisplayRows = null;
 		DataRow[] foundParentRows = null;
-
-		foundParentRows = null;
 
 		int id;
 		id = Utilities.Strings.ToInt((string)RemindersTable.CurrentRow.Cells["ColumnID"].Value);
