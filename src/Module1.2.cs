@@ -193,10 +193,8 @@ internal partial class Module1
 
                             // One table row is removed for each line beyond the first, which keeps
                             // the table's overall height roughly the same once the "at least"
-                            // height rule lets this row grow. The loop only ends when the
-                            // row-count check passes, so n_lines drops only on a successful
-                            // delete.
-                            while (n_lines > 1)
+                            // height rule lets this row grow, while rows are left to delete.
+                            while ((n_lines > 1) && (loc_saleparts_rows_index < loc_table.Rows.Count - 1))
                             {
                                 if (loc_saleparts_rows_index < loc_table.Rows.Count - 1)
                                 {
@@ -417,8 +415,8 @@ internal partial class Module1
                             }
 
                             // Deletes one row per extra line, for the same reason as the
-                            // quotation. n_lines drops only when a delete happens.
-                            while (n_lines > 1)
+                            // quotation.
+                            while ((n_lines > 1) && (j < loc_table.Rows.Count - 1))
                             {
                                 if (j < loc_table.Rows.Count - 1)
                                 {
@@ -589,7 +587,7 @@ internal partial class Module1
                                 }
                             }
 
-                            while (n_lines > 1)
+                            while ((n_lines > 1) && (j < loc_table.Rows.Count - 1))
                             {
                                 if (j < loc_table.Rows.Count - 1)
                                 {

@@ -135,7 +135,7 @@ static partial class Module1
                         for (int j = 0; j < 48; j++) { Object before_row = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref before_row); }
                     }
                     //Delete extra rows that are empty
-                    while (desc_rows > 1)
+                    while ((desc_rows > 1) && (i < TableRef.Rows.Count - 3))
                     {
                         if (i < TableRef.Rows.Count - 3)
                         {
@@ -340,7 +340,7 @@ static partial class Module1
                         for (int j = 0; j < 48; j++) { Object before_row = TableRef.Rows[i + 3]; TableRef.Rows.Add(ref before_row); }
                     }
                     //Delete extra rows that are empty
-                    while (desc_rows > 1)
+                    while ((desc_rows > 1) && (i < TableRef.Rows.Count - 1))
                     {
                         if (i < TableRef.Rows.Count - 1)
                         {

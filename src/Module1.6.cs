@@ -177,10 +177,9 @@ internal partial class Module1
 
                         }
                         // Each row deleted below the current item lets the description's cell
-                        // grow, since the height rule was set to "at least". The loop only counts
-                        // down when a row is deleted, so if the guard fails while desc_rows is
-                        // above 1 it never ends.
-                        while (desc_rows > 1)
+                        // grow, since the height rule was set to "at least". The loop stops when
+                        // no row is left to delete.
+                        while ((desc_rows > 1) && (row < tab.Rows.Count - 3))
                         {
                             // The invoice keeps the last three rows of the table. The quotation's
                             // guard in LoadSaleQuotation leaves only one row, so a maintainer
@@ -491,7 +490,7 @@ internal partial class Module1
                             }
 
                         }
-                        while (desc_rows > 1)
+                        while ((desc_rows > 1) && (row < tab.Rows.Count - 1))
                         {
                             if (row < tab.Rows.Count - 1)
                             {

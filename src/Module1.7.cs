@@ -143,9 +143,8 @@ static partial class Module1
                                 table.Rows.Add(ref before);
                             }
                         }
-                        // The loop only ends through the delete branch; if j is not below
-                        // Rows.Count - 1 while desc_rows is above 1, it never exits.
-                        while (desc_rows > 1)
+                        // The loop stops when j is no longer below Rows.Count - 1.
+                        while ((desc_rows > 1) && (j < (table.Rows.Count - 1)))
                         {
                             if (j < (table.Rows.Count - 1))
                             {

@@ -578,7 +578,7 @@ internal partial class Module1
 
                         // Each extra line of text removes one blank row below, so the printed
                         // table keeps its length.
-                        while (numLinesInDescription > 1)
+                        while ((numLinesInDescription > 1) && (j < parts_table.Rows.Count - 3))
                             {// delete 1 row at a time until the description fits ok.
                             if (j < parts_table.Rows.Count - 3)
                                 {

@@ -478,7 +478,7 @@ namespace AuctionManager
                                 }
                             }
                             // Loop and remove rows for description 
-                            while (i > 1)
+                            while ((i > 1) && (c < table.Rows.Count - 3))
                             {
                                 if (c < table.Rows.Count - 3)
                                 {
