@@ -72,6 +72,10 @@ namespace AuctionManager.Tests {
       string text = Document(Module1.PrintInvoiceTemplate2);
       Assert.Equal(text, Document(Printing.CreateInvoice));
       Holds(text, red_line + "$11.50\t$23.00", blue_line + "$23.00\t$23.00", "Subtotal $46.00 Shipping $5.75 GST $6.75 Total $51.75");
+      // A description longer than every row the template's table can give is reported, not a hang.
+      form.data.databaseDataSet.SaleParts.Select("SaleID = " + sale.ID + " AND Quantity = 2").Single()["Description"] = string.Concat(Enumerable.Repeat("Red widget, told at length. ", 150));
+      Assert.Null(Document(Printing.CreateInvoice));
+      Assert.Equal(new[] { "Invoice Error" }, shown);
     }
 
     [Fact]
