@@ -496,6 +496,7 @@ namespace AuctionManager
 			reminderRow["Reschedule"] = foundParentRows[0]["Reschedule"];
 			reminderRow["HighPriority"] = foundParentRows[0]["HighPriority"];
 			reminderRow["CardID"] = foundParentRows[0]["CardID"];
+			reminderRow["SaleID"] = foundParentRows[0]["SaleID"];
 			reminderRow["PartID"] = foundParentRows[0]["PartID"];
 			reminderRow["AuctionID"] = foundParentRows[0]["AuctionID"];
 			reminderRow["UserIDs"] = foundParentRows[0]["UserIDs"];
