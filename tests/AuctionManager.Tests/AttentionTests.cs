@@ -96,12 +96,12 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
-    public void RemindersAddedAfterADeleteAndACopyAreSavedWithTheCopysCardAndUsers() {
+    public void RemindersAddedAfterADeleteAndACopyAreSavedWithTheCopysLinksAndUsers() {
       Database db = Db();
       string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
       DataRow card = Add(db, db.databaseDataSet.Cards, "FirstName", "Ann", "LastName", "Lee", "Business", false);
       Add(db, db.databaseDataSet.Reminders, "Text", "Call " + tag, "NextReminder", DateTime.Today.AddDays(9), "Frequency", 24,
-        "Reschedule", false, "HighPriority", false, "UserIDs", "-1", "CardID", card["ID"], "PartID", -1, "AuctionID", -1);
+        "Reschedule", false, "HighPriority", false, "UserIDs", "-1", "CardID", card["ID"], "SaleID", 7, "PartID", -1, "AuctionID", -1);
       Form1 form = TestProgram.Start();
       failure = null;
       When<ViewRemindersDialog>(d => {
@@ -121,7 +121,7 @@ namespace AuctionManager.Tests {
       Assert.Null(failure);
       DataRow[] saved = Reread(form).Reminders.Select("Text LIKE '% " + tag + "'", "Text");
       Assert.Equal(new[] { "Call", "Call", "Post" }, saved.Select(r => ((string)r["Text"]).Split(' ')[0]));
-      Assert.All(saved.Take(2), r => { Assert.Equal(card["ID"], r["CardID"]); Assert.Equal("-1", r["UserIDs"]); });
+      Assert.All(saved.Take(2), r => { Assert.Equal(card["ID"], r["CardID"]); Assert.Equal(7, r["SaleID"]); Assert.Equal("-1", r["UserIDs"]); });
       Close(form);
     }
 
