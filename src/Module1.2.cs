@@ -277,7 +277,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fills an invoice template in the same way as the quotation, but adds the customer order
+    /// Fills a packing slip template in the same way as the quotation, but adds the customer order
     /// number. It writes only quantity, part number and description for each part, and puts no
     /// prices or totals in the document.
     /// </summary>

@@ -758,7 +758,7 @@ static partial class Module1
         return Macros.MacroData.translate(@in);
     }
 
-	// Returns the invoice number
+	// Returns the format with the card number, zero-padded, in its [###] tokens
     internal static string FormatPaddedCardNumber(String format, int card_id)
     {   // [####]
         int i;

@@ -281,7 +281,7 @@ namespace AuctionManager
             return result.Replace("\r\n", " ");
         }
 
-        internal static bool CheckPackingListTemplate(ProgressDialog progress_dlg, Options options)
+        internal static bool CheckSaleInvoiceTemplate(ProgressDialog progress_dlg, Options options)
         {
             OpenFileDialog fileprompt;
             bool result = true;
@@ -329,7 +329,7 @@ namespace AuctionManager
 
         
 
-        internal static bool UpdateQuotationDocument(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, bool gstInclusive, Graphics g)
+        internal static bool UpdateInvoiceDocument(Microsoft.Office.Interop.Word.ApplicationClass wApp, Microsoft.Office.Interop.Word.Document doc, ProgressDialog progress_dlg, Options options, SqlDatabase.Database data, Utilities.Logging log, SqlDatabase.databaseDataSet.SalesRow sale, bool gstInclusive, Graphics g)
         {
             // Column numbers are 1-based Word indexes into the parts table.
             const int ourprice_column = 4;
