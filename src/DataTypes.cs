@@ -1,7 +1,7 @@
 /// <summary>
-/// Type codes of the grid column layouts (the *TableColumns classes), the same codes as the
-/// Garrator layouts: 0 bool, 1 int, 2 string, 3 money, 4 date, 5 one-decimal number. Code 6 is left
-/// for the webshop product weight, which uses it as a literal.
+/// Type codes of the grid column layouts (the *TableColumns classes, most of them in
+/// AuctionManager/GENTRACKER_AUCTIONS_Columns.cs): 0 bool, 1 int, 2 string, 3 money, 4 date,
+/// 5 one-decimal number. Code 6 is left for the webshop product weight, which uses it as a literal.
 /// </summary>
 public class DataTypes
 {
