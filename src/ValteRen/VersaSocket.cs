@@ -358,9 +358,9 @@ namespace ValteRen
                 if(data[n] == '{' || data[n] == '}' || data[n] == '~') {
                     Array.Resize(ref buffer, buffer.Length + 1);
                     buffer[len++] = (byte)'~';
-                    // Escaped bytes are sent plus 1 here, but the receive loop in this class
-                    // subtracts 0x10.
-                    buffer[len++] = (byte)(data[n] + 1);        // ASRL_ESCAPE
+                    // Escaped bytes are sent plus 0x10, and the receive loop in this class
+                    // subtracts 0x10, as ValteRenPort does.
+                    buffer[len++] = (byte)(data[n] + 0x10);        // ASRL_ESCAPE
                 }
                 else {
                     buffer[len++] = data[n];

@@ -92,5 +92,26 @@ namespace AuctionManager.Tests {
       Assert.Equal(0, Ddb.ComputeInt(joined, "Sum([SaleParts.Quantity])", "[Sales.ID] = 4"));
       Assert.Equal(0m, Ddb.ComputeDecimal(Sales(), "Sum(Total)", "ID > 4"));
     }
+
+    [Fact]
+    public void SocketPacketsKeepTheirFramingBytes() {
+      var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+      probe.Start();
+      int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+      probe.Stop();
+      var server = new ValteRen.Socket { Port = port };
+      var client = new ValteRen.Socket { Port = port };
+      byte[] payload = { (byte)'{', 65, (byte)'}', (byte)'~' }, received = null;
+      server.DataReceived += (s, e) => received = e.data;
+      server.StartListening();
+      try {
+        for (int i = 0; i < 50 && !client.Connect("127.0.0.1"); i++) System.Threading.Thread.Sleep(100);
+        Assert.True(client.SendPacket(client.Clients[0], payload));
+        for (int i = 0; i < 50 && received == null; i++) System.Threading.Thread.Sleep(100);
+      } finally {
+        server.StopListening();
+      }
+      Assert.Equal(payload, received);
+    }
   }
 }
