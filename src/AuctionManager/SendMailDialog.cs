@@ -1030,7 +1030,7 @@ namespace AuctionManager
                 saleSourceToolStripMenuItem.Visible = false;
             }
 
-            row = data.databaseDataSet.SaleSource.Select("");
+            row = data.databaseDataSet.ShippingMethods.Select("");
             if (row.Length > 0) {
                 for (i = 0; i < row.Length; i++) {
                     shippingMethodToolStripMenuItem.DropDownItems.Add("" + row[i]["Label"]);

@@ -222,14 +222,19 @@ namespace AuctionManager.Tests {
       string subject = "Invoice " + Guid.NewGuid().ToString("N");
       Form1 form = TestProgram.Start(mail_profile);
       Add(form.data, form.data.databaseDataSet.EmailTemplates, "Label", subject, "ToName", "Ann Lee", "ToEmail", "ann@example.com", "Subject", subject, "Body", "Thanks");
+      Add(form.data, form.data.databaseDataSet.ShippingMethods, "Label", "Courier " + subject);
+      string[] shipping = null;
       failure = null;
       When<SendMailDialog>(d => {
+        var menu = (ToolStripMenuItem)typeof(SendMailDialog).GetField("shippingMethodToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+        shipping = menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
         ComboBox templates = (ComboBox)Find(d, "ComboBox_EmailTemplates");
         templates.SelectedIndex = templates.Items.IndexOf(subject);
         Click(d, "Button_OK");
       });
       Assert.True(form.send_mail(null, null, null));
       Assert.Null(failure);
+      Assert.Equal(form.data.databaseDataSet.ShippingMethods.Select().Select(r => (string)r["Label"]), shipping);
       Assert.True(Wait(() => Mail(subject).Length == 1 && form.data.databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Length == 1));
       Assert.Contains("ann@example.com", Mail(subject)[0]);
       Assert.Equal("ann@example.com", Db().databaseDataSet.EmailsSent.Select("Subject = '" + subject + "'").Single()["ToEmail"]);
