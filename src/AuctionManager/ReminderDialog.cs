@@ -375,9 +375,9 @@ namespace AuctionManager
             }
             else
             {
-                // call an invoke with the selected ID number.
-                // this is to take us to the view screen for the selected row.
-                this.Invoke(view_sales_delegate, "ID = " + sale_id, "View Reminder Sale");
+                // call an invoke with the linked card's ID number.
+                // this is to take us to the view screen for that customer's sales.
+                this.Invoke(view_sales_delegate, "CardID = " + card_id, "View Reminder Sale");
                 DialogResult = DialogResult.Abort;
                 Close();
             }

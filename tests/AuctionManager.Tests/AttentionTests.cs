@@ -96,6 +96,32 @@ namespace AuctionManager.Tests {
     }
 
     [Fact]
+    public void DueReminderOfACardShowsTheCardsSales() {
+      Database db = Db();
+      DataRow card = Add(db, db.databaseDataSet.Cards, "FirstName", "Ned", "LastName", "Flanders", "Business", false);
+      DataRow sale = Add(db, db.databaseDataSet.Sales, "CardID", card["ID"], "Date", DateTime.Now, "Status", Sale.Status.Pending, "Source", 0,
+        "ShippingMethodID", -1, "Subtotal", 10m, "ShippingCost", 0m, "Total", 10m, "FundsApplied", 0m, "IsServiceOrder", false);
+      string text = "Call Ned " + Guid.NewGuid().ToString("N");
+      DataRow reminder = Add(db, db.databaseDataSet.Reminders, "Text", text, "NextReminder", DateTime.Today.AddHours(-1), "Frequency", 0,
+        "Reschedule", false, "HighPriority", false, "UserIDs", "-1", "CardID", card["ID"], "PartID", -1, "AuctionID", -1, "SaleID", -1);
+      bool shown = false;
+      failure = null;
+      When<ReminderDialog>(d => { shown = true; Click(d, "Button_ChooseSale"); }, d => d.reminder.Text == text);
+      Form1 form = TestProgram.Start();
+      try {
+        Assert.True(Wait(() => shown && Application.OpenForms.OfType<ReminderDialog>().Count() == 0));
+        Assert.Null(failure);
+        var sales = form.TabControl_Main.SelectedTab.Controls.OfType<SalesPage>().Single().SalesTable;
+        Assert.Equal(new[] { sale["ID"] }, sales.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SaleID"].Value));
+      } finally {
+        // Viewing leaves the reminder due; it goes, so that no later start shows it.
+        reminder.Delete();
+        db.UpdateTable(db.databaseDataSet.Reminders, -1, true);
+        Close(form);
+      }
+    }
+
+    [Fact]
     public void RemindersAddedAfterADeleteAndACopyAreSavedWithTheCopysLinksAndUsers() {
       Database db = Db();
       string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
