@@ -639,10 +639,12 @@ namespace AuctionManager
 		}
 		/// <summary>
 		/// On leaving a dollar box its text is evaluated and reformatted as a dollar string;
-		/// leaving either wholesale box recomputes the other from the tax rate in options.
+		/// leaving either wholesale box recomputes the other from the tax rate in options. A box
+		/// still showing the "***" placeholder is left as it is, so its column stays null.
 		/// </summary>
 		private void DollarTextBox_LoseFocus(object sender, EventArgs e)
 		{
+			if (((System.Windows.Forms.TextBox)sender).Text == "***") return;
 			decimal price_value = Utilities.Strings.Calculation(((System.Windows.Forms.TextBox)sender).Text );
 			((System.Windows.Forms.TextBox)sender).Text = Utilities.Strings.Decimal2DollarString(price_value);
 			// Reformatting the text above raises TextChanged, so leaving any dollar box marks the
@@ -662,10 +664,11 @@ namespace AuctionManager
 		}
 		/// <summary>
 		/// Quantity boxes are evaluated the same way and replaced by the plain number, without
-		/// dollar formatting.
+		/// dollar formatting; the placeholder is left as it is here too.
 		/// </summary>
 		private void NumberTextBox_LoseFocus(object sender, EventArgs e)
 		{
+			if (((System.Windows.Forms.TextBox)sender).Text == "***") return;
 			decimal number = Utilities.Strings.Calculation(((System.Windows.Forms.TextBox)sender).Text);
 			((System.Windows.Forms.TextBox)sender).Text = ""+number;
 		}

@@ -354,7 +354,7 @@ namespace AuctionManager.Tests {
     public void WebshopPageShowsFiltersAndSavesAProductsPrices() {
       Database db = Db();
       Add(db, db.databaseDataSet.WebshopProducts, "PartNumber", tag + "-A", "Name", "Desk lamp", "Price", 10m, "Active", true);
-      Add(db, db.databaseDataSet.WebshopProducts, "PartNumber", tag + "-B", "Name", "USB cable", "Price", 2m, "Active", true);
+      Add(db, db.databaseDataSet.WebshopProducts, "PartNumber", tag + "-B", "Name", "USB cable", "Price", 2m, "Active", true, "Price2", DBNull.Value, "Break2", DBNull.Value);
       Add(db, db.databaseDataSet.WebshopOrders, "Date", DateTime.Today.AddYears(-2), "Comment", tag);
       Form1 form = TestProgram.Start();
       failure = null;
@@ -368,10 +368,17 @@ namespace AuctionManager.Tests {
       page.Button_WebshopMoreFilterOptions.PerformClick();
       Assert.Equal(new[] { tag }, Shown(page.WebShopOrdersTable, "Comment"));
 
-      When<EditWebshopProductPricesDialog>(d => { Find(d, "TextBox_Price").Text = "12.50"; Click(d, "Button_OK"); });
+      When<EditWebshopProductPricesDialog>(d => {
+        Find(d, "TextBox_Price").Text = "12.50";
+        // Boxes of null columns, showing "***", are left without typing.
+        foreach (string box in new[] { "TextBox_Price2", "TextBox_Break2" })
+          typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(d, box), new object[] { EventArgs.Empty });
+        Click(d, "Button_OK");
+      });
       DoubleClick(page.WebShopProductsTable, "PartNumber", tag + "-B");
       DataRow saved = Db().databaseDataSet.WebshopProducts.Select("PartNumber = '" + tag + "-B'").Single();
       Assert.Equal(12.5m, (decimal)saved["Price"]);
+      Assert.Equal(new[] { DBNull.Value, DBNull.Value }, new[] { saved["Price2"], saved["Break2"] });
       Assert.True((bool)saved["Changed"]);
       Close(form);
     }
