@@ -238,10 +238,8 @@ internal partial class Module1
                 tmp_sale_subtotal = Utilities.Ddb.GetDecimalValue(r: sale, name: "Subtotal");
                 tmp_shipping_cost = Utilities.Ddb.GetDecimalValue(r: sale, name: "ShippingCost");
                 // GST is taken out of a tax-inclusive Total as Total × rate / (1 + rate). For
-                // example, with a 10% rate, a total of 110.00 gives 110 × 0.1 / 1.1 = 10.00. The
-                // value passes through float, so large totals can be off by a few cents compared
-                // with a decimal calculation.
-                tmp_sale_gst_amount = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(r: sale, name: "Total") * (loc_tax_rate / (1d + loc_tax_rate)));
+                // example, with a 10% rate, a total of 110.00 gives 110 × 0.1 / 1.1 = 10.00.
+                tmp_sale_gst_amount = Utilities.Ddb.GetDecimalValue(r: sale, name: "Total") * (decimal)loc_tax_rate / (1 + (decimal)loc_tax_rate);
                 loc_sale_total = Utilities.Ddb.GetDecimalValue(r: sale, name: "Total");
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Subtotal>", replaceText: Utilities.Strings.Decimal2DollarString(d: tmp_sale_subtotal));
                 Utilities.MSWord.FindAndReplace(app: wApp, findText: "<Shipping>", replaceText: Utilities.Strings.Decimal2DollarString(d: tmp_shipping_cost));

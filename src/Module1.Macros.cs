@@ -125,9 +125,8 @@ internal partial class Module1 {
             macroValues[27] = Utilities.Strings.Decimal2DollarString(total);
             taxRate = (float)(options.general.tax_rate / (double)100);
             // The total is read as tax-inclusive and the tax part is total * r / (1 + r). At a 15
-            // percent rate on a total of 115.00, that gives 115 * 0.15 / 1.15 = 15.00. The float
-            // casts can shift the last cent.
-            gst = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (taxRate / (1 + (double)taxRate)));
+            // percent rate on a total of 115.00, that gives 115 * 0.15 / 1.15 = 15.00.
+            gst = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)taxRate / (1 + (decimal)taxRate);
             macroValues[28] = Utilities.Strings.Decimal2DollarString(gst);
         } else {
             macroValues[14] = "DD/MM/YYYY";
@@ -291,7 +290,7 @@ internal partial class Module1 {
             total = Utilities.Ddb.GetDecimalValue(sale, "Total");
             macroValues[27] = Utilities.Strings.Decimal2DollarString(total);
             taxRate = (float)(options.general.tax_rate / (double)100);
-            gst = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (taxRate / (1 + (double)taxRate)));
+            gst = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)taxRate / (1 + (decimal)taxRate);
             macroValues[28] = Utilities.Strings.Decimal2DollarString(gst);
         } else {
             macroValues[14] = "DD/MM/YYYY";

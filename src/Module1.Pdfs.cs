@@ -227,9 +227,8 @@ static partial class Module1
                         decimal shipping_cost = Ddb.GetDecimalValue(sale, "ShippingCost");
                         Utilities.MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping_cost));
                         // The total is tax-inclusive, so GST is extracted with total × r/(1+r). At
-                        // 15%, a total of 115.00 gives 115 × 0.15/1.15 = 15.00. The float casts
-                        // can move the last cent.
-                        decimal gst = (decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)));
+                        // 15%, a total of 115.00 gives 115 × 0.15/1.15 = 15.00.
+                        decimal gst = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
                         Utilities.MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(gst));
                         decimal sale_total = Ddb.GetDecimalValue(sale, "Total");
                         Utilities.MSWord.FindAndReplace(wApp, "<Total>", Strings.Decimal2DollarString(sale_total));
@@ -685,7 +684,7 @@ static partial class Module1
             tax_rate = (float)(options.general.tax_rate / 100.0);
             // This uses the same inclusive-tax extraction as the quotation, so the <GST> field and
             // this macro agree.
-            gst = (decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)));
+            gst = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
             macro_replacements[28] = Strings.Decimal2DollarString(gst);
         }
         else

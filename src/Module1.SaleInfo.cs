@@ -153,9 +153,8 @@ static partial class Module1
                 if (gstInclusive) gst_divisor = 1;
                 else gst_divisor = (float)(1 + gst_rate);
                 // With tax_rate 10 and gstInclusive false, the divisor is 1.1, so a price of
-                // 110.00 prints as 100.00. The value passes through float, so only about seven
-                // significant digits survive.
-                decimal price_ex_gst = (decimal)(float)((double)(float)price / (double)gst_divisor);
+                // 110.00 prints as 100.00.
+                decimal price_ex_gst = price / (decimal)gst_divisor;
                 TableRef.Cell(i + 2, 4).Range.Text = Utilities.Strings.Decimal2DollarString(price_ex_gst);
 
                 if (has_discount_column)
@@ -174,7 +173,7 @@ static partial class Module1
                 float gst_divisor2 = 0;
                 if (gstInclusive) gst_divisor2 = 1;
                 else gst_divisor2 = (float)(1 + gst_rate);
-                decimal subtotal_ex_gst = (decimal)(float)((double)(float)subtotal / (double)gst_divisor2);
+                decimal subtotal_ex_gst = subtotal / (decimal)gst_divisor2;
                 int total_col = 0;
                 if (has_discount_column) total_col = 6;
                 else total_col = 5;
@@ -191,7 +190,7 @@ static partial class Module1
             else subtotal_divisor = (float)(1 + gst_rate);
             // The sale subtotal uses the same divisor as the line items, so 220.00 prints as
             // 200.00 at a 10% rate when ex-GST.
-            decimal subtotal_ex_gst_val = (decimal)(float)((double)(float)subtotal_val / (double)subtotal_divisor);
+            decimal subtotal_ex_gst_val = subtotal_val / (decimal)subtotal_divisor;
             MSWord.FindAndReplace(wApp, "<Subtotal>", Utilities.Strings.Decimal2DollarString(subtotal_ex_gst_val));
 
             decimal shipping_val = Utilities.Ddb.GetDecimalValue(sale, "ShippingCost");
@@ -199,12 +198,12 @@ static partial class Module1
             if (gstInclusive) shipping_divisor = 1;
             else shipping_divisor = (float)(1 + gst_rate);
             // Shipping is scaled like the subtotal, so 11.00 prints as 10.00 at 10% when ex-GST.
-            decimal shipping_ex_gst_val = (decimal)(float)((double)(float)shipping_val / (double)shipping_divisor);
+            decimal shipping_ex_gst_val = shipping_val / (decimal)shipping_divisor;
             MSWord.FindAndReplace(wApp, "<Shipping>", Utilities.Strings.Decimal2DollarString(shipping_ex_gst_val));
 
             // GST is always extracted from the stored total, whatever gstInclusive is. With a
             // total of 110.00 at 10%: 110 × 0.1 / 1.1 = 10.00.
-            decimal gst_val = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (gst_rate / (1d + gst_rate)));
+            decimal gst_val = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)gst_rate / (1 + (decimal)gst_rate);
             MSWord.FindAndReplace(wApp, "<GST>", Utilities.Strings.Decimal2DollarString(gst_val));
 
             // Total is printed as stored, never divided.
@@ -385,7 +384,7 @@ static partial class Module1
 
             // As on the invoice, GST is the tax part of the stored total. At 10%, 110.00 gives
             // 10.00.
-            decimal gst_val = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (gst_rate / (1d + gst_rate)));
+            decimal gst_val = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)gst_rate / (1 + (decimal)gst_rate);
             MSWord.FindAndReplace(wApp, "<GST>", Utilities.Strings.Decimal2DollarString(gst_val));
 
             decimal total_val = Utilities.Ddb.GetDecimalValue(sale, "Total");

@@ -208,8 +208,8 @@ internal partial class Module1
 
                     decimal parts_price;
                     // Example at a 10% tax rate: a price of 110.00 shows as 100.00 when tax is
-                    // excluded. The division is done in float, so cents may be off after rounding.
-                    parts_price = (decimal)((float)price / gst_divisor);
+                    // excluded.
+                    parts_price = price / (decimal)gst_divisor;
 
 
 
@@ -247,7 +247,7 @@ internal partial class Module1
                     }
 
                     decimal parts_subtotal;
-                    parts_subtotal = (decimal)((float)subtotal / gst_divisor);
+                    parts_subtotal = subtotal / (decimal)gst_divisor;
 
                     int subtotal_column;
                     if (has_discount_column)
@@ -280,7 +280,7 @@ internal partial class Module1
             }
 
             decimal actual_subtotal;
-            actual_subtotal = (decimal)((float)sale_subtotal / subtotal_gst_divisor);
+            actual_subtotal = sale_subtotal / (decimal)subtotal_gst_divisor;
 
             MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(actual_subtotal));
 
@@ -299,7 +299,7 @@ internal partial class Module1
             }
 
             decimal actual_shipping_cost;
-            actual_shipping_cost = (decimal)((float)sale_shipping_cost / shipping_gst_divisor);
+            actual_shipping_cost = sale_shipping_cost / (decimal)shipping_gst_divisor;
 
             MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(actual_shipping_cost));
 
@@ -309,7 +309,7 @@ internal partial class Module1
             decimal sale_gst;
             // GST is taken out of the tax-inclusive total as total × rate / (1 + rate). At 10%, a
             // total of 110.00 gives 10.00.
-            sale_gst = (decimal)(float)((float)sale_total_raw * (tax_rate / (1.0 + tax_rate)));
+            sale_gst = sale_total_raw * (decimal)tax_rate / (1 + (decimal)tax_rate);
 
             MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(sale_gst));
 
@@ -546,7 +546,7 @@ internal partial class Module1
 
             MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(Ddb.GetDecimalValue(sale, "Subtotal")));
             MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(Ddb.GetDecimalValue(sale, "ShippingCost")));
-            MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString((decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)))));
+            MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate)));
             MSWord.FindAndReplace(wApp, "<Total>", Strings.Decimal2DollarString(Ddb.GetDecimalValue(sale, "Total")));
             decimal sale_funds_applied;
             decimal sale_balance;

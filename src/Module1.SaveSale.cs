@@ -187,10 +187,9 @@ static partial class Module1
             Utilities.MSWord.FindAndReplace(wApp,
                 "<Shipping>", Strings.Decimal2DollarString(shipping_cost));
             // The total includes tax, so the tax part is total * rate / (1 + rate). For example, a
-            // total of 115 at 15% gives 115 * 0.15 / 1.15 = 15. The value passes through float, so
-            // cents can drift on large totals.
-            decimal gst = (decimal)(float)((float)Ddb.GetDecimalValue(sale,
-                "Total") * (tax_rate / (1D + tax_rate)));
+            // total of 115 at 15% gives 115 * 0.15 / 1.15 = 15.
+            decimal gst = Ddb.GetDecimalValue(sale,
+                "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
             Utilities.MSWord.FindAndReplace(wApp,
                 "<GST>", Strings.Decimal2DollarString(gst));
             decimal total = Ddb.GetDecimalValue(sale,

@@ -119,9 +119,8 @@ internal partial class Module1
             float tax_rate;
             tax_rate = (float)(options.general.tax_rate / 100.0);
             // The sale total already includes tax, so the tax part is total × r / (1 + r). At a
-            // 15% rate a $115.00 total gives $15.00. The sum runs in float, so cents can be off
-            // for large totals.
-            decimal total_tax = (decimal)(float)(((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate))));
+            // 15% rate a $115.00 total gives $15.00.
+            decimal total_tax = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
             m_values[28] = Strings.Decimal2DollarString(total_tax);
             }
         else
@@ -599,7 +598,7 @@ internal partial class Module1
                         {
                         gstDivisor = (float)(1 + tax_rate);
                         }
-                    displayPrice = (decimal)((float)partPrice / gstDivisor);
+                    displayPrice = partPrice / (decimal)gstDivisor;
                     parts_table.Cell(j + 2, 4).Range.Text = Strings.Decimal2DollarString(displayPrice);
 
                     // Only a six-column table has the discount column, shown to one decimal place.
@@ -620,7 +619,7 @@ internal partial class Module1
                         {
                         gstDivisor = (float)(1 + tax_rate);
                         }
-                    displaySubtotal = (decimal)((float)displaySubtotal / gstDivisor);
+                    displaySubtotal = displaySubtotal / (decimal)gstDivisor;
                     // The line total goes in the last column, which is 6 with a discount column
                     // and 5 without.
                     if (hasDiscountColumn) subtotalColumn = 6; else subtotalColumn = 5;
@@ -641,7 +640,7 @@ internal partial class Module1
                 {
                 gstDivisor = (float)(1 + tax_rate);
                 }
-            subtotal = (decimal)((float)saleSubtotal / gstDivisor);
+            subtotal = saleSubtotal / (decimal)gstDivisor;
             MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(subtotal));
 
 
@@ -654,13 +653,12 @@ internal partial class Module1
                 {
                 gstDivisor = (float)(1 + tax_rate);
                 }
-            shipping = (decimal)((float)saleShippingCost / gstDivisor);
+            shipping = saleShippingCost / (decimal)gstDivisor;
             MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping));
 
             // The total already includes tax, so the tax part is total × r / (1 + r). At 15%,
-            // $115.00 gives $15.00. It runs in float, so cents can drift on large amounts, and the
-            // same formula is used for sale macros.
-            tax = (decimal)(float)(((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate))));
+            // $115.00 gives $15.00. The same formula is used for sale macros.
+            tax = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
             MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(tax));
 
             total = Ddb.GetDecimalValue(sale, "Total");

@@ -254,9 +254,8 @@ namespace AuctionManager
 
 				tax_rate = (float)(options.general.tax_rate / 100.0);
 				// GST is taken out of a tax-inclusive Total as Total * r / (1 + r). With a 15%
-				// rate and a Total of $115.00, that is 115 * 0.15 / 1.15 = $15.00. The sum runs
-				// through float, so cents can drift on large totals.
-				decimal gst = (decimal)(float)((float)(Ddb.GetDecimalValue(sale, "Total")) * (tax_rate / (1.0 + tax_rate)));
+				// rate and a Total of $115.00, that is 115 * 0.15 / 1.15 = $15.00.
+				decimal gst = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
 				macro_values[28] = Strings.Decimal2DollarString(gst);
 			}
 			else
@@ -706,7 +705,7 @@ namespace AuctionManager
 						// When prices are shown exclusive of tax, the stored tax-inclusive price
 						// is divided by (1 + rate). With a 15% rate, $11.50 becomes $10.00. When
 						// gstInclusive is set, the divisor is 1 and the price is left unchanged.
-						unit_price = (decimal)((float)unit_price / gst_divisor);
+						unit_price = unit_price / (decimal)gst_divisor;
 						table.Cell(i + 2, 4).Range.Text = Strings.Decimal2DollarString(unit_price);
 						
 						// discount
@@ -737,7 +736,7 @@ namespace AuctionManager
 							gst_divisor = 1.0f;
 						else
 							gst_divisor = 1.0f + tax_rate;
-						part_subtotal = (decimal)((float)part_subtotal / gst_divisor);
+						part_subtotal = part_subtotal / (decimal)gst_divisor;
 
 						if (discount_columns == 1)
 							subtotal_column = 6;
@@ -761,18 +760,18 @@ namespace AuctionManager
 				else
 					gst_divisor = 1.0f + tax_rate;
 
-				sale_subtotal = (decimal)((float)sale_subtotal / gst_divisor);
+				sale_subtotal = sale_subtotal / (decimal)gst_divisor;
 
 				Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Strings.Decimal2DollarString(sale_subtotal));
 
 				shipping = Ddb.GetDecimalValue(sale, "ShippingCost");
-				shipping = (decimal)((float)shipping / gst_divisor);
+				shipping = shipping / (decimal)gst_divisor;
 				MSWord.FindAndReplace(wApp, "<Shipping>", Strings.Decimal2DollarString(shipping));
 
 				// This is the same tax-inclusive extraction as in TranslateMacros, and it uses the
 				// raw Total whatever gstInclusive is. With a 15% rate, a $230.00 total gives
 				// $30.00 GST.
-				gst = (decimal)(float)((float)(Ddb.GetDecimalValue(sale, "Total")) * (tax_rate / (1.0 + tax_rate)));
+				gst = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
 				MSWord.FindAndReplace(wApp, "<GST>", Strings.Decimal2DollarString(gst));
 
 				total = Ddb.GetDecimalValue(sale, "Total");

@@ -200,9 +200,8 @@ namespace AuctionManager
                 tax_rate = (float)(options.general.tax_rate / 100.0);
                 // The GST contained in a GST-inclusive total, found as total × rate / (1 + rate).
                 // With a tax rate of 15, tax_rate is 0.15, so a total of 115.00 gives 115 × 0.15 /
-                // 1.15 = 15.00. The value passes through float, so cents can differ slightly from
-                // an exact decimal result.
-                decimal gst_total = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (tax_rate / ((double)1 + tax_rate)));
+                // 1.15 = 15.00.
+                decimal gst_total = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
                 vals[28] = Utilities.Strings.Decimal2DollarString(gst_total);
             }
             else
@@ -492,7 +491,7 @@ namespace AuctionManager
                         // Price without GST when gstInclusive is false: stored price / (1 + rate).
                         // For example, 115.00 at 15% shows 100.00. When gstInclusive is true the
                         // price is shown as stored.
-                        price = (decimal)((float)price / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
+                        price = price / (decimal)(gstInclusive ? 1.0f : (float)(1 + tax_rate));
                         table.Cell(c + 2, ourprice_column).Range.Text = Utilities.Strings.Decimal2DollarString(price);
                         // Discount
                         if (has_discount_column)
@@ -508,7 +507,7 @@ namespace AuctionManager
                         decimal line_total = data.Functions.GetSalePartSubtotal(part_rows[c]);
                         // Same GST removal as the price above, applied to the line subtotal from
                         // GetSalePartSubtotal.
-                        line_total = (decimal)((float)line_total / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
+                        line_total = line_total / (decimal)(gstInclusive ? 1.0f : (float)(1 + tax_rate));
 
                         int column = has_discount_column ? total_column : ourprice_column + 1;
                         table.Cell(c + 2, column).Range.Text = Utilities.Strings.Decimal2DollarString(line_total);
@@ -519,14 +518,14 @@ namespace AuctionManager
                 decimal SaleSubTotal = Utilities.Ddb.GetDecimalValue(sale, "Subtotal");
                 // Subtotal and shipping follow the same inclusive or exclusive rule as the line
                 // items, so the page's figures use one basis.
-                SaleSubTotal = (decimal)((float)SaleSubTotal / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
+                SaleSubTotal = SaleSubTotal / (decimal)(gstInclusive ? 1.0f : (float)(1 + tax_rate));
                 Utilities.MSWord.FindAndReplace(wApp, "<Subtotal>", Utilities.Strings.Decimal2DollarString(SaleSubTotal));
                 decimal SaleShipping = Utilities.Ddb.GetDecimalValue(sale, "ShippingCost");
-                SaleShipping = (decimal)((float)SaleShipping / (gstInclusive ? 1.0f : (float)(1 + tax_rate)));
+                SaleShipping = SaleShipping / (decimal)(gstInclusive ? 1.0f : (float)(1 + tax_rate));
                 Utilities.MSWord.FindAndReplace(wApp, "<Shipping>", Utilities.Strings.Decimal2DollarString(SaleShipping));
                 // GST is always taken out of the stored total with the inclusive formula, whatever
                 // gstInclusive is. For example, 230.00 at 15% gives 30.00.
-                decimal SaleGST = (decimal)(float)((float)Utilities.Ddb.GetDecimalValue(sale, "Total") * (tax_rate / ((double)1 + tax_rate)));
+                decimal SaleGST = Utilities.Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
                 Utilities.MSWord.FindAndReplace(wApp, "<GST>", Utilities.Strings.Decimal2DollarString(SaleGST));
                 // The total is printed as stored, without any GST adjustment.
                 decimal SaleTotal = Utilities.Ddb.GetDecimalValue(sale, "Total");

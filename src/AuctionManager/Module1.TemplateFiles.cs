@@ -132,9 +132,8 @@ namespace AuctionManager
                 tax_rate = (float)(options.general.tax_rate / 100.0);
                 // The configured rate is treated as already included in Total, so the tax is taken
                 // back out as Total * r / (1 + r). For example, a 15% rate and a total of 115.00
-                // gives 115 * 0.15 / 1.15 = 15.00. The sum is done in float, so large totals can
-                // be off by a few cents.
-                tax = (decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)));
+                // gives 115 * 0.15 / 1.15 = 15.00.
+                tax = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
                 values[28] = Strings.Decimal2DollarString(tax);
             }
             else
@@ -346,9 +345,9 @@ namespace AuctionManager
                 total = Ddb.GetDecimalValue(sale, "Total");
                 values[27] = Strings.Decimal2DollarString(total);
                 // The configured rate is a percentage, so 15 becomes 0.15. The tax is then taken
-                // back out of Total as Total * r / (1 + r), with the sum done in float.
+                // back out of Total as Total * r / (1 + r).
                 tax_rate = (float)(options.general.tax_rate / 100.0);
-                tax = (decimal)(float)((float)Ddb.GetDecimalValue(sale, "Total") * (tax_rate / (1.0 + tax_rate)));
+                tax = Ddb.GetDecimalValue(sale, "Total") * (decimal)tax_rate / (1 + (decimal)tax_rate);
                 values[28] = Strings.Decimal2DollarString(tax);
             }
             else

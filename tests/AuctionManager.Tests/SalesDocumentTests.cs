@@ -84,6 +84,9 @@ namespace AuctionManager.Tests {
       string text = Document(Module1.PrintCommercialInvoiceTemplate2);
       Assert.Equal(text, Document(Printing.CreateCommercialInvoice));
       Holds(text, red_line + "$10.00\t$20.00", blue_line + "$20.00\t$20.00", "Subtotal $40.00 Shipping $5.00 GST $6.75 Total $51.75");
+      // Amounts past seven digits keep their cents.
+      form.data.databaseDataSet.SaleParts.Select("SaleID = " + sale.ID + " AND Quantity = 2").Single()["Price"] = 123456.78m;
+      Assert.Contains(red_line + "$107353.72\t$214707.44", Document(Printing.CreateCommercialInvoice));
     }
 
     [Fact]
