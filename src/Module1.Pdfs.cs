@@ -297,7 +297,10 @@ static partial class Module1
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.invoice_template_filename);
                 // True here selects the invoice variant of the shared fill routine, and the
                 // commercial invoice passes false.
-                LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, true, g);
+                if (LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, true, g) == false)
+                {
+                    return null;
+                }
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);
@@ -400,7 +403,10 @@ static partial class Module1
                 // Opens the template
                 wApp = new ApplicationClass();
                 doc = Utilities.MSWord.OpenWordDocument(wApp, options.sales.commercial_invoice_template_filename);
-                LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, false, g);
+                if (LoadSaleInvoice(wApp, doc, progress_dlg, options, data, log, sale, false, g) == false)
+                {
+                    return null;
+                }
 
                 // Converts to a pdf file
                 progress_dlg.set_major("Saving temporary file...", 100);

@@ -416,6 +416,7 @@ static partial class Module1
     internal static string SaveSaleInvoice(Options options, Database data, Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
     {
         ProgressDialog progress_dlg = new ProgressDialog();
+        ApplicationClass wApp = null;
         // The progress dialog is shown before any work and closed in the finally block on every
         // exit path, including early returns.
         progress_dlg.set_minor("", -1);
@@ -431,11 +432,14 @@ static partial class Module1
 
             progress_dlg.set_major("Loading template...", 5);
 
-            ApplicationClass wApp = new ApplicationClass();
+            wApp = new ApplicationClass();
             // Word is started in a separate instance, and the template is opened in it.
             Document doc = MSWord.OpenWordDocument(wApp, options.sales.invoice_template_filename);
 
-            LoadDocumentSaleInfo(wApp, doc, progress_dlg, options, data, log, sale, true, g);
+            if (!LoadDocumentSaleInfo(wApp, doc, progress_dlg, options, data, log, sale, true, g))
+            {
+                return null;
+            }
 
             progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -464,6 +468,7 @@ static partial class Module1
             object oFalse = false;
             // Word quits without saving the template, because the PDF is the only output kept.
             wApp.Quit(ref oFalse, ref MSWord.oNull, ref MSWord.oNull);
+            wApp = null;
 
             return save_path;
 
@@ -477,6 +482,7 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
+            if (wApp != null) MSWord.Quit(wApp);
         }
         return null;
     }
@@ -488,6 +494,7 @@ static partial class Module1
     internal static string SaveSaleCommInvoice(Options options, Database data, Logging log, SqlDatabase.databaseDataSet.SalesRow sale, Graphics g)
     {
         ProgressDialog progress_dlg = new ProgressDialog();
+        ApplicationClass wApp = null;
         progress_dlg.set_minor("", -1);
         progress_dlg.set_major("Checking template...", 0);
         progress_dlg.Show();
@@ -501,10 +508,13 @@ static partial class Module1
 
             progress_dlg.set_major("Loading template...", 5);
 
-            ApplicationClass wApp = new ApplicationClass();
+            wApp = new ApplicationClass();
             Document doc = MSWord.OpenWordDocument(wApp, options.sales.commercial_invoice_template_filename);
 
-            LoadDocumentSaleInfo(wApp, doc, progress_dlg, options, data, log, sale, false, g);
+            if (!LoadDocumentSaleInfo(wApp, doc, progress_dlg, options, data, log, sale, false, g))
+            {
+                return null;
+            }
 
             progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -528,6 +538,7 @@ static partial class Module1
             }
             object oFalse = false;
             wApp.Quit(ref oFalse, ref MSWord.oNull, ref MSWord.oNull);
+            wApp = null;
             
             return save_path;
 
@@ -540,6 +551,7 @@ static partial class Module1
         finally
         {
             progress_dlg.Close();
+            if (wApp != null) MSWord.Quit(wApp);
         }
         return null;
     }

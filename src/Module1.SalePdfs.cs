@@ -570,8 +570,7 @@ internal partial class Module1
     }
     /// <summary>
     /// SaveSaleInvoicePdf builds the tax-inclusive invoice and returns the PDF path, or null on any
-    /// failure. LoadSaleInvoiceDocument's result is ignored, so a failure while filling the template
-    /// is still followed by the save.
+    /// failure, a failure while filling the template included.
     /// </summary>
     internal static string SaveSaleInvoicePdf(Options options, Database data, Logging log, databaseDataSet.SalesRow sale, Graphics g)
     {
@@ -602,7 +601,10 @@ internal partial class Module1
             wApp = new ApplicationClass();
             doc = MSWord.OpenWordDocument(wApp, options.sales.invoice_template_filename);
             // The value true asks LoadSaleInvoiceDocument to show every figure with tax included.
-            LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, true, g);
+            if (!LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, true, g))
+            {
+                return null;
+            }
 
             progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -631,9 +633,8 @@ internal partial class Module1
                 return null;
             }
             object no_save_changes = false;
-            // Word is only closed on success. On an early return or an exception, the Word
-            // instance opened above is left running.
             wApp.Quit(ref no_save_changes, ref MSWord.oNull, ref MSWord.oNull);
+            wApp = null;
             return output_file;
         }
         catch (Exception e2)
@@ -649,6 +650,7 @@ internal partial class Module1
         {
             // The progress dialog is closed on every path, including the early returns.
             progress_dlg.Close();
+            if (wApp != null) MSWord.Quit(wApp);
         }
         return null;
     }
@@ -684,7 +686,10 @@ internal partial class Module1
             wApp = new ApplicationClass();
             doc = MSWord.OpenWordDocument(wApp, options.sales.commercial_invoice_template_filename);
             // The value false asks LoadSaleInvoiceDocument to divide the figures by (1 + tax rate).
-            LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, false, g);
+            if (!LoadSaleInvoiceDocument(wApp, doc, progress_dlg, options, data, log, sale, false, g))
+            {
+                return null;
+            }
 
             progress_dlg.set_major("Saving temporary file...", 100);
 
@@ -712,6 +717,7 @@ internal partial class Module1
             }
             object no_save_changes = false;
             wApp.Quit(ref no_save_changes, ref MSWord.oNull, ref MSWord.oNull);
+            wApp = null;
             return output_file;
         }
         catch (Exception e2)
@@ -726,6 +732,7 @@ internal partial class Module1
         finally
         {
             progress_dlg.Close();
+            if (wApp != null) MSWord.Quit(wApp);
         }
         return null;
     }

@@ -230,6 +230,7 @@ static partial class Module1
         AuctionManager.ProgressDialog pd = null;
         {
             string sale_file_path;
+            Microsoft.Office.Interop.Word.ApplicationClass wApp = null;
             pd = new AuctionManager.ProgressDialog();
             pd.set_minor("", (-1));
             pd.set_major("Checking template...", 0);
@@ -240,13 +241,12 @@ static partial class Module1
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);
-                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Microsoft.Office.Interop.Word.Document doc = Utilities.MSWord.OpenWordDocument(wApp,
                     options.sales.invoice_template_filename);
                 // The true flag is the only difference from the commercial invoice path, which
-                // passes false. The return value is not checked, so a failed fill still goes on to
-                // save.
-                LoadSaleInvoice(wApp,
+                // passes false. A failed fill stops the save.
+                if (!LoadSaleInvoice(wApp,
                     doc,
                     pd,
                     options,
@@ -254,7 +254,8 @@ static partial class Module1
                     log,
                     sale,
                     true,
-                    g);
+                    g))
+                        return null;
                 pd.set_major("Saving temporary file...", 100);
                 string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
                     sale,
@@ -269,7 +270,6 @@ static partial class Module1
                     if (!(log == null))
                         log.Error("#FUN.SVSI.019", "File path contains invalid characters '" + sale_file_path + "'.");
                     MessageBox.Show("The file path contains invalid characters. Please remove invalid file system characters from the customer name and contact fields.", "File Error");
-                    // Early returns after Word has started skip the Quit below.
                     return null;
                 }
                 if (!Utilities.MSWord.SaveAsPDF(doc,
@@ -283,6 +283,7 @@ static partial class Module1
                 {
                     object oFalse = false;
                     wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                    wApp = null;
                 }
                 return sale_file_path;
             }
@@ -295,6 +296,7 @@ static partial class Module1
             finally
             {
                 pd.Close();
+                if (wApp != null) Utilities.MSWord.Quit(wApp);
             }
         }
         return null;
@@ -309,6 +311,7 @@ static partial class Module1
         AuctionManager.ProgressDialog pd = null;
         {
             string sale_file_path;
+            Microsoft.Office.Interop.Word.ApplicationClass wApp = null;
             pd = new AuctionManager.ProgressDialog();
             pd.set_minor("", (-1));
             pd.set_major("Checking template...", 0);
@@ -319,10 +322,10 @@ static partial class Module1
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);
-                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Microsoft.Office.Interop.Word.Document doc = Utilities.MSWord.OpenWordDocument(wApp,
                     options.sales.commercial_invoice_template_filename);
-                LoadSaleInvoice(wApp,
+                if (!LoadSaleInvoice(wApp,
                     doc,
                     pd,
                     options,
@@ -330,7 +333,8 @@ static partial class Module1
                     log,
                     sale,
                     false,
-                    g);
+                    g))
+                        return null;
                 pd.set_major("Saving temporary file...", 100);
                 string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
                     sale,
@@ -357,6 +361,7 @@ static partial class Module1
                     object oFalse = false;
                     wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull,
                         ref Utilities.MSWord.oNull);
+                    wApp = null;
                 }
                 return sale_file_path;
             }
@@ -369,6 +374,7 @@ static partial class Module1
             finally
             {
                 pd.Close();
+                if (wApp != null) Utilities.MSWord.Quit(wApp);
             }
         }
         return null;
@@ -383,6 +389,7 @@ static partial class Module1
         AuctionManager.ProgressDialog pd = null;
         {
             string sale_file_path;
+            Microsoft.Office.Interop.Word.ApplicationClass wApp = null;
             pd = new AuctionManager.ProgressDialog();
             pd.set_minor("", (-1));
             pd.set_major("Checking template...", 0);
@@ -393,19 +400,19 @@ static partial class Module1
                     options))
                         return null;
                 pd.set_major("Loading template...", 5);
-                Microsoft.Office.Interop.Word.ApplicationClass wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Microsoft.Office.Interop.Word.Document doc = MSWord.OpenWordDocument(wApp,
                     options.sales.quotation_template_filename);
-                // A false result, for example when the parts table is missing, is ignored, and
-                // Word has already quit by then, so the save that follows fails into the catch.
-                loadQuotationTemplate(wApp,
+                // A false result, for example when the parts table is missing, stops the save.
+                if (!loadQuotationTemplate(wApp,
                     doc,
                     pd,
                     options,
                     data,
                     log,
                     sale,
-                    g);
+                    g))
+                        return null;
                 pd.set_major("Saving temporary file...", 100);
                 string invoice_number = data.getInvoiceNumber(data.Configuration.SaleInvoiceNumberFormat,
                     sale,
@@ -430,6 +437,7 @@ static partial class Module1
                 {
                     object oFalse = false;
                     wApp.Quit(ref oFalse, ref Utilities.MSWord.oNull, ref Utilities.MSWord.oNull);
+                    wApp = null;
                 }
                 return sale_file_path;
             }
@@ -444,6 +452,7 @@ static partial class Module1
             finally
             {
                 pd.Close();
+                if (wApp != null) Utilities.MSWord.Quit(wApp);
             }
         }
         return null;
