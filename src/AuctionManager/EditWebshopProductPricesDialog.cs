@@ -528,9 +528,8 @@ namespace AuctionManager
 				decimal wholesale_price_incl_gst = Utilities.Ddb.GetDecimalValue(product, "WholesalePrice");
 				// The record stores the wholesale price including tax; the exclusive figure is
 				// derived by dividing by (1 + rate/100). With a rate of 10 and a stored 11.00,
-				// this shows 10.00. The round trip through float can drift by a cent on large
-				// amounts.
-				decimal wholesale_price_excl_gst = (decimal)(float)((float)wholesale_price_incl_gst / (1.0 + (options.general.tax_rate / 100.0)));
+				// this shows 10.00.
+				decimal wholesale_price_excl_gst = wholesale_price_incl_gst / (decimal)(1.0 + (options.general.tax_rate / 100.0));
 				TextBox_WholesaleExcl.Text = Utilities.Strings.Decimal2DollarString(wholesale_price_excl_gst);
 				TextBox_WholesaleIncl.Text = Utilities.Strings.Decimal2DollarString(wholesale_price_incl_gst);
 			}
@@ -653,12 +652,12 @@ namespace AuctionManager
 			{	
 				// Converting exclusive to inclusive multiplies by (1 + rate/100): with a rate of
 				// 10, 10.00 becomes 11.00 and is shown in the inclusive box.
-				decimal wholesale_price_incl_gst = (decimal)(float)((float)price_value * (1.0 + (options.general.tax_rate / 100.0)));
+				decimal wholesale_price_incl_gst = price_value * (decimal)(1.0 + (options.general.tax_rate / 100.0));
 				TextBox_WholesaleIncl.Text = Utilities.Strings.Decimal2DollarString(wholesale_price_incl_gst);
 			}
 			else if (sender == TextBox_WholesaleIncl)
 			{	
-				decimal wholesale_price_excl_gst = (decimal)(float)((float)price_value / (1.0 + (options.general.tax_rate / 100.0)));
+				decimal wholesale_price_excl_gst = price_value / (decimal)(1.0 + (options.general.tax_rate / 100.0));
 				TextBox_WholesaleExcl.Text = Utilities.Strings.Decimal2DollarString(wholesale_price_excl_gst);
 			}
 		}

@@ -370,8 +370,9 @@ namespace AuctionManager.Tests {
 
       When<EditWebshopProductPricesDialog>(d => {
         Find(d, "TextBox_Price").Text = "12.50";
+        Find(d, "TextBox_WholesaleExcl").Text = "1234567.89";
         // Boxes of null columns, showing "***", are left without typing.
-        foreach (string box in new[] { "TextBox_Price2", "TextBox_Break2" })
+        foreach (string box in new[] { "TextBox_Price2", "TextBox_Break2", "TextBox_WholesaleExcl" })
           typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(d, box), new object[] { EventArgs.Empty });
         Click(d, "Button_OK");
       });
@@ -379,6 +380,7 @@ namespace AuctionManager.Tests {
       DataRow saved = Db().databaseDataSet.WebshopProducts.Select("PartNumber = '" + tag + "-B'").Single();
       Assert.Equal(12.5m, (decimal)saved["Price"]);
       Assert.Equal(new[] { DBNull.Value, DBNull.Value }, new[] { saved["Price2"], saved["Break2"] });
+      Assert.Equal(1419753.07m, (decimal)saved["WholesalePrice"]);
       Assert.True((bool)saved["Changed"]);
       Close(form);
     }
