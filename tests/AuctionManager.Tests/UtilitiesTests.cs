@@ -110,6 +110,7 @@ namespace AuctionManager.Tests {
         for (int i = 0; i < 50 && received == null; i++) System.Threading.Thread.Sleep(100);
       } finally {
         server.StopListening();
+        client.StopListening();
       }
       Assert.Equal(payload, received);
     }
